@@ -1,0 +1,12 @@
+namespace BraroVan.Easy.Builder
+{
+    /// <summary>
+    /// Members take implicit values from zero in declaration order, so reordering changes any
+    /// stored or compared numeric value.
+    /// </summary>
+    public enum EASYBuilderStep
+    {
+        Shelf,
+        Chains,
+    }
+}

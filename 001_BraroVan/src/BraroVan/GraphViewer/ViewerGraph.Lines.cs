@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using DataGraph = BraroVan.GraphModel.Graph;
+using DataGraphNode = BraroVan.GraphModel.GraphNode;
+
+namespace BraroVan.GraphViewer
+{
+}

@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+
+
+
+
+namespace BraroVan.ImageModel
+{
+    public class ImageLoader
+    {
+        public ImageLoader()
+        {
+        }
+    }
+}

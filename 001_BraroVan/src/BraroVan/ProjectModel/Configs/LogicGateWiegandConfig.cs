@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using BraroVan.ProjectModel.Points;
+
+namespace BraroVan.ProjectModel.Configs
+{
+}

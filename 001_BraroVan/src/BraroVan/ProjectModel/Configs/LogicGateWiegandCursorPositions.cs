@@ -1,0 +1,3 @@
+namespace BraroVan.ProjectModel.Configs
+{
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using BraroVan.RtuModel;
+
+namespace BraroVan.RtuModel
+{
+}

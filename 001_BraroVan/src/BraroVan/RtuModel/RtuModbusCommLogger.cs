@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+using BraroVan.ProjectModel.Application;
+using BraroVan.RtuModel;
+
+namespace BraroVan.RtuModel
+{
+}

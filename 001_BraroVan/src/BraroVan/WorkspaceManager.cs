@@ -1,0 +1,6 @@
+namespace BraroVan
+{
+    public class WorkspaceManager
+    {
+    }
+}

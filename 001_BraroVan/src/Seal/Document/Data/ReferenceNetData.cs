@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using Seal.Elements;
+using Seal.Document.Admin;
+using Seal.Windows.Edit;
+using Seal.Workspace;
+using Seal.Document.RtuWrappers;
+using Seal.Document.Protocol.Internal;
+
+namespace Seal.Document.Data
+{
+    /// <summary>
+    /// Define NET configuration for a RTU
+    /// </summary>
+    public class ReferenceNetData : IElementData, IComparable<IElementData>
+    {
+        private NetSettings _model;
+        public NetSettings Model { get { return _model; } }
+
+        private AdminNetWrapper _staticWrapper;
+        public AdminNetWrapper Rtu { get { return _staticWrapper; } }
+
+        DataOrderTopic _ordertopic;
+        string _shortdescription;
+        string _longdescription;
+
+        ElementDataReferenceList _refs;
+        ElementDataParamList _params;
+
+        bool _buildError;
+
+        #region Constructors
+
+        public ReferenceNetData(NetSettings model, AdminNetWrapper wrapper)
+        {
+            _model = model;
+            _staticWrapper = wrapper;
+            // Sort key among project entries: administrative weight, then the ETH sub-weight.
+            _ordertopic = new DataOrderTopic(ProjectBuild.WEIGHT_ADM, ProjectBuild.SUB_WEIGHT_ADM_ETH, 0, 0);
+            _refs = new ElementDataReferenceList();
+            _params = new ElementDataParamList();
+        }
+
+        #endregion
+
+        #region IReferenceData implementation
+
+        public string Interface { get { return _staticWrapper.TypeName; } }
+        public DataOrderTopic OrderTopic { get { return _ordertopic; } }
+        public string Name { get { return _staticWrapper.Name; } }
+        public string Label { get { return _staticWrapper.Label; } }
+
+        public string ShortDescription
+        {
+            get
+            {
+                // Built once from the wrapper description and cached; Remove resets the cache.
+                if (_shortdescription == null)
+                {
+                    _shortdescription = string.Format(Properties.Resources.FormatEthShortDescription, _staticWrapper.Description);
+                }
+                return _shortdescription;
+            }
+        }
+
+        public string LongDescription
+        {
+            get
+            {
+                if (_longdescription == null)
+                {
+                    _longdescription = string.Format(Properties.Resources.FormatEthLongDescription, _staticWrapper.Label, _staticWrapper.Description);
+                }
+                return _longdescription;
+            }
+        }
+        public ElementDataReferenceList References { get { return _refs; } }
+
+        public ElementDataParamList Params { get { return _params; } }
+
+        public void Init() 
+        {
+             
+        }
+
+        public void ShowEditForm()
+        {
+            // Opens nothing while another edit form holds the lock.
+            if (WorkspaceManager.Windows.IsLockedEditForm()) return;
+
+            NetDataForm form = new NetDataForm(_model.Manager.Document);
+            WorkspaceManager.Windows.ShowDialogEditForm(form, false);
+        }
+
+        public int CompareTo(IElementData data)
+        {
+            // An entry without an order topic sorts after every other entry; one whose argument
+            // lacks a topic sorts before it.
+            if (_ordertopic == null) return 1;
+            if (data.OrderTopic == null) return -1;
+            return _ordertopic.CompareTo(data.OrderTopic);
+        }
+        #endregion
+
+        #region Data Generation
+
+        public void Generate(ProjectBuild build, DataGeneratorPass pass)
+        {
+            switch (pass)
+            {
+                case DataGeneratorPass.Start: runStart(build); break;
+                case DataGeneratorPass.GenerateLevel1: runGenerate(build); break;
+            }
+        }
+
+        public void Clear()
+        {
+            if (_refs != null) _refs.Clear();
+            if (_params != null) _params.Clear();
+        }
+
+        /// <summary>
+        /// Detaches the lists and drops every reference; afterwards the properties that read the
+        /// wrapper or model throw.
+        /// </summary>
+        public void Remove()
+        {
+            if (_refs != null)
+            {
+                _refs.Remove();
+                _refs = null;
+            }
+            if (_params != null)
+            {
+                _params.Remove();
+                _params = null;
+            }
+            _model = null;
+            _staticWrapper = null;
+            _shortdescription = null;
+            _longdescription = null;
+        }
+
+        private void runStart(ProjectBuild build)
+        {
+            // Parameters from the previous build are cleaned before the settings are checked.
+            _params.Clean();
+
+            // Starts as failed and is cleared only when a model exists; unlike the other entries,
+            // a null wrapper is not checked here.
+            _buildError = true;
+            if (_model != null)
+            {
+                _buildError = false;
+                // Warns only when the interface is enabled over PPP or PHY and both DNS and
+                // gateway parse to zero; one of them set is enough to suppress the warning.
+                if (_model.IsEnabled && (_model.IsPPPEnabled || _model.IsPHYEnabled) && DataHelper.ParseIpAddressToU32(_model.DnsAddress) == 0 && DataHelper.ParseIpAddressToU32(_model.GatewayAddress) == 0)
+                {
+                    build.AddWarningMessage(Properties.Resources.WarningNoDNS, Name);
+                }
+            }
+        }
+
+        private void runGenerate(ProjectBuild build)
+        {
+            // Tags are written only when the start pass found a model and the publish options
+            // include ETH.
+            if (!_buildError && build.Settings.PublishOption.OPT_ETH) _staticWrapper.GenerateTags(build, this);
+        }
+        #endregion
+    }
+
+   
+}

@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using Seal.Document;
+using Seal.Document.Data;
+
+namespace Seal.Elements.Shelf.Factory
+{
+    /// <summary>
+    /// Creates system elements, placed in the "SYS" toolbar group.
+    /// </summary>
+    public class ShelfSysCreator : IShelfCreator
+    {
+        private ProjectDocument _document;
+
+        private string _name;
+        public string Name { get { return _name; } }
+
+        private string _label;
+        public string Label { get { return _label; } }
+
+        private string _description;
+        public string Description { get { return _description; } }
+
+        public ShelfSysCreator(ProjectDocument doc, string name, string label, string description)
+        {
+            // With a null document every field stays null and AddItem does nothing.
+            if (doc != null)
+            {
+                _document = doc;
+                _name = name;
+                _label = label;
+                _description = description;
+            }
+        }
+
+        public void AddItem(Seal.Document.RtuWrappers.BaseElementWrapper wrapper)
+        {
+            if (_document != null && wrapper != null)
+            {
+                _document.Toolbar.AddItem(this, wrapper, "SYS");
+            }
+
+        }
+
+        public IElementData CreateDataInstance(ShelfElement item)
+        {
+            // CreateDataInstance throws if the document is null, since _document is used without a
+            // check.
+            ShelfSysData data = new ShelfSysData(item);
+            _document.AddData(data);
+            return data;
+        }
+
+        public void RemoveDataInstance(IElementData data)
+        {
+            // Only system data is removed from the document; anything else is ignored.
+            if (data is ShelfSysData)
+            {
+                _document.RemoveData(data);
+                data.Remove();
+            }
+        }
+
+        public void Remove()
+        {
+            _document = null;
+            _name = null;
+            _label = null;
+            _description = null;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Seal.Elements;
+using System.Windows.Forms;
+
+namespace Seal.Workspace
+{
+    /// <summary>
+    /// No sections are asserted here, so this model relies only on the base constructor.
+    /// </summary>
+    public class RtuMYALM2Wrapper : TargetRtuWrapper
+    {
+        public RtuMYALM2Wrapper(TargetMachineModel target)
+            : base(target)
+        {
+        }
+
+    }
+
+}
