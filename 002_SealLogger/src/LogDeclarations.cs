@@ -49,6 +49,7 @@ namespace Seal.Logger
 		DebugPort,
 		DebugTool,
 		Analytics,
-		System
+		System,
+		ModbusProtocol
 	}
 }

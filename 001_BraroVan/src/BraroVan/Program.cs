@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Windows.Forms;
-using BraroVan.Resources;
 using BraroVan.RtuModel;
 
 namespace BraroVan {

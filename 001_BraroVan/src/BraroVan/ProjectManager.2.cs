@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using BraroVan.GraphModel;
 using BraroVan.ProjectModel;
-using BraroVan.ProjectModel.BACnet;
 using BraroVan.ProjectModel.BusMaster;
 using BraroVan.ProjectModel.Data;
-using BraroVan.Easy.RTUModules;
 using BraroVan.Easy.Project.Data;
 
 namespace BraroVan

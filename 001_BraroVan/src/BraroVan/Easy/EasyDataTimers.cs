@@ -1,4 +1,3 @@
-using Globals;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.DataForms;
 using System;

@@ -7,7 +7,6 @@ using BraroVan.Easy.Menu;
 using BraroVan.Easy.Tabs;
 using BraroVan.ProjectModel;
 using BraroVan.RtuModel;
-using BraroVan.ProjectModel.DeltaVM;
 using BraroVan.Easy.helper;
 
 

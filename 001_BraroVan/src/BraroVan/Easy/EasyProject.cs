@@ -5,7 +5,6 @@ using System.Xml;
 using System.Linq;
 
 using BraroVan;
-using BraroVan.Controlli;
 using BraroVan.Easy.Builder;
 using BraroVan.Easy.Project;
 using BraroVan.Easy.Tabs;

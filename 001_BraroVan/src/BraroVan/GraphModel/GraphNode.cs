@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Blocks;
-using BraroVan.ProjectModel.Network;
 using BraroVan.ProjectModel.Points;
-using BraroVan.ProjectModel.Exceptions;
-using BraroVan.ProjectModel.IOModule;
-using BraroVan.FormsModel;
 
 namespace BraroVan.GraphModel
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BraroVan.Model;
 using BraroVan.Properties;
 using BraroVan.ProjectModel.BusMaster;
 using BraroVan.DratefenDeviceModel;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.BusMaster;
-using BraroVan.ProjectModel.DataLogger;
 
 namespace BraroVan.Panels
 {

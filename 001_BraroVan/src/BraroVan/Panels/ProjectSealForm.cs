@@ -4,17 +4,8 @@ using System.Windows.Forms;
 
 using BraroVan.GraphModel;
 using BraroVan.GraphViewer;
-using BraroVan.GraphEditor;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Blocks;
-using BraroVan.ProjectModel.System;
-using BraroVan.Protocol;
-using BraroVan.Application;
-using BraroVan.ProjectManagement;
-using BraroVan.Helpers;
-using BraroVan.Connection;
-using BraroVan.ProjectManagement.SmileFtpManagement;
-using BraroVan.Users;
 
 namespace BraroVan.Panels
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Admins;
 using BraroVan.ProjectModel.Data;
-using BraroVan.ProjectModel.Model;
 using BraroVan.RtuModel;
 using BraroVan.Properties;
 

@@ -2,7 +2,6 @@ using System;
 
 using System.Xml;
 
-using Controlli;
 
 namespace BraroVan.PhoneOperatorModel
 {

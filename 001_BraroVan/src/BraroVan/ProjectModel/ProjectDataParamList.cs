@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using BraroVan.GraphModel;
-using BraroVan.Utility;
 
 namespace BraroVan.ProjectModel
 {

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 #region
 
-using BraroVan.Lib;
-using BraroVan.Lib.Loaders;
 using BraroVan.ProjectModel.Data;
 
 #endregion

@@ -1,14 +1,6 @@
 using System.Windows.Forms;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Application;
-using BraroVan.ProjectModel.Engine;
-using BraroVan.ProjectModel.Image;
-using BraroVan.ProjectModel.Module;
-using BraroVan.ProjectModel.Shelf;
-using BraroVan.ProjectModel.Symbol;
-using BraroVan.ProjectModel.Tool;
-using BraroVan.ProjectModel.Util;
-using BraroVan.Serial;
 
 namespace BraroVan.RtuModel
 {

@@ -5,10 +5,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.IO;
 using BraroVan.ProjectModel;
-using BraroVan.ProjectModel.Experta;
 using BraroVan.ProjectModel.Points;
-using BraroVan.EditModel;
-using BraroVan.EditModel.Network;
 
 
 namespace BraroVan.RtuModel

@@ -1,5 +1,4 @@
 using System;
-using BraroVan.FlowСhart;
 using BraroVan.ProjectModel.Points;
 
 namespace BraroVan.RtuModel

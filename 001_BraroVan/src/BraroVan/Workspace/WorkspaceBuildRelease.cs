@@ -1,10 +1,4 @@
 using System.Windows.Forms;
-using ControlliSealIO.DataStructs;
-using ControlliSealIO.Ethernet;
-using ControlliSealIO.Serial;
-using ICSharpCode.SharpZipLib.Zip;
-using BraroVan.Controllo;
-using BraroVan.Graph;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.DataForms;
 using BraroVan.Properties;

@@ -1,11 +1,8 @@
 using System;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Data;
-using BraroVan.ProjectModel.Hardware;
 using BraroVan.Easy.Project.Data;
 using BraroVan.Easy.Project;
-using BraroVan.Easy.Hardware.Common;
-using BraroVan.Easy.Hardware.S597;
 using BraroVan.Easy.Builder;
 
 namespace BraroVan.Easy.Builder

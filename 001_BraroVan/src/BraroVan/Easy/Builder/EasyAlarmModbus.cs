@@ -6,11 +6,8 @@ using BraroVan.RtuModel;
 using BraroVan.ProjectModel.Data;
 using BraroVan.GraphModel;
 using BraroVan.ProjectModel.DataForms;
-using System.Windows.Forms.Calendar;
-using BraroVan.ProjectModel.Equations;
 using BraroVan.ProjectModel.Points;
 using BraroVan.ProjectModel.Configs;
-using BraroVan.ProjectModel.Logging;
 
 namespace BraroVan.Easy.Builder
 {

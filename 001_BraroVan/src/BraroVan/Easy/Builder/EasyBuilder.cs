@@ -3,13 +3,9 @@ using System.Windows.Forms;
 using BraroVan.RtuModel;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.Points;
-using BraroVan.ProjectModel.StateCommands;
 using BraroVan.ProjectModel;
 using BraroVan.Easy.Project;
 using BraroVan.Easy.Project.Data;
-using BraroVan.Easy.Project.Windows;
-using BraroVan.Easy.Easym2m;
-using BraroVan.Common;
 
 
 namespace BraroVan.Easy.Builder

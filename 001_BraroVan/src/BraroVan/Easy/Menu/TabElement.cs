@@ -1,4 +1,3 @@
-using BraroVan.Easy.Menu.Panels;
 using System;
 using System.Windows.Forms;
 

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BraroVan.ProjectModel;
-using BraroVan.ProjectModel.Windows;
-using BraroVan.General;
 
 
 namespace BraroVan.Easy.Panels

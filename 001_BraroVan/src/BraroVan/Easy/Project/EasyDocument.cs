@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Reflection;
-using ICSharpCode.SharpZipLib.Core;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Configs;
 using BraroVan.ProjectModel.Data;
@@ -11,7 +10,6 @@ using BraroVan.Easy.Project.Data;
 using BraroVan.Easy;
 using BraroVan.Easy.Project;
 using BraroVan.Easy.Tabs;
-using BraroVan.UI;
 using BraroVan.ProjectModel.BusMaster;
 
 namespace BraroVan.Easy.Project

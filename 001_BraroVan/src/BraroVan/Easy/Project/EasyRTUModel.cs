@@ -1,4 +1,3 @@
-using Globals;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.BusMaster;
 using BraroVan.ProjectModel.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using BraroVan.Easy.Builder;
-using ICSharpCode.SharpZipLib.Zip;
 
 namespace BraroVan.Easy.Tabs
 {

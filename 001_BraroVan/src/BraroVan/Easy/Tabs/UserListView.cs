@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BraroVan.Easy.Project;
-using BraroVan.Dialogs;
 using BraroVan.Easy.Project.Data;
-using BraroVan.Easy.Dialogs;
 using BraroVan.Panels;
 
 namespace BraroVan.Easy.Tabs

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using System.Xml;
-using ICSharpCode.SharpZipLib;
 using System.ComponentModel;
 
 

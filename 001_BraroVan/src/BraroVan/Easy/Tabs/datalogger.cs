@@ -2,7 +2,6 @@ namespace BraroVan.Easy.Tabs
 {
     using BraroVan.Easy.Builder;
     using BraroVan.ProjectModel;
-    using BraroVan.ProjectModel.Assets.DataForms;
     using BraroVan.ProjectModel.DataForms;
     using System;
     using System.ComponentModel;

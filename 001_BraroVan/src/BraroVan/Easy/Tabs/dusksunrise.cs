@@ -3,7 +3,6 @@ using System.Xml;
 using System.Windows.Forms;
 using BraroVan.Easy.Project.Data;
 using BraroVan.Easy.Builder;
-using BraroVan.Project.Data;
 
 namespace BraroVan.Easy.Tabs
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using BraroVan.Easy.Builder;
-using BraroVan.Easy.Program;
 using BraroVan.Easy.Project;
 using BraroVan.Easy.Project.Data;
 

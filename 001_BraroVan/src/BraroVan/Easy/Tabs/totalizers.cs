@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using BraroVan.Easy.Project.Data;
-using BraroVan.Easy.MiniGraph;
 using BraroVan.Easy.Builder;
 
 namespace BraroVan.Easy.Tabs

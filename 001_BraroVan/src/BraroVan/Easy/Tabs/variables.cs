@@ -4,7 +4,6 @@ using BraroVan.ProjectModel.DataForms;
 
 using System.Xml;
 using BraroVan.Easy.Builder;
-using ReportRepo;
 
 namespace BraroVan.Easy.Tabs
 {

@@ -1,4 +1,3 @@
-using BraroVan.ProjectModel.Tags;
 
 namespace BraroVan.ProjectModel.Application
 {

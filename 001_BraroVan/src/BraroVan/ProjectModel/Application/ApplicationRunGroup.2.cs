@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BraroVan.ProjectModel.Communications;
-using BraroVan.ProjectModel.Logics;
-using BraroVan.ProjectModel.Alarms;
 
 namespace BraroVan.ProjectModel.Application
 {

@@ -1,4 +1,3 @@
-using BraroVan.ProjectModel.FieldIOManager;
 
 
 namespace BraroVan.ProjectModel.Data

@@ -1,6 +1,5 @@
 using BraroVan.GraphModel;
 using BraroVan.ProjectModel.Blocks;
-using BraroVan.ProjectModel.Network;
 using BraroVan.ProjectModel.Points;
 
 namespace BraroVan.ProjectModel.Data

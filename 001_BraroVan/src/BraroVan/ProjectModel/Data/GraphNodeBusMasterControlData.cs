@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using BraroVan.ProjectModel.BusMaster;
 using BraroVan.GraphModel;
 using BraroVan.ProjectModel.Points;
-using BraroVan.ProjectModel.Build.Parameter;
-using BraroVan.ProjectModel.Core;
 
 namespace BraroVan.ProjectModel.Data
 {

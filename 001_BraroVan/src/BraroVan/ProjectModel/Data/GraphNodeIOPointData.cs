@@ -1,13 +1,11 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 using BraroVan.GraphModel;
-using BraroVan.Messages;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.DataForms;
 using BraroVan.ProjectModel.Configs;
 using BraroVan.ProjectModel.Points;
 using BraroVan.Properties;
-using BraroVan.Utility;
 using BraroVan.RtuModel;
 
 namespace BraroVan.ProjectModel.Data {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using BraroVan.GraphModel;
 using BraroVan.RtuModel;
-using BraroVan.General;
 using BraroVan.ProjectModel.Points;
 
 namespace BraroVan.ProjectModel.Data {

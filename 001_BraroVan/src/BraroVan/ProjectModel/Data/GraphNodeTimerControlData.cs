@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text;
 using BraroVan.Easy;
-using BraroVan.Easy.JSonModel;
 using BraroVan.GraphModel;
 using BraroVan.ProjectModel.DataForms;
 using BraroVan.RtuModel;

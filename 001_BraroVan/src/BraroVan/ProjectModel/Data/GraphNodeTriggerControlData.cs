@@ -5,11 +5,7 @@ using System.Windows.Forms;
 
 using BraroVan.GraphModel;
 using BraroVan.ProjectModel.DataForms;
-using BraroVan.ProjectModel.ProjectFiles;
-using BraroVan.RealTimeModel;
-using BraroVan.RealTimeModel.Files;
 using BraroVan.RtuModel;
-using BraroVan.RtuModel.Files;
 
 namespace BraroVan.ProjectModel.Data
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BraroVan.ServerModel;
 using BraroVan.RtuModel;
 using BraroVan.ProjectModel.Points;
 

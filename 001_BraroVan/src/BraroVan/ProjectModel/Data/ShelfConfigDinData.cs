@@ -8,7 +8,6 @@ using BraroVan.ProjectModel.DataForms;
 using BraroVan.ProjectModel.Application;
 using BraroVan.ProjectModel.Points;
 using BraroVan.RtuModel;
-using BraroVan.Utility;
 
 namespace BraroVan.ProjectModel.Data {
   /// <summary>

@@ -4,9 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using BraroVan.RtuModel;
-using ICSharpCode.SharpZipLib.Zip;
-using BraroVan.ProjectModel.Data.EGD;
-using BraroVan.ProjectModel.Logic;
 
 namespace BraroVan.ProjectModel.DataForms
 {

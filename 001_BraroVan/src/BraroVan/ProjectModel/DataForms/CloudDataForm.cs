@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using BraroVan.Easy.model;
 using BraroVan.Properties;
 
 namespace BraroVan.ProjectModel.DataForms

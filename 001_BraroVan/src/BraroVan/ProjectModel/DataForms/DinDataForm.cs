@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Controlli;
 using BraroVan.RtuModel;
 using BraroVan.ProjectModel.Points;
 using BraroVan.ProjectModel.Data;
-using BraroVan.ProjectModel.Trees;
 using BraroVan.ProjectModel;
 using BraroVan.Properties;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ControlliSealIO.ioModel;
 using BraroVan.ProjectModel.Data;
 using BraroVan.RtuModel;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BraroVan.ProjectModel.Data;
-using BraroVan.Controlli.Forms;
 
 namespace BraroVan.ProjectModel.DataForms
 {

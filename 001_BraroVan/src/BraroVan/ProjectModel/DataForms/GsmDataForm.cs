@@ -1,5 +1,4 @@
 using System;
-using ICSharpCode.SharpZipLib.Zip;
 using BraroVan.PhoneOperatorModel;
 using System.Windows.Forms;
 using System.ComponentModel;

@@ -7,12 +7,6 @@ using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.Points;
 using BraroVan.Properties;
 
-using ControlliUtility.Info;
-using ControlliUtility.Data;
-using ControlliUtility.Data.Sequences;
-using ControlliUtility.Points;
-using ControlliUtility.PG;
-using ControlliUtility.Parameters;
 
 #endregion
 

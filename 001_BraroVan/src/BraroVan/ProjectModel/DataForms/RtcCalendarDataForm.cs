@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.DataForms.DataControls;
-using BraroVan.ProjectModel.DataStructures;
 using BraroVan.Properties;
 
 namespace BraroVan.ProjectModel.DataForms

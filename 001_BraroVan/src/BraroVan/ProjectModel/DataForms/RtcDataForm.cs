@@ -5,10 +5,6 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Admins;
-using BraroVan.ProjectModel.Vcas;
-using BraroVan.ProjectModel.Gbs;
-using ICSharpCode.SharpZipLib.Zip;
-using BraroVan.ProjectModel.Aggregators;
 
 #endregion
 

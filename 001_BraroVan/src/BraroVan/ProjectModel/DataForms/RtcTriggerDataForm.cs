@@ -1,5 +1,4 @@
 #region Using directives
-using ExtensionMethods;
 using System;
 using System.Windows.Forms;
 using System.Resources;

@@ -4,13 +4,10 @@ namespace BraroVan.Easy.Project.Data
     using BraroVan.ProjectModel.Blocks;
     using BraroVan.GraphModel;
     using System.Xml;
-    using BraroVan.Easy.Project.Configuration;
     using System.Collections.Generic;
     using BraroVan.ProjectModel;
     using BraroVan.Easy.Builder;
     using System.Linq;
-    using BraroVan.ProjectSerializer;
-    using BraroVan.ProjectSerializer.HTML;
 
     public class nodeBlock
     {

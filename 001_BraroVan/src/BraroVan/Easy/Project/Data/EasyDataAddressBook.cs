@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Admins;
-using BraroVan.Common;
-using BraroVan.Easy.Project.Windows;
 using System.Windows.Forms;
 using BraroVan.Properties;
 

@@ -2,11 +2,6 @@ using System.Windows.Forms;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.Admins;
-using BraroVan.ProjectModel.Debug;
-using Controlli;
-using BraroVan.Easy.Control;
-using BraroVan.Easy.Control.Device;
-using BraroVan.Easy.Core;
 
 namespace BraroVan.Easy.Project.Data {
 	/// <summary>

@@ -1,7 +1,5 @@
-using BraroVan.Easy.Project.Windows;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel;
-using BraroVan.Easy.Easym2m;
 using System.Windows.Forms;
 
 namespace BraroVan.Easy.Project.Data

@@ -1,7 +1,6 @@
 using System;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Data;
-using BraroVan.ProjectModel.Symbol;
 using BraroVan.RtuModel;
 
 namespace BraroVan.Easy.Project.Data

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.DataForms;
 using BraroVan;
-using BraroVan.Easy.JSonModel;
 
 namespace BraroVan.Easy.Project.Data
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using BraroVan.Easy.Builder;
 using BraroVan.ProjectModel.Points;
-using BraroVan.Project.Data;
 
 namespace BraroVan.Easy.Project.Data
 {

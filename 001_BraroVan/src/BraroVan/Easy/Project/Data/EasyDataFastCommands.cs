@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using BraroVan.ProjectModel;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.Admins;
-using BraroVan.ProjectModel.Debug;
 using BraroVan.ProjectModel.Application;
-using BraroVan.ProjectModel.Admins.SMTP;
 
 namespace BraroVan.Easy.Project.Data {
 

@@ -7,7 +7,6 @@ using System.Xml.XPath;
 using BraroVan.Easy.Project.Data;
 using BraroVan.GraphModel;
 using BraroVan.ProjectModel;
-using BraroVan.ProjectModel.BACnet;
 using BraroVan.ProjectModel.BusMaster;
 using BraroVan.ProjectModel.Data;
 

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 
-using Controlli;
 
 using BraroVan.GraphModel;
 using BraroVan.RtuModel;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.Blocks;
-using BraroVan.ProjectModel.Blocks.Items;
 
 namespace BraroVan.ProjectModel.Blocks.Factory
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Controlli;
 using BraroVan.ProjectModel.Data;
-using BraroVan.ProjectModel.Factory;
 using BraroVan.GraphModel;
 
 namespace BraroVan.ProjectModel.Blocks.Factory

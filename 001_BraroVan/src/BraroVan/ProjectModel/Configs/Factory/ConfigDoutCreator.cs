@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 
-using BraroVan.ProjectModel.Elements;
 using BraroVan.ProjectModel.Data;
 
-using BraroVan.Lib.CompilerComm;
-using BraroVan.Lib.Compiler.MetaData;
 
 namespace BraroVan.ProjectModel.Configs.Factory
 {

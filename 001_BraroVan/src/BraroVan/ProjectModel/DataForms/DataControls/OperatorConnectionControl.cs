@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using BraroVan.ProjectModel.DataForms.DataDialogs;
 using System.ComponentModel;
 
 namespace BraroVan.ProjectModel.DataForms.DataControls
