@@ -7,6 +7,7 @@ using System.IO;
 using System.Threading;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Controlli;
 using BraroVan.Properties;
 using BraroVan.RtuModel;
 using BraroVan.Panels;

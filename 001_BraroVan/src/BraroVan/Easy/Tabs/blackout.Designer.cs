@@ -38,11 +38,11 @@ namespace BraroVan.Easy.Tabs
             this.labelBlackoutTime1 = new System.Windows.Forms.Label();
             this.numericUpDownBlackoutTime = new System.Windows.Forms.NumericUpDown();
             this.labelBlackoutTime = new System.Windows.Forms.Label();
-            this.alarmBlackout = new BraroVan.Easy.Tabs.AlarmRearm();
+            this.alarmBlackout = new BraroVan.Easy.AlarmRearm();
             this.EnabledNB = new System.Windows.Forms.CheckBox();
             this.tabLowBattery = new System.Windows.Forms.TabPage();
             this.EnabledBB = new System.Windows.Forms.CheckBox();
-            this.alarmBattery = new BraroVan.Easy.Tabs.AlarmRearm();
+            this.alarmBattery = new BraroVan.Easy.AlarmRearm();
             this.panel1.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabBlackout.SuspendLayout();

@@ -22,25 +22,25 @@ namespace BraroVan.Easy.Tabs
 			this.labelUnit1 = new System.Windows.Forms.Label();
 			this.Threshold1 = new System.Windows.Forms.NumericUpDown();
 			this.EnabledTot1 = new System.Windows.Forms.CheckBox();
-			this.alarmTot1 = new BraroVan.Easy.Tabs.AlarmRearm();
+			this.alarmTot1 = new BraroVan.Easy.AlarmRearm();
 			this.tabPage2 = new System.Windows.Forms.TabPage();
 			this.buttonModifyParams2 = new System.Windows.Forms.Button();
 			this.labelUnit2 = new System.Windows.Forms.Label();
 			this.Threshold2 = new System.Windows.Forms.NumericUpDown();
 			this.EnabledTot2 = new System.Windows.Forms.CheckBox();
-			this.alarmTot2 = new BraroVan.Easy.Tabs.AlarmRearm();
+			this.alarmTot2 = new BraroVan.Easy.AlarmRearm();
 			this.tabPage3 = new System.Windows.Forms.TabPage();
 			this.buttonModifyParams3 = new System.Windows.Forms.Button();
 			this.labelUnit3 = new System.Windows.Forms.Label();
 			this.Threshold3 = new System.Windows.Forms.NumericUpDown();
 			this.EnabledTot3 = new System.Windows.Forms.CheckBox();
-			this.alarmTot3 = new BraroVan.Easy.Tabs.AlarmRearm();
+			this.alarmTot3 = new BraroVan.Easy.AlarmRearm();
 			this.tabPage4 = new System.Windows.Forms.TabPage();
 			this.buttonModifyParams4 = new System.Windows.Forms.Button();
 			this.labelUnit4 = new System.Windows.Forms.Label();
 			this.Threshold4 = new System.Windows.Forms.NumericUpDown();
 			this.EnabledTot4 = new System.Windows.Forms.CheckBox();
-			this.alarmTot4 = new BraroVan.Easy.Tabs.AlarmRearm();
+			this.alarmTot4 = new BraroVan.Easy.AlarmRearm();
 			this.panel1.SuspendLayout();
 			this.TabTotalizers.SuspendLayout();
 			this.tabPage1.SuspendLayout();
@@ -363,25 +363,25 @@ namespace BraroVan.Easy.Tabs
 
 		private System.Windows.Forms.CheckBox EnabledTot1;
 
-		private BraroVan.Easy.Tabs.AlarmRearm alarmTot1;
+		private BraroVan.Easy.AlarmRearm alarmTot1;
 
 		private System.Windows.Forms.TabPage tabPage2;
 
 		private System.Windows.Forms.CheckBox EnabledTot2;
 
-		private BraroVan.Easy.Tabs.AlarmRearm alarmTot2;
+		private BraroVan.Easy.AlarmRearm alarmTot2;
 
 		private System.Windows.Forms.TabPage tabPage3;
 
 		private System.Windows.Forms.CheckBox EnabledTot3;
 
-		private BraroVan.Easy.Tabs.AlarmRearm alarmTot3;
+		private BraroVan.Easy.AlarmRearm alarmTot3;
 
 		private System.Windows.Forms.TabPage tabPage4;
 
 		private System.Windows.Forms.CheckBox EnabledTot4;
 
-		private BraroVan.Easy.Tabs.AlarmRearm alarmTot4;
+		private BraroVan.Easy.AlarmRearm alarmTot4;
 
 		private System.Windows.Forms.NumericUpDown Threshold1;
 
