@@ -22,6 +22,8 @@ namespace BraroVan
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += (sender, e) => UnhandledExceptionHandler(sender, new UnhandledExceptionEventArgs(e.Exception, false));
+            AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionHandler;
 
             // Default device sections are set up before any MainForm is built, so forms created on
             // either path below see them.

@@ -2284,7 +2284,7 @@ namespace BraroVan
 
             if (File.Exists(OutputFilePath))
             {
-                if (Settings.PublishOption.Document == ProjectBuildDocumentType.Document || Settings.PublishOption.Document == ProjectBuildDocumentType.Config)
+                if (Settings.PublishOption.Document == ProjectBuildDocumentType.Application || Settings.PublishOption.Document == ProjectBuildDocumentType.Config)
                 {
                     StringBuilder sfirmwarefilename = new StringBuilder(archivedir);
                     sfirmwarefilename.Append("\\");
@@ -2301,7 +2301,7 @@ namespace BraroVan
                     }
                 }
 
-                if (Settings.PublishOption.Document == ProjectBuildDocumentType.Document || Settings.PublishOption.Document == ProjectBuildDocumentType.Program)
+                if (Settings.PublishOption.Document == ProjectBuildDocumentType.Application || Settings.PublishOption.Document == ProjectBuildDocumentType.Program)
                 {
                     StringBuilder ssetupfilename = new StringBuilder(archivedir);
                     ssetupfilename.Append("\\");

@@ -180,7 +180,7 @@ namespace BraroVan.DratefenDeviceModel
         {
             get
             {
-                if (ComInterface == BusMasterComInterface.RS485 && ComProtocol == BusMasterComProtocol.ModbusRTU)
+                if (ComInterface == BusMasterComInterface.RS485 && ComProtocol == BusMasterComProtocol.ModbusRtu)
                 {
                     return true;
                 }

@@ -554,7 +554,7 @@ namespace BraroVan.ProjectModel
                     // 35+97+61+49+10 = 252, written as ".0x000000FC".
                     crc = 0;
                     // file header
-                    if (_project.Settings.PublishOption.Document == ProjectBuildDocumentType.All)
+                    if (_project.Settings.PublishOption.Document == ProjectBuildDocumentType.Application)
                     {
                         sw.Write(".A\n");
                     }

@@ -96,6 +96,17 @@ namespace BraroVan.ProjectModel
                 && !_buildParams.ContainsKey(name))
                 _buildParams.Add(name, value);
         }
+        /// <summary>
+        /// Declares a build name with no value yet (null).
+        /// </summary>
+        public void AddBuild(string name)
+        {
+            AddBuild(name, null);
+        }
+        public void AddBuild(string name, int idx)
+        {
+            AddBuild(name, idx, null);
+        }
         public bool IsInBuild(string name)
         {
             if (_buildParams != null
@@ -152,6 +163,17 @@ namespace BraroVan.ProjectModel
                 && _configParams != null
                 && !_configParams.ContainsKey(name))
                 _configParams.Add(name, value);
+        }
+        /// <summary>
+        /// Declares a config name with no value yet (null).
+        /// </summary>
+        public void AddConfig(string name)
+        {
+            AddConfig(name, null);
+        }
+        public void AddConfig(string name, int idx)
+        {
+            AddConfig(name, idx, null);
         }
         public bool IsInConfig(string name)
         {

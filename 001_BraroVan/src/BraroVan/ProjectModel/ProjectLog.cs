@@ -59,9 +59,9 @@ namespace BraroVan.ProjectModel
 				// The row keeps a reference to this entry so handlers can get back to it.
 				gridview.Rows[row].Tag = this;
 
-				// Critical rows are red, errors orange, warnings yellow and notices light steel
+				// Alert rows are red, errors orange, warnings yellow and notices light steel
 				// blue; other levels keep the grid's default colour.
-				if( Level == ProjectLogLevel.Critical ){
+				if( Level == ProjectLogLevel.Alert ){
 					gridview.Rows[row].DefaultCellStyle.BackColor = Color.Red;
 				}
 				else if( Level == ProjectLogLevel.Error ){

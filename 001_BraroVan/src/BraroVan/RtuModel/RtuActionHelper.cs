@@ -134,6 +134,11 @@ namespace BraroVan.RtuModel
             }
         }
 
+        public uint GetInAction(RtuActionInFunction fun)
+        {
+            return this.getInCode((uint)fun, 0, 0);
+        }
+
         public uint GetInAction(RtuActionInFunction fun, int id, int subid)
         {
             return this.getInCode((uint)fun, (uint)id, (uint)subid);

@@ -46,7 +46,7 @@ namespace BraroVan.ProjectModel.Application
         {
             if (_command != null)
             {
-                string code = _command.GetCode();
+                uint code = _command.GetCode();
 
                 // RTUF-163               
                 _command.Manager.Project.RtuModel.ActionHelper.SetProgramAction(code, this);
@@ -58,7 +58,7 @@ namespace BraroVan.ProjectModel.Application
             if (_command != null)
             {
                 // RTUF-163
-                string code = _command.Manager.Project.RtuModel.ActionHelper.GetProgramAction(this);
+                uint code = _command.Manager.Project.RtuModel.ActionHelper.GetProgramAction(this);
 
                 _command.SetCode(code);
             }

@@ -78,16 +78,16 @@ namespace BraroVan.ProjectModel.Data
                     switch (_condition.ClassName)
                     {
                         case "AIN":
-                            editform = new AinDataForm(_node.Graph.Project, (Easy.ShelfConfigAinData)_condition.ObjectReference.Data, _condition.Index);
+                            editform = new AinDataForm(_node.Graph.Project, (ShelfConfigAinData)_condition.ObjectReference.Data, _condition.Index);
                             break;
 						case "DIN":
-							editform = new DinDataForm(_node.Graph.Project, (Easy.ShelfConfigDinData)_condition.ObjectReference.Data, _condition.Index);
+							editform = new DinDataForm(_node.Graph.Project, (ShelfConfigDinData)_condition.ObjectReference.Data, _condition.Index);
 							break;
 						case "DOUT":
-							editform = new DoutDataForm(_node.Graph.Project, (Easy.ShelfConfigDoutData)_condition.ObjectReference.Data, 2);
+							editform = new DoutDataForm(_node.Graph.Project, (ShelfConfigDoutData)_condition.ObjectReference.Data, 2);
 							break;
 						case "SYS":
-                            editform = new SysDataForm(_node.Graph.Project, (Easy.ShelfConfigSysData)_condition.ObjectReference.Data);
+                            editform = new SysDataForm(_node.Graph.Project, (ShelfConfigSysData)_condition.ObjectReference.Data);
                             break;
                         case "RTC":
                             editform = new RtcDataForm(_node.Graph.Project, _condition.Index);

@@ -446,7 +446,7 @@ namespace BraroVan.ProjectModel.DataForms
                         // An RS485 channel always opens the serial form; for any other interface
                         // the protocol decides, and every protocol other than ModbusServer falls
                         // through to the bridge form.
-                        if (myChannel.BusInterface == BusMaster.BusMasterInterface.RS485)
+                        if (myChannel.BusInterface == BusMaster.BusMasterComInterface.RS485)
                         {
                             _project.WindowManager.ShowBusRS485ChannelForm(_project, myChannel);
                         }
@@ -613,7 +613,7 @@ namespace BraroVan.ProjectModel.DataForms
                     if (myNode.Tag is BusMaster.BusMasterChannel)
                     {
                         BusMaster.BusMasterChannel myChannel = (BusMaster.BusMasterChannel)myNode.Tag;
-                        if (myChannel.BusInterface == BusMaster.BusMasterInterface.RS485)
+                        if (myChannel.BusInterface == BusMaster.BusMasterComInterface.RS485)
                         {
                             _project.WindowManager.ShowBusRS485ChannelForm(_project, myChannel);
                         }

@@ -16,7 +16,7 @@ namespace BraroVan.ProjectModel.DataForms
 
         private void InitializeComponent()
         {
-            System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(BraroVan.ProjectModel.DataForms.DinDataForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BraroVan.ProjectModel.DataForms.DinDataForm));
             this.tabControlOptions = new System.Windows.Forms.TabControl();
             this.tabPageGeneral = new System.Windows.Forms.TabPage();
             this.groupBoxNPN = new System.Windows.Forms.GroupBox();
