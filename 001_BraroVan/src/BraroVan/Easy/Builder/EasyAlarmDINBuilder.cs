@@ -129,48 +129,48 @@ namespace BraroVan.Easy.Builder
             switch (Alarm.DIN.CONDITION) {
                 case 0: //inverted when in alarm
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
-                    setEC(Data, 0, 0, truevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, truevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     // The return control is built only when the alarm defines a return, so that
                     // control may not exist for conditions 0 to 3.
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, falsevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, falsevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
 
                     break;
                 case 1: //normal when in alarm
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
-                    setEC(Data, 0, 0, falsevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, falsevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, truevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, truevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
 
                     break;
                 case 2: //normal toggle
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_ENTRY_STATE));
-                    setEC(Data, 0, 0, truevalue, EasyControls.AUTO_REPEAT, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, truevalue, AUTO_REPEAT, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, falsevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, falsevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
 
                     break;
                 case 3: //inverted toggle
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_ENTRY_STATE));
-                    setEC(Data, 0, 0, falsevalue, EasyControls.AUTO_REPEAT, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, falsevalue, AUTO_REPEAT, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, truevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, truevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
 
                     break;
                 case 4: //both both transitions
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
-                    setEC(Data, 0, 0, truevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, truevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     // Both-transitions mode always adds the second control, whatever hasReturn
                     // says, and passes 0 rather than 1 as its second argument.
-                    setEC(Data, 1, 0, falsevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                    setEC(Data, 1, 0, falsevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
 
 
                     break;
@@ -197,45 +197,45 @@ namespace BraroVan.Easy.Builder
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
                     // RearmDelay is known to be positive on this path, so the conversion cannot
                     // fail for being negative.
-                    setEC(Data, 0, 0, truevalue, EasyControls.TIMED_HOLDOFF, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, truevalue, TIMED_HOLDOFF, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, falsevalue, EasyControls.CONDITION_CHANGE, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, falsevalue, CONDITION_CHANGE, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
 
                     break;
                 case 1: //normal when in alarm
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
-                    setEC(Data, 0, 0, falsevalue, EasyControls.TIMED_HOLDOFF, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, falsevalue, TIMED_HOLDOFF, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, truevalue, EasyControls.CONDITION_CHANGE, Convert.ToUInt32(Alarm.RearmDelay), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, truevalue, CONDITION_CHANGE, Convert.ToUInt32(Alarm.RearmDelay), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
 
                     break;
                 case 2: //normal toggle
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_ENTRY_STATE));
-                    setEC(Data, 0, 0, truevalue, EasyControls.TIMED_REPEAT, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, truevalue, TIMED_REPEAT, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, falsevalue, EasyControls.CONDITION_CHANGE, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);    
+                        setEC(Data, 1, 1, falsevalue, CONDITION_CHANGE, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);    
                     }
                     
 
                     break;
                 case 3: //inverted toggle
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_ENTRY_STATE));
-                    setEC(Data, 0, 0, falsevalue, EasyControls.TIMED_REPEAT, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, falsevalue, TIMED_REPEAT, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, truevalue, EasyControls.CONDITION_CHANGE, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, truevalue, CONDITION_CHANGE, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
 
                     break;
                 case 4: //both both transitions
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
-                    setEC(Data, 0, 0, truevalue, EasyControls.TIMED_HOLDOFF, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
-                    setEC(Data, 1, 0, falsevalue, EasyControls.CONDITION_CHANGE, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                    setEC(Data, 0, 0, truevalue, TIMED_HOLDOFF, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 1, 0, falsevalue, CONDITION_CHANGE, Convert.ToUInt32((Alarm.RearmDelay)), Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
 
 
                     break;
@@ -258,18 +258,18 @@ namespace BraroVan.Easy.Builder
             {
                 case 0: //inverted when in alarm
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
-                    setEC(Data, 0, 0, truevalue, EasyControls.MANUAL_REARM, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, truevalue, MANUAL_REARM, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, falsevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, falsevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
                     break;
                 case 1: //normal when in alarm
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
-                    setEC(Data, 0, 0, falsevalue, EasyControls.MANUAL_REARM, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, falsevalue, MANUAL_REARM, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, truevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);    
+                        setEC(Data, 1, 1, truevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);    
                     }
                     
                     break;
@@ -278,26 +278,26 @@ namespace BraroVan.Easy.Builder
                     // condition here (FALSE_STATE for the normal toggle, TRUE_STATE for the
                     // inverted one) instead of ENTRY_STATE.
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_FALSE_STATE));
-                    setEC(Data, 0, 0, truevalue, EasyControls.MANUAL_REPEAT, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, truevalue, MANUAL_REPEAT, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, falsevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                        setEC(Data, 1, 1, falsevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     }
                     
                     break;
                 case 3: //inverted toggle
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_TRUE_STATE));
-                    setEC(Data, 0, 0, falsevalue, EasyControls.MANUAL_REPEAT, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 0, 0, falsevalue, MANUAL_REPEAT, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
                     if (Alarm.hasReturn)
                     {
-                        setEC(Data, 1, 1, truevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);    
+                        setEC(Data, 1, 1, truevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);    
                     }
                     
                     break;
                 case 4: //both both transitions
                     DIN.Params.SetValueS32("DIN.CONDITION", Convert.ToInt32(ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE));
-                    setEC(Data, 0, 0, truevalue, EasyControls.MANUAL_REARM, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
-                    setEC(Data, 1, 0, falsevalue, EasyControls.CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
+                    setEC(Data, 0, 0, truevalue, MANUAL_REARM, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, Alarm.RCPT);
+                    setEC(Data, 1, 0, falsevalue, CONDITION_CHANGE, 0u, Alarm.SysLog, Alarm.SendBySMS, Alarm.SendByEmail, Alarm.SendByHTTP, null);
                     break;
                 default:
                     throw new Exception("UNKNOWN DIN INPUT STATE [" + Alarm.DIN.CONDITION.ToString() + "]");

@@ -8,6 +8,7 @@ using BraroVan.GraphModel;
 using BraroVan.ProjectModel.DataForms;
 using BraroVan.ProjectModel.Points;
 using BraroVan.ProjectModel.Configs;
+using BraroVan.ProjectModel;
 
 namespace BraroVan.Easy.Builder
 {

@@ -8,5 +8,8 @@ namespace BraroVan.Easy.Builder
     {
         Shelf,
         Chains,
+        APPEND_AFTER_OBJECT_CREATION,
+        SNIPPETS,
+        StateBind,
     }
 }

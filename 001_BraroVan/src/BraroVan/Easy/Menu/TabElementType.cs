@@ -13,5 +13,7 @@ namespace BraroVan.Easy.Menu
         FixedContainer,
         Button,
         ButtonImportant,
+        // Another name for Container (the menu's collapsible section header).
+        Tab = Container,
     }
 }

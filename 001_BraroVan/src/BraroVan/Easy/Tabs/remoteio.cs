@@ -14,7 +14,7 @@ namespace BraroVan.Easy.Tabs
 	/// Summary description for remoteio.
 	/// </summary>
 	public class remoteio : 
-		BraroVan.Easy.Tabs.TModule, BraroVan.Easy.Program.IModule
+		BraroVan.Easy.Tabs.TModule, BraroVan.Easy.Tabs.IModule
 	{
 		private System.Windows.Forms.Label sectionTitle;
 		private System.Windows.Forms.Panel panelWrapper;

@@ -16,7 +16,7 @@ namespace BraroVan.Easy.Tabs
 	/// Summary description for Timers.
 	/// </summary>
 	public class timers : 
-		BraroVan.Easy.Tabs.TModule, BraroVan.Easy.Program.IModule
+		BraroVan.Easy.Tabs.TModule, BraroVan.Easy.Tabs.IModule
 	{
 		/// <summary>
 		/// Required designer variable.

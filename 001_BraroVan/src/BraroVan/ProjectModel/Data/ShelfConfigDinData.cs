@@ -17,6 +17,17 @@ namespace BraroVan.ProjectModel.Data {
   /// </summary>
   public class ShelfConfigDinData : IProjectData {
 
+    /// <summary>
+    /// Values of DIN.CONDITION: the positions of the start condition list
+    /// (RtuModelManager.PopulateStartConditionCombo) that GetStartConditionFlags reads.
+    /// </summary>
+    public enum DINCondition {
+      DIN_COND_IGNORE_STATE = 0,
+      DIN_COND_FALSE_STATE = 1,
+      DIN_COND_TRUE_STATE = 2,
+      DIN_COND_ENTRY_STATE = 3,
+    }
+
     private ShelfItem _item;
 
     private RtuObject _obj;
