@@ -1,4 +1,4 @@
-namespace Seal.Windows.Panel
+namespace BraroVan.Panels
 {
     using System;
     using System.Linq;
@@ -6,9 +6,7 @@ namespace Seal.Windows.Panel
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using Seal.Workspace;
-    using Seal.Logger;
-    using Seal.Model;
+    using BraroVan.ProjectModel;
 
     /// <summary>
     /// Shows a release string built from the assembly version and the text of readme.txt next to
@@ -21,38 +19,12 @@ namespace Seal.Windows.Panel
         private Label labelRelease;
         private TextBox textBoxNotes;
 
-        public AboutForm()
+        public AboutForm(ProjectManager project)
         {
             InitializeComponent();
 
-            //Display version information...
-            Version assVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-
-            StringBuilder release = new StringBuilder();
-            release.Append("BraroVan");
-            if (WorkspaceManager.DEF_ALPHA_TEST)
-            {
-                if (assVersion.Build > 0 || WorkspaceManager.DEF_BUGFIX)
-                    release.Append(" v" + assVersion.Major + "." + assVersion.Minor.ToString() + "." + assVersion.Build.ToString() + " ALPHA " + assVersion.Revision.ToString());
-                else release.Append(" x" + assVersion.Major + "." + assVersion.Minor.ToString() + " ALPHA " + assVersion.Revision.ToString());
-            }
-            else if (WorkspaceManager.DEF_BETA_TEST)
-            {
-                if (assVersion.Build > 0 || WorkspaceManager.DEF_BUGFIX)
-                    release.Append(" v" + assVersion.Major + "." + assVersion.Minor.ToString() + "." + assVersion.Build.ToString() + " BETA " + assVersion.Revision.ToString());
-                else release.Append(" x" + assVersion.Major + "." + assVersion.Minor.ToString() + " BETA " + assVersion.Revision.ToString());
-            }
-            else if (WorkspaceManager.DEF_GA_TEST)
-            {
-                if (assVersion.Build > 0 || WorkspaceManager.DEF_BUGFIX)
-                    release.Append(" v" + assVersion.Major + "." + assVersion.Minor.ToString() + "." + assVersion.Build.ToString() + " GA " + assVersion.Revision.ToString());
-                else release.Append(" x" + assVersion.Major + "." + assVersion.Minor.ToString() + " GA " + assVersion.Revision.ToString());
-            }
-            else if (assVersion.Build > 0 || WorkspaceManager.DEF_BUGFIX)
-                release.Append(" v" + assVersion.Major + "." + assVersion.Minor.ToString() + "." + assVersion.Build.ToString() + " Build " + assVersion.Revision.ToString());
-            else release.Append(" v" + assVersion.Major + "." + assVersion.Minor.ToString() + " Build " + assVersion.Revision.ToString());
-
-            this.labelRelease.Text = release.ToString();
+            //Display version information, as the project built it from the assembly version
+            this.labelRelease.Text = project.ReleaseLabel;
             // A missing or unreadable readme is only logged, and the dialog still opens with empty
             // notes.
             try
@@ -67,7 +39,7 @@ namespace Seal.Windows.Panel
             }
             catch (Exception ex)
             {
-                LogHelper.Message.AddItem(LogLevel.ERROR, LogFacility.GUI, ex.Message);
+                project.AddLog(ProjectLogLevel.Error, ProjectLogSender.Application, ex.Message);
             }
 
             buttonClose.Focus();

@@ -1,4 +1,4 @@
-namespace Seal.Windows.Panel
+namespace BraroVan.Panels
 {
     partial class FirmwareUpdateProgressForm
     {

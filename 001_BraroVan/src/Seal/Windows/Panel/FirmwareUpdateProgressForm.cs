@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace Seal.Windows.Panel
+namespace BraroVan.Panels
 {
     public partial class FirmwareUpdateProgressForm : Form
     {
@@ -10,14 +10,16 @@ namespace Seal.Windows.Panel
         /// closing is refused from the moment the form is shown.
         /// </summary>
         private UpgradeProgressFormState _state;
+        private ProjectManager _project;
 
-        public FirmwareUpdateProgressForm()
+        public FirmwareUpdateProgressForm(ProjectManager project)
         {
             InitializeComponent();
+            _project = project;
             _state = UpgradeProgressFormState.Start;
             progressBarUpgrade.Value = 0;
             buttonCancel.Text = Properties.Resources.Cancel;
-            labelProgress.Text = Properties.Resources.UpdateFirmwareInProgress;
+            labelProgress.Text = Properties.Resources.RtuModbusUpdating;
         }// public FirmwareUpdateProgressForm()  
 
         public void UpdateProgress(UpgradeProgressFormState state, int progress)
@@ -29,7 +31,7 @@ namespace Seal.Windows.Panel
                 case UpgradeProgressFormState.Start:
                     {
                         progressBarUpgrade.Value = 0;
-                        labelProgress.Text = Properties.Resources.UpdateFirmwareInProgress;
+                        labelProgress.Text = Properties.Resources.RtuModbusUpdating;
                         break;
                     }
                 case UpgradeProgressFormState.Running:
@@ -37,31 +39,31 @@ namespace Seal.Windows.Panel
                         // ProgressBar.Value throws when progress is outside Minimum..Maximum,
                         // which the designer leaves at 0..100.
                         progressBarUpgrade.Value = progress;
-                        labelProgress.Text = Properties.Resources.UpdateFirmwareInProgress;
+                        labelProgress.Text = Properties.Resources.RtuModbusUpdating;
                         break;
                     }
                 case UpgradeProgressFormState.Completed:
                     {
                         // Completion fills the bar whatever progress was passed.
                         progressBarUpgrade.Value = progressBarUpgrade.Maximum;
-                        labelProgress.Text = Properties.Resources.UpdateFirmwareOk;
+                        labelProgress.Text = Properties.Resources.RtuModbusUpdateOk;
                         buttonCancel.Text = Properties.Resources.OK;
                         buttonCancel.Enabled = true;
                         //recall SerialComm.UpdateConnection to reset RTU settings
-                        Workspace.WorkspaceManager.SerialComm.UpdateConnection();
+                        _project.RtuModel.Comm.UpdateConnection();
                         break;
                     }
                 // Error and Abort leave the bar where it stopped.
                 case UpgradeProgressFormState.Error:
                     {
-                        labelProgress.Text = Properties.Resources.TargetCommSendingError;
+                        labelProgress.Text = Properties.Resources.RtuModbusSendingError;
                         buttonCancel.Text = Properties.Resources.Close;
                         buttonCancel.Enabled = true;
                         break;
                     }
                 case UpgradeProgressFormState.Abort:
                     {
-                        labelProgress.Text = Properties.Resources.UpdateFirmwareAbort;
+                        labelProgress.Text = Properties.Resources.RtuModbusUpdateAborted;
                         buttonCancel.Text = Properties.Resources.Close;
                         buttonCancel.Enabled = true;
                         break;
@@ -81,9 +83,9 @@ namespace Seal.Windows.Panel
                         // In these states FormClosing refuses the Close() below. The form stays
                         // open with the button disabled until UpdateProgress reports Completed or
                         // Abort.
-                        labelProgress.Text = Properties.Resources.UpdateFirmwareWaitAbort;
+                        labelProgress.Text = Properties.Resources.RtuModbusUpdateAbort;
                         buttonCancel.Enabled = false;
-                        Workspace.WorkspaceManager.SerialComm.AbortBackgroundWork();
+                        _project.RtuModel.Comm.AbortBackgroundWork();
                         break;
                     }
             }// switch(_state)
@@ -107,4 +109,4 @@ namespace Seal.Windows.Panel
         }// private void FirmwareUpgradeProgressForm_FormClosing(object sender, FormClosingEventArgs e)
     }// public partial class FirmwareUpdateProgressForm : Form
 
-}// namespace Seal.Windows.Panel
+}// namespace BraroVan.Panels

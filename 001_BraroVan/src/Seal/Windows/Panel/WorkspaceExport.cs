@@ -1,12 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Seal;
-using Seal.Workspace;
+using BraroVan.Properties;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 
-namespace Seal.Windows.Panel
+namespace BraroVan
 {
     /// <summary>
     /// Dialog that writes the whole current workspace into one archive file chosen by the user,
@@ -22,10 +21,12 @@ namespace Seal.Windows.Panel
         private System.ComponentModel.BackgroundWorker backgroundWorkerExport;
         private System.Windows.Forms.Label labelStatus;
         private System.Windows.Forms.Label label1;
+        private ProjectManager _project;
 
-        public WorkspaceExport()
+        public WorkspaceExport(ProjectManager project)
         {
             InitializeComponent();
+            _project = project;
         }
 
         private void buttonClose_Click(object sender, EventArgs e)
@@ -36,7 +37,7 @@ namespace Seal.Windows.Panel
         private void buttonSelect_Click(object sender, EventArgs e)
         {
             SaveFileDialog dlg = new SaveFileDialog();
-            dlg.InitialDirectory = WorkspaceManager.LastExportDirectoryPath;
+            dlg.InitialDirectory = Settings.Default.LastProjectDirectoryPath;
             // The default name is the lower-case user name plus "-workspace". FilterIndex is
             // 1-based, so 2 preselects the *.sealwks filter.
             dlg.FileName = System.Environment.UserName.ToLower() + "-workspace";
@@ -79,7 +80,7 @@ namespace Seal.Windows.Panel
 
         private void backgroundWorkerExport_DoWork(object sender, DoWorkEventArgs e)
         {
-            WorkspaceManager.CurrentWorkspace.ExportWorkspace(labelFileSelected.Text);
+            _project.ExportWorkspace(labelFileSelected.Text);
         }
 
         private void backgroundWorkerExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
