@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using BraroVan.ProjectModel;
 
 namespace BraroVan.Easy.Project.Data
@@ -21,6 +22,21 @@ namespace BraroVan.Easy.Project.Data
         #endregion
 
         #region Public Methods
+
+        /// <summary>
+        /// Time reads e.g. "Time zone W. Europe, DST, sync Daily"; the dawn/dusk text gives the
+        /// offsets in minutes and, when calculated, the position.
+        /// </summary>
+        public void Settings(Label labelTimeAdditional, Label labelDaylightEnabled, Label labelDaylightAdditional)
+        {
+            ProjectModel.Admins.RealTimeClockOptions rtc = _ProjectManager.AdminModel.Rtc;
+            labelTimeAdditional.Text = "Time zone " + rtc.TimeZoneId + (rtc.IsDaylightSavingTimeEnabled ? ", DST" : "") + ", sync " + rtc.SyncMode.ToString();
+            if (isServiceEnabled(labelDaylightEnabled, rtc.IsDaylightEnabled, labelDaylightAdditional))
+            {
+                labelDaylightAdditional.Text = "SUNRISE " + rtc.SunriseOffset + " min, SUNSET " + rtc.SunsetOffset + " min" +
+                    (rtc.IsDaylightCalculated ? ", LAT " + rtc.Latitude + " LON " + rtc.Longitude : "");
+            }
+        }
 
         public void ShowEdit() { _ProjectManager.AdminModel.Rtc.Data.ShowEditForm(); }
 

@@ -1,0 +1,79 @@
+using System;
+using System.Windows.Forms;
+using System.Xml;
+using BraroVan.Easy.Builder;
+
+
+namespace BraroVan.Easy.Tabs
+{
+    /// <summary>
+    /// Ethernet section: shows the network settings of the unit and opens their editor.
+    /// </summary>
+    public partial class eth : TModule, IModule
+    {
+        public eth()
+        {
+            InitializeComponent();
+        }
+
+        #region IModule Members
+
+        /// <summary>
+        /// This tab reserves no unit memory; its settings are kept by the project's admin model
+        /// and saved with it, so SaveToXML returns null.
+        /// </summary>
+        public int MemoryUsed()
+        {
+            return 0;
+        }
+
+        public void AppendChain(EASYBuilderStep Step)
+        {
+        }
+
+        public void Init()
+        {
+            UpdateContent();
+        }
+
+        /// <summary>
+        /// Reloads on every focus, since Ethernet may have been switched on or off in another editor.
+        /// </summary>
+        public void onFocus()
+        {
+            UpdateContent();
+        }
+
+        public bool searchText(string searchedText)
+        {
+            return findText(searchedText, this.Controls);
+        }
+
+        public void LoadFromXML(XmlNode Element)
+        {
+        }
+
+        public void SaveShelf()
+        {
+        }
+
+        public XmlElement SaveToXML(XmlDocument xDoc)
+        {
+            return null;
+        }
+        #endregion
+
+        private void buttonEditETH_Click(object sender, EventArgs e)
+        {
+            // Refreshes right after the settings editor so the labels show any values changed in
+            // it.
+            Document.ETH.ShowEdit();
+            UpdateContent();
+        }
+
+        public void UpdateContent()
+        {
+            Document.ETH.SettingsETH(labelETHEnabled, labelETHAdditional);
+        }
+    }
+}
