@@ -15,7 +15,7 @@ namespace Controlli
     {
         private const int O_RDWR = 0x2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800;
         private const short POLLIN = 0x1;
-        private const int TCSANOW = 0, TCIOFLUSH = 2;
+        private const int TCSANOW = 0, TCIOFLUSH = 2, EINTR = 4;
         // termios.c_cflag (Linux): byte offset and bits
         private const int CFLAG_OFFSET = 8;
         private const uint CSIZE = 0x30, CSTOPB = 0x40, CREAD = 0x80, PARENB = 0x100, PARODD = 0x200, CLOCAL = 0x800;
@@ -110,7 +110,10 @@ namespace Controlli
             if (!waitFor(timeout, POLLIN))
                 return 0;
             byte[] part = new byte[count];
-            long n = (long)read(_fd, part, (IntPtr)count);
+            long n;
+            while ((n = (long)read(_fd, part, (IntPtr)count)) < 0 && Marshal.GetLastWin32Error() == EINTR)
+            {
+            }
             if (n <= 0)
                 return 0;
             Array.Copy(part, 0, buf, offset, (int)n);
@@ -125,7 +128,11 @@ namespace Controlli
         private bool waitFor(int timeout, short events)
         {
             PollFd[] fds = new PollFd[] { new PollFd { fd = _fd, events = events } };
-            int r = poll(fds, 1, timeout);
+            DateTime end = DateTime.UtcNow.AddMilliseconds(timeout);
+            int r;
+            // a signal (Mono stops threads with signals for the garbage collector) interrupts poll
+            while ((r = poll(fds, 1, timeout)) < 0 && Marshal.GetLastWin32Error() == EINTR)
+                timeout = Math.Max(0, (int)(end - DateTime.UtcNow).TotalMilliseconds);
             if (r < 0)
                 throw new IOException("Serial line poll error");
             if (r > 0 && (fds[0].revents & events) == 0 && (fds[0].revents & 0x18 /* POLLERR|POLLHUP */) != 0)
