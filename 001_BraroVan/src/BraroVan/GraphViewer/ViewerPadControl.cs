@@ -251,6 +251,7 @@ namespace BraroVan.GraphViewer
 						_viewer.StartDragLink( screenPos );
 
 						_isLinking = true;
+						_isMouseDown = false;
 						Invalidate();
 						Update();
 						// _isLinking is set and painted before this call because DoDragDrop blocks
@@ -258,8 +259,6 @@ namespace BraroVan.GraphViewer
 						// ended.
 						DoDragDrop( _pad, DragDropEffects.Link );
 						_isLinking = false;
-
-						_isMouseDown = false;
 
 						_viewer.EndDragLink();
 
