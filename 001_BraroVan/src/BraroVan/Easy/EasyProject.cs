@@ -177,6 +177,16 @@ namespace BraroVan.Easy
                 ((IModule)section).AppendChain(EASYBuilderStep.Chains);
             }
 
+            // Then the steps the address book, the datalogger snippets and the channel wait for;
+            // the address book rebuilds the users and groups before the builder makes profiles.
+            foreach (EASYBuilderStep Step in new EASYBuilderStep[] { EASYBuilderStep.APPEND_AFTER_OBJECT_CREATION, EASYBuilderStep.SNIPPETS, EASYBuilderStep.StateBind })
+            {
+                foreach (TModule section in _Sections)
+                {
+                    ((IModule)section).AppendChain(Step);
+                }
+            }
+
             // The comparison is strict, so a project that uses exactly the maximum still builds.
             if (scenarioMemory > scenarioMax)
             {
