@@ -1,0 +1,498 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using BraroVan;
+using BraroVan.GraphModel;
+using BraroVan.GraphViewer;
+using BraroVan.ProjectModel;
+using BraroVan.ProjectModel.Blocks;
+using Xunit;
+
+namespace Embedded.Tests
+{
+    [CollectionDefinition("Graph editor", DisableParallelization = true)]
+    public class GraphEditorCollection { }
+
+    /// <summary>
+    /// The graph editor jobs (JOBS.md 1-7, 11, 13, 14, 26, 29) through MainForm, ProjectManager,
+    /// the block factories and the graph viewer, as the program joins them. Modal dialogs the
+    /// program opens are answered by <see cref="Answer"/>.
+    /// </summary>
+    [Collection("Graph editor")]
+    public class GraphTests : IDisposable
+    {
+        const string Doc = "graphtest";   // the backups the saves leave are named after it
+        const string SysPowDown = "BLK.CND.62", EventControl = "BLK.EVENT.CTRL", Dout1Set = "DOUT1 SET";
+
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "graphtests-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> _made = new List<string>();
+        MainForm _main;
+        ProjectManager _pm;
+
+        public GraphTests()
+        {
+            Directory.CreateDirectory(_dir);
+            EnsureModels();
+        }
+
+        public void Dispose()
+        {
+            if (_main != null && !_main.IsDisposed) Stop();
+            string backups = ProjectManager.GetSealDocuments() + "Workspace\\Default\\Backups";
+            if (Directory.Exists(backups)) _made.AddRange(Directory.GetFiles(backups, Doc + "_*.bak"));
+            foreach (string p in _made)
+            {
+                if (File.Exists(p)) File.Delete(p);
+                if (Directory.Exists(p)) Directory.Delete(p, true);
+            }
+            Directory.Delete(_dir, true);
+        }
+
+        // ---------------------------------------------------------------- jobs
+
+        [Fact]
+        public void Job01_SelectorChoosesGraphModeAndTargetAndTheMainWindowFollows()
+        {
+            FieldInfo device = typeof(MainForm).Assembly.GetType("BraroVan.Easy.SectionsConfig").GetField("Device");
+            object before = device.GetValue(null);
+            try
+            {
+                using (var sel = new Select(null))
+                {
+                    sel.Show();
+                    Field<ComboBox>(sel, "Target").SelectedIndex = 1;
+                    Field<Button>(sel, "buttonSEAL").PerformClick();
+
+                    Assert.True(sel.Selected);
+                    Assert.False(sel.Easy);
+                    Assert.Equal("ZLOGGER-1", ((BraroVan.Easy.Project.Data.TargetDevice)device.GetValue(null)).ID);
+
+                    Start(new string[0], sel.Easy);
+                }
+                Assert.True(Field<ToolStripMenuItem>(_main, "editToolStripMenuItem").Available);
+                Assert.True(Field<ToolStripMenuItem>(_main, "projectToolStripMenuItem").Available);
+                Assert.False(Field<ToolStripMenuItem>(_main, "debugAppToolStripMenuItem").Available);
+                Assert.False(_pm.IsEasyProject);
+                Assert.Contains(_pm.ElementOutlinerModel.GetElementTypes(), e => e.Name == EventControl);
+            }
+            finally { device.SetValue(null, before); }
+        }
+
+        [Fact]
+        public void Job02_NewProjectEmptiesTheGraphEvenWhenTheSaveDialogIsCancelled()
+        {
+            Start();
+            Place(SysPowDown, 50, 50);
+            Assert.True(_pm.IsModified);
+
+            Answer(() => _pm.NewProject(), DialogResult.Cancel);
+
+            Assert.Null(_pm.Graph.GetNodes());
+            Assert.Equal("NewProject", _pm.DocumentName);
+            Assert.True(_pm.IsNew);
+            Assert.False(_pm.IsModified);
+        }
+
+        [Fact]
+        public void Job03_ASavedSealOpenedFromTheCommandLineHoldsTheSameBlocksAndLinks()
+        {
+            Start();
+            GraphNode cnd = Place(SysPowDown, 50, 50), ec = Place(EventControl, 300, 50);
+            cnd.GetOutPads()[0].CreateLinkWith(ec.GetInPads()[0]);
+            string file = SaveAs(Doc + ".seal");
+            var saved = _pm.Graph.GetNodes().Select(n => n.Name + "|" + n.Label + "|" + n.GridPosition).OrderBy(s => s).ToList();
+            Stop();
+
+            Start(file);   // Program.Main for `BraroVan.exe file.seal`: new MainForm(args, false, false)
+
+            Assert.Equal(file, _pm.DocumentFilePath);
+            Assert.False(_pm.IsModified);
+            Assert.Equal(saved, _pm.Graph.GetNodes().Select(n => n.Name + "|" + n.Label + "|" + n.GridPosition).OrderBy(s => s).ToList());
+            GraphLink link = Assert.Single(_pm.Graph.LinkList);
+            Assert.Equal(cnd.Name, link.OutNode.Name);
+            Assert.Equal(ec.Name, link.InNode.Name);
+        }
+
+        [Fact]
+        public void Job04_SaveKeepsThePreviousFileAsABackup()
+        {
+            Start();
+            GraphNode ec = Place(EventControl, 100, 100);
+            string file = SaveAs(Doc + ".seal");
+            string first = File.ReadAllText(file);
+
+            _pm.Graph.ViewerControl.SelectElement(ec.ViewerControl);
+            _pm.Graph.ViewerControl.MoveSelectElement(50, 0);
+            string[] old = Directory.Exists(_pm.GetBackupsPath()) ? Directory.GetFiles(_pm.GetBackupsPath()) : new string[0];
+            _pm.Save();
+
+            string bak = Assert.Single(Directory.GetFiles(_pm.GetBackupsPath()).Except(old));
+            Assert.StartsWith(Doc + "_", Path.GetFileName(bak));
+            Assert.EndsWith(".bak", bak);
+            Assert.Equal(first, File.ReadAllText(bak));
+            Assert.NotEqual(first, File.ReadAllText(file));
+            Assert.Contains("GridX=\"" + ec.GridPosition.X + "\"", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void Job05_QuitAsksToSaveAChangedProjectAndCancelKeepsTheWindow()
+        {
+            Start();
+            Place(EventControl, 100, 100);
+
+            Assert.Single(Answer(() => _main.Close(), DialogResult.Cancel));
+            Assert.False(_main.IsDisposed);
+            Assert.True(_pm.IsModified);
+
+            Assert.Single(Answer(() => _main.Close(), DialogResult.No));
+            Assert.True(_main.IsDisposed);
+            Settle();
+        }
+
+        [Fact]
+        public void Job06_UndoTakesBackAPlacedBlockAndRedoBringsItAgain()
+        {
+            Start();
+            Place(SysPowDown, 50, 50);
+            string name = Place(EventControl, 300, 50).Name;
+
+            _pm.UndoCommand();
+            Assert.Equal(new[] { SysPowDown }, _pm.Graph.GetNodes().Select(n => n.ElementType.Name));
+
+            _pm.RedoCommand();
+            Assert.NotNull(_pm.FindGraphNode(name));
+            Assert.Equal(2, _pm.Graph.nodeCount);
+        }
+
+        [Fact]
+        public void Job07_BlocksArePlacedLinkedMovedAndDeleted()
+        {
+            Start();
+            ViewerGraphControl viewer = _pm.Graph.ViewerControl;
+            GraphNode cnd = Place(SysPowDown, 50, 50), ec = Place(EventControl, 300, 50);
+
+            GraphNodePad outPad = cnd.GetOutPads()[0], inPad = ec.GetFirstFreeInPad();
+            Assert.True(inPad.IsLinkableWith(outPad));
+            outPad.CreateLinkWith(inPad);                       // what a drop on the input pad does
+            Assert.True(outPad.IsLinked && inPad.IsLinked);
+
+            viewer.SelectElement(ec.ViewerControl);
+            Point at = ec.GridPosition;
+            viewer.MoveSelectElement(0, 10);                    // the Down arrow key
+            Assert.Equal(at.Y + 1, ec.GridPosition.Y);
+
+            Answer(() => viewer.RemoveSelected(), DialogResult.Yes);   // the Delete key
+            Assert.Null(_pm.FindGraphNode(ec.Name));
+            Assert.Empty(_pm.Graph.LinkList);
+            Assert.False(outPad.IsLinked);
+        }
+
+        [Fact]
+        public void Job11_ProjectSettingsChoosePublishingAProgramOnly()
+        {
+            Start();
+            BuildableGraph();
+            SaveAs(Doc + ".seal");
+
+            Answer(() => _pm.WindowManager.ShowSettingsForm(_pm), f =>
+            {
+                Field<ComboBox>(f, "comboBoxPublishOptions").SelectedIndex = 1;   // Program Stand-Alone
+                Field<Button>(f, "buttonApply").PerformClick();
+                return null;
+            });
+            Assert.Equal(ProjectBuildDocumentType.Program, _pm.Settings.PublishOption.Document);
+
+            Answer(() => _pm.Build(), DialogResult.OK, DialogResult.OK);
+            string archive = _pm.GetBuildArchivePath();
+            _made.Add(archive);
+            Assert.Equal(".P", File.ReadLines(_pm.OutputFilePath).ElementAt(1));
+            Assert.True(File.Exists(Path.Combine(archive, ProjectManager.SETUP_FILENAME)));
+            Assert.False(File.Exists(Path.Combine(archive, ProjectManager.FWSETUP_FILENAME)));
+            Assert.Contains("PublishOptions=\"1\"", File.ReadAllText(_pm.DocumentFilePath));
+        }
+
+        [Fact]
+        public void Job13_GenerateWritesTheOutDebugAndBuildArchive()
+        {
+            Start();
+            BuildableGraph();
+            SaveAs(Doc + ".seal");
+
+            List<string> boxes = Answer(() => _pm.Build(), DialogResult.OK, DialogResult.OK);
+
+            Assert.Equal(2, boxes.Count);                         // "Jobs complete", then the output panel
+            string archive = _pm.GetBuildArchivePath();
+            _made.Add(archive);
+            string[] tags = File.ReadAllLines(Path.Combine(_dir, Doc + ".out"));
+            Assert.Equal(".A", tags[1]);
+            Assert.Contains("#cfg.ev.ctrl.0.cnd_idx.0=0x3E", tags);   // the event control is raised by condition 62, SYS_POW_DOWN
+            Assert.True(File.Exists(Path.Combine(_dir, Doc + ".debug")));
+            foreach (string f in new[] { ProjectManager.PROJECT_SEAL_FILENAME, ProjectManager.SETUP_FILENAME, ProjectManager.FWSETUP_FILENAME, ProjectManager.PROJECT_DEBUG_FILENAME })
+                Assert.True(File.Exists(Path.Combine(archive, f)), f);
+            Assert.Contains("build=\"" + _pm.LastBuildGUID + "\"", File.ReadAllText(Path.Combine(archive, ProjectManager.PROJECT_SEAL_FILENAME)));
+        }
+
+        [Fact]
+        public void Job14_TheOutputPanelShowsTheBuildErrorAndTheLogPanelTheProgramLog()
+        {
+            Start();
+            GraphNode cnd = Place(SysPowDown, 50, 50), ec = Place(EventControl, 300, 50);
+            cnd.GetOutPads()[0].CreateLinkWith(ec.GetInPads()[0]);  // the event control's output stays unlinked
+            SaveAs(Doc + ".seal");
+
+            var output = new List<string>();
+            Answer(() => _pm.Build(), f => { output.AddRange(Rows(f)); return DialogResult.OK; });
+            Assert.Contains(output, r => r.Contains("Error") && r.Contains("Event Control Output Pad 1 Not Connect"));
+            Assert.True(File.ReadLines(Path.Combine(_dir, Doc + ".out")).Last().StartsWith(".0x"));   // written all the same
+
+            var log = new List<string>();
+            Answer(() => _pm.WindowManager.ShowLogPanelForm(_pm), f => { log.AddRange(Rows(f)); return DialogResult.OK; });
+            Assert.Contains(log, r => r.Contains("Save As " + _pm.DocumentFilePath));
+            Assert.Contains(log, r => r.Contains("Event Control Output Pad 1 Not Connect"));   // the output went to the log
+        }
+
+        [Fact]
+        public void Job26_ProcessStarterHandsThePathToTheShell()
+        {
+            string marker = Path.Combine(_dir, "opened");
+            string script = Path.Combine(_dir, "open.sh");
+            File.WriteAllText(script, "#!/bin/sh\necho opened > '" + marker + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+
+            Invoke(typeof(MainForm).Assembly.GetType("BraroVan.ProcessStarter"), "Open", script);
+
+            for (int i = 0; i < 50 && !File.Exists(marker); i++) System.Threading.Thread.Sleep(100);
+            Assert.True(File.Exists(marker));
+        }
+
+        [Fact]
+        public void Job29_AnUnhandledErrorWritesADump()
+        {
+            ProjectManager.BOOTED = true;   // after start-up the handler returns instead of ending the process
+            string dir = ProjectManager.GetSealDocuments();
+            string[] old = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.dump") : new string[0];
+
+            var boxes = Answer(() => Invoke(Program(), "UnhandledExceptionHandler", null,
+                new UnhandledExceptionEventArgs(new InvalidOperationException("graph test crash"), false)), DialogResult.OK);
+
+            Assert.Single(boxes);
+            string dump = Assert.Single(Directory.GetFiles(dir, "*.dump").Except(old));
+            _made.Add(dump);
+            Assert.Matches(@"^\d{12}\.dump$", Path.GetFileName(dump));
+            string[] lines = File.ReadAllLines(dump);
+            Assert.StartsWith("Version= ", lines[0]);
+            Assert.Contains("Error= graph test crash", lines);
+        }
+
+        // ---------------------------------------------------------------- rules the jobs rest on
+
+        [Fact]
+        public void AnOlderDocumentVersionIsRefusedAndTheOpenProjectKept()
+        {
+            Start();
+            Place(EventControl, 100, 100);
+            string file = SaveAs(Doc + ".seal");
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<SEAL version=\"100\"", "<SEAL version=\"99\""));
+
+            bool loaded = true;
+            Assert.Single(Answer(() => { using (var s = File.OpenRead(file)) loaded = _pm.LoadXML(s, file, false); }, DialogResult.OK));
+
+            Assert.False(loaded);
+            Assert.Equal(1, _pm.Graph.nodeCount);
+        }
+
+        [Fact]
+        public void AnInputPadTakesOneLinkAndOnlyFromAMatchingOutput()
+        {
+            Start();
+            GraphNode a = Place(SysPowDown, 50, 50), b = Place(SysPowDown, 50, 150);
+            GraphNode ec = Place(EventControl, 300, 50), act = Place(Dout1Set, 600, 50);
+            GraphNodePad inPad = ec.GetInPads()[0];
+
+            Assert.False(act.GetInPads()[0].IsLinkableWith(a.GetOutPads()[0]));   // a condition does not drive an action
+            a.GetOutPads()[0].CreateLinkWith(inPad);
+            Assert.False(inPad.IsLinkableWith(b.GetOutPads()[0]));                  // the input is taken
+            Assert.True(ec.GetOutPads()[0].IsLinkableWith(act.GetInPads()[0]));
+        }
+
+        [Fact]
+        public void ANewCommandAfterUndoDropsTheRedo()
+        {
+            Start();
+            Place(SysPowDown, 50, 50);
+            _pm.UndoCommand();
+            Place(EventControl, 300, 50);
+
+            _pm.RedoCommand();
+
+            Assert.Equal(new[] { EventControl }, _pm.Graph.GetNodes().Select(n => n.ElementType.Name));
+        }
+
+        [Fact]
+        public void TheChecksumLineIsTheByteSumOfTheTagLines()
+        {
+            Start();
+            BuildableGraph();
+            string file = SaveAs(Doc + ".seal");
+            _pm.searchNextArchiveGUID();
+
+            Assert.True(_pm.BuildAll());
+
+            string[] lines = File.ReadAllLines(Path.ChangeExtension(file, ".out"));
+            uint sum = 0;
+            foreach (string l in lines.Skip(2).Take(lines.Length - 3))
+                foreach (byte b in Encoding.ASCII.GetBytes(l + "\n")) sum += b;
+            Assert.Equal(".0x" + sum.ToString("X8"), lines.Last());
+        }
+
+        [Fact]
+        public void TheSelectorCancelsEveryCloseAndReportsIt()
+        {
+            using (var sel = new Select(null))
+            {
+                sel.Show();
+                sel.Close();
+                Assert.True(sel.Closed);
+                Assert.False(sel.IsDisposed);
+                Assert.False(sel.Selected);
+            }
+        }
+
+        // ---------------------------------------------------------------- helpers
+
+        /// <summary>As Program.Main starts the editor with a file or none: new MainForm(args, easy, false).</summary>
+        void Start(params string[] args) { Start(args, false); }
+
+        void Start(string[] args, bool easy)
+        {
+            // The program makes one editor per process, and its project model counts in statics:
+            // pad type flags are handed out one bit each (gone after eight editors), the Modbus
+            // filters, users and block factories number their instances. Each test starts the
+            // editor as a new process would: those statics are set back to their initial values.
+            foreach (Type t in typeof(PadType).Assembly.GetTypes().Where(t => t.Namespace != null && t.Namespace.StartsWith("BraroVan.ProjectModel")))
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (!f.IsLiteral && !f.IsInitOnly && !t.IsGenericTypeDefinition)
+                        f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+                if (t.TypeInitializer != null && !t.IsGenericTypeDefinition)
+                    t.TypeInitializer.Invoke(null, null);
+            }
+            Settle();
+            _main = new MainForm(args, easy, false);
+            _pm = Field<ProjectManager>(_main, "_projectMngr");
+        }
+
+        void Stop()
+        {
+            _main.Dispose();
+            Settle();
+        }
+
+        /// <summary>
+        /// Lets the window system's events through, among them the destruction of a disposed
+        /// editor's windows: until then Mono keeps one as the active window, and ShowDialog would
+        /// take it as the owner of the next dialog.
+        /// </summary>
+        static void Settle()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        /// <summary>
+        /// Drops a block of the outliner (by name, or by label for the static actions, whose names
+        /// count on across ProjectManagers) on the canvas, as ViewerGraphControl.OnDragDrop does.
+        /// </summary>
+        GraphNode Place(string element, int x, int y)
+        {
+            Element model = _pm.FindElementType(element) ?? _pm.ElementOutlinerModel.GetElementTypes().Single(e => e.Label == element);
+            GraphNode[] before = _pm.Graph.GetNodes() ?? new GraphNode[0];
+            _pm.Graph.ViewerControl.AddGraphNode(model, x, y);
+            return _pm.Graph.GetNodes().Except(before).Single();
+        }
+
+        /// <summary>SYS_POW_DOWN -> EC -> DOUT1 SET: the smallest graph that builds.</summary>
+        void BuildableGraph()
+        {
+            GraphNode cnd = Place(SysPowDown, 50, 50), ec = Place(EventControl, 300, 50), act = Place(Dout1Set, 600, 50);
+            cnd.GetOutPads()[0].CreateLinkWith(ec.GetInPads()[0]);
+            ec.GetOutPads()[0].CreateLinkWith(act.GetInPads()[0]);
+        }
+
+        /// <summary>File > Save as, past the dialog.</summary>
+        string SaveAs(string name)
+        {
+            string file = Path.Combine(_dir, name);
+            using (var s = File.Create(file)) _pm.SaveXML(s, file);
+            return file;
+        }
+
+        static List<string> Answer(Action act, params DialogResult[] answers)
+        {
+            int i = 0;
+            return Answer(act, f => i < answers.Length ? answers[i++] : DialogResult.Cancel);
+        }
+
+        /// <summary>
+        /// Runs act; every modal window it opens (message box, panel) is handed to answer, whose result
+        /// closes it (null leaves it to close itself). Returns the titles of the windows seen.
+        /// </summary>
+        static List<string> Answer(Action act, Func<Form, DialogResult?> answer)
+        {
+            var seen = new List<string>();
+            var handled = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || !handled.Add(f)) continue;
+                    seen.Add(f.Text);
+                    DialogResult? r = answer(f);
+                    if (r.HasValue) f.DialogResult = r.Value;
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        static IEnumerable<string> Rows(Form f)
+        {
+            FieldInfo fi = f.GetType().GetField("dataGridViewLogs", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (fi == null) return new string[0];
+            return ((DataGridView)fi.GetValue(f)).Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static Type Program() { return typeof(MainForm).Assembly.GetType("BraroVan.Program"); }
+
+        static object Invoke(Type t, string method, params object[] args)
+        {
+            return t.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, args);
+        }
+
+        /// <summary>
+        /// The program reads models\*.model from Application.StartupPath, which under the test host
+        /// is the host's folder, not this one: the build's copies are put there when missing.
+        /// </summary>
+        static void EnsureModels()
+        {
+            string target = Path.Combine(Application.StartupPath, "models");
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models");
+            if (File.Exists(Path.Combine(target, "rtu.model"))) return;
+            Directory.CreateDirectory(target);
+            foreach (string f in Directory.GetFiles(source))
+                File.Copy(f, Path.Combine(target, Path.GetFileName(f)), true);
+        }
+    }
+}
