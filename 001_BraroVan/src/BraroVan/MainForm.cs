@@ -577,6 +577,16 @@ namespace BraroVan
             _winMngr.ShowEditForm(_projectMngr);
         }
 
+        private void undoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            _projectMngr.UndoCommand();
+        }
+
+        private void redoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            _projectMngr.RedoCommand();
+        }
+
         #region Generator
 
         private void buildAndSend_Click(object sender, EventArgs e)
