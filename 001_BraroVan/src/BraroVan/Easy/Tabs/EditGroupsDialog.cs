@@ -79,8 +79,11 @@ namespace BraroVan.Easy.Tabs
 			{
 				Item.Group.Name = Name;
 				_LabelChanged = true;
-				// Redraws the entry with its new name.
-				checkedListGroups.Items[checkedListGroups.SelectedIndex] = Item;
+				// Redraws the entry with its new name; replacing it may drop its check.
+				int Index = checkedListGroups.SelectedIndex;
+				bool Checked = checkedListGroups.GetItemChecked(Index);
+				checkedListGroups.Items[Index] = Item;
+				checkedListGroups.SetItemChecked(Index, Checked);
 			}
 		}
 

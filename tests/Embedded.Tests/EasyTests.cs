@@ -1,0 +1,320 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BraroVan;
+using BraroVan.Easy;
+using BraroVan.Easy.elements;
+using BraroVan.Easy.Project.Data;
+using BraroVan.Easy.Tabs;
+using BraroVan.ProjectModel.Data;
+using Xunit;
+
+namespace Embedded.Tests
+{
+    /// <summary>
+    /// The Easy wizard jobs (JOBS.md 23, 24) through MainForm, EasyMain, its section tree,
+    /// EasyProject and EasyDocument, as the program joins them. Modal windows the program opens
+    /// are answered by <see cref="Answer"/>.
+    /// </summary>
+    [Collection("Graph editor")]
+    public class EasyTests : IDisposable
+    {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "easytests-" + Guid.NewGuid().ToString("N"));
+        readonly TargetDevice _device = Device;
+        MainForm _main;
+        ProjectManager _pm;
+
+        public EasyTests()
+        {
+            Directory.CreateDirectory(_dir);
+            EnsureModelsAndDefaults();
+        }
+
+        public void Dispose()
+        {
+            if (_main != null && !_main.IsDisposed) _main.Dispose();
+            Device = _device;
+            Directory.Delete(_dir, true);
+        }
+
+        // ---------------------------------------------------------------- jobs
+
+        [Fact]
+        public void Job23_EachTargetShowsItsSectionTreeAndEverySectionOpens()
+        {
+            foreach (TargetDevice target in Devices)
+            {
+                Start(target.ID);
+                string[] keys = target.Sections.Split(',');
+
+                // one tab per section of the target, in menu order, each its own class
+                Assert.Equal(keys.OrderBy(k => k), Sections().Select(t => t.GetType().Name).OrderBy(k => k));
+                Assert.Same(_pm.EasyProject.Sections[0], Sections()[0]);
+                foreach (string key in keys)
+                {
+                    _pm.WindowManager.EasyMain.GoToTab(key);
+                    TModule tab = Tab(key);
+                    Assert.True(tab.Visible, key);
+                    Assert.Same(_pm.EasyProject.CurrentDocument, tab.Document);
+                }
+                _main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Job23_EditsSavedToSeasyComeBackOnLoad()
+        {
+            Start("ZGPRS2-1");
+            Field<TextBox>(Tab("app"), "textBoxDeviceName").Text = "PUMP-STATION";
+            dinpanel din1 = Field<dinpanel>(Tab("din"), "dinpanel1");
+            Field<CheckBox>(din1, "dinEnabled").Checked = true;
+            Field<ComboBox>(din1, "actionType").SelectedIndex = 2;
+            string file = SaveAs("e.seasy");
+
+            Start("ZLOGGER-1");
+            using (var fs = File.OpenRead(file)) _pm.LoadXML(fs, file, false);   // File > Open, past the dialog
+
+            Assert.Equal("ZGPRS2-1", Device.ID);                   // the file's target
+            Assert.Contains(Sections(), t => t is gsm);
+            Assert.Equal("PUMP-STATION", Field<TextBox>(Tab("app"), "textBoxDeviceName").Text);
+            din1 = Field<dinpanel>(Tab("din"), "dinpanel1");
+            Assert.True(Field<CheckBox>(din1, "dinEnabled").Checked);
+            Assert.Equal(2, Field<ComboBox>(din1, "actionType").SelectedIndex);
+        }
+
+        [Fact]
+        public void Job24_EasyBuildMakesTheGraphAndTheConfigurationAndConvertsToSeal()
+        {
+            Start("ZGPRS2-1");
+            DinAlarmWithAction(0);
+            string file = SaveAs("b.seasy");
+
+            Answer(() => Assert.True(_main.Play()), DialogResult.OK);   // Easy "Build"
+
+            Assert.Contains(_pm.Graph.GetNodes(), n => n.Label == "DIN1");
+            Assert.Contains(File.ReadAllLines(Path.ChangeExtension(file, ".out")), l => l.StartsWith("#cfg.ev.ctrl.0.flags="));
+
+            Answer(() => _pm.EasyProject.ConvertToSeal(), DialogResult.Yes, DialogResult.OK);
+
+            Assert.False(_pm.IsEasyProject);
+            Assert.Equal(3, _pm.Graph.GetNodes().Length);                 // condition, event control, action
+            Assert.Equal(2, _pm.Graph.LinkList.Count);
+        }
+
+        // ---------------------------------------------------------------- rules
+
+        [Fact]
+        public void ATargetWithoutTheSectionsOfAHeaderHidesTheHeader()
+        {
+            Start("ZLOGGER-1");
+            Assert.False(TreeSections.Single(e => e.Title == "Commands/Controls").Visible);
+            Assert.True(TreeSections.Single(e => e.Title == "Communication").Visible);
+            Assert.DoesNotContain(Sections(), t => t is channel || t is fastcommands);
+        }
+
+        [Fact]
+        public void TheDinEventChoosesTheInputStartCondition()
+        {
+            Start("ZGPRS2-1");
+            var din = (ShelfConfigDinData)_pm.GetData("CFG.DIN.1");
+
+            DinAlarmWithAction(0);                                        // inverted when in alarm
+            _pm.EasyProject.Build();
+            Assert.Equal((int)ShelfConfigDinData.DINCondition.DIN_COND_IGNORE_STATE, din.Params.GetValueS32("DIN.CONDITION"));
+
+            DinAlarmWithAction(2);                                        // toggle
+            _pm.EasyProject.Build();
+            Assert.Equal((int)ShelfConfigDinData.DINCondition.DIN_COND_ENTRY_STATE, din.Params.GetValueS32("DIN.CONDITION"));
+        }
+
+        [Fact]
+        public void TheBuildPutsTheAddressBookUsersIntoTheProject()
+        {
+            Start("ZGPRS2-1");
+            Field<UserListView>(Tab("phoneemail"), "userListView").AddUser(new VirtualUser { ID = 5, Name = "Operator", Phone = "3331234567", Groups = { 1 } });
+
+            _pm.EasyProject.Build();
+
+            var user = Enumerable.Range(0, 30).Select(i => _pm.AdminModel.GetUser("USR." + i)).Single(u => u != null && u.Label == "Operator");
+            Assert.Equal("3331234567", user.PhoneNumber);
+        }
+
+        [Fact]
+        public void AnalogThresholdsAreStoredScaledByTheInputDigits()
+        {
+            Start("ZGPRS2-1");
+            AinData ain = _pm.EasyProject.CurrentDocument.AIN;
+            var data = (ShelfConfigAinData)_pm.GetData("CFG.AIN.1");
+            data.Params.SetValueU32("AIN.CFG.UT.DIGITS", 2);
+
+            ain.WriteThreshold("CFG.AIN.1", -1.5m, 0m, 12.34m, 100m);
+            ain.WriteFilter("CFG.AIN.1", 2.5m, 0.25m);
+
+            Assert.Equal(1234, data.Params.GetValueS32("AIN.VALUE.HIGH"));
+            Assert.Equal(-150, data.Params.GetValueS32("AIN.VALUE.MIN"));
+            Assert.Equal(25u, data.Params.GetValueU32("AIN.ALARM.DELAY"));
+            Assert.Equal(25, data.Params.GetValueS32("AIN.VALUE.HIGHLOW.DELTA"));
+
+            // read back into controls already at 2 places, and into one still at 0 places (the raw
+            // value, which the analog element then rescales)
+            NumericUpDown min = Box(2), low = Box(2), high = Box(2), max = Box(0);
+            ain.ReadThresholds("CFG.AIN.1", min, low, high, max);
+            Assert.Equal(-1.5m, min.Value);
+            Assert.Equal(12.34m, high.Value);
+            Assert.Equal(10000m, max.Value);
+        }
+
+        [Fact]
+        public void EditGroupsReturnsTheCheckedGroupsAndRenamesInPlace()
+        {
+            Start("ZGPRS2-1");
+            var groups = _pm.EasyProject.CurrentDocument.UserGroups;
+            using (var dlg = new EditGroups(groups, new VirtualUser { Groups = { 0, 2 } }, _pm.EasyProject.CurrentDocument))
+            {
+                dlg.Show();
+                var list = Field<CheckedListBox>(dlg, "checkedListGroups");
+                Assert.Equal(new[] { 0, 2 }, list.CheckedIndices.Cast<int>());
+                list.SetItemChecked(0, false);
+                list.SelectedIndex = 2;
+                Answer(() => Field<Button>(dlg, "buttonRename").PerformClick(), f => { f.Controls.OfType<TextBox>().Single().Text = "Pumps"; return DialogResult.OK; });
+                Field<Button>(dlg, "buttonOK").PerformClick();
+
+                Assert.Equal(new[] { 2 }, dlg.SelectedGroups.Keys);
+                Assert.Equal("Pumps", dlg.GroupsLabel);
+                Assert.True(dlg.LabelChanged);
+                Assert.Equal("Pumps", groups[2].Name);
+            }
+        }
+
+        [Fact]
+        public void ANotificationChannelTheUnitLacksCannotBeChosen()
+        {
+            Start("ZGPRS2-1");
+            _pm.AdminModel.Gsm.IsEnabled = false;
+            _pm.AdminModel.Eth.IsEnabled = true;
+            using (var dlg = new NotificationsMessageType(_pm.EasyProject.CurrentDocument, false, true, false))
+            {
+                Assert.False(Field<CheckBox>(dlg, "checkBoxSMS").Enabled);
+                Assert.True(Field<CheckBox>(dlg, "checkBoxEMAIL").Enabled);
+                Assert.True(dlg.EMAIL);
+                Assert.False(dlg.SMS);
+            }
+        }
+
+        // ---------------------------------------------------------------- helpers
+
+        /// <summary>Selector: target chosen, "Easy Wizard Editor" started (MainForm(args, true, ...)).</summary>
+        void Start(string target)
+        {
+            if (_main != null && !_main.IsDisposed) _main.Dispose();
+            Config.GetMethod("LoadTargetByID").Invoke(null, new object[] { target });
+            // The program makes one project per process: block names (BLK.ACT.1 ...) and pad type
+            // flags come from static counters, which a new process starts at 1.
+            foreach (Type t in typeof(MainForm).Assembly.GetTypes())
+            {
+                FieldInfo f = t.GetField("_elementCount", BindingFlags.NonPublic | BindingFlags.Static) ?? t.GetField("_nextFlag", BindingFlags.NonPublic | BindingFlags.Static);
+                if (f != null && t.Namespace == "BraroVan.ProjectModel.Blocks.Factory") f.SetValue(null, 1);
+                if (f != null && t == typeof(BraroVan.ProjectModel.Blocks.PadType)) f.SetValue(null, 1u);
+            }
+            _main = new MainForm(new string[0], true, false);
+            _pm = Field<ProjectManager>(_main, "_projectMngr");
+        }
+
+        // SectionsConfig is internal to the program
+        static Type Config { get { return typeof(MainForm).Assembly.GetType("BraroVan.Easy.SectionsConfig"); } }
+        static TargetDevice Device
+        {
+            get { return (TargetDevice)Config.GetField("Device").GetValue(null); }
+            set { Config.GetField("Device").SetValue(null, value); }
+        }
+        static List<TargetDevice> Devices { get { return (List<TargetDevice>)Config.GetField("Devices").GetValue(null); } }
+        static List<BraroVan.Easy.Menu.TabElement> TreeSections { get { return (List<BraroVan.Easy.Menu.TabElement>)Config.GetField("TREE_SECTIONS").GetValue(null); } }
+
+        List<TModule> Sections() { return _pm.WindowManager.EasyMain.Tree.sections(); }
+
+        TModule Tab(string key) { return Sections().Single(t => t.GetType().Name == key); }
+
+        /// <summary>DIN1 alarm on the given event, switching DOUT1 on.</summary>
+        void DinAlarmWithAction(int evt)
+        {
+            dinpanel din1 = Field<dinpanel>(Tab("din"), "dinpanel1");
+            Field<CheckBox>(din1, "dinEnabled").Checked = true;
+            Field<ComboBox>(din1, "actionType").SelectedIndex = evt;
+            actions act = Field<actions>(din1, "actions");
+            Field<CheckBox>(act, "enabled").Checked = true;
+            ComboBox dout1 = Field<ComboBox>(act, "action1");
+            dout1.SelectedItem = dout1.Items.Cast<EasyAction>().First(a => a.Label == "ON");
+        }
+
+        string SaveAs(string name)
+        {
+            string file = Path.Combine(_dir, name);
+            using (var s = File.Create(file)) _pm.SaveXML(s, file);
+            return file;
+        }
+
+        static NumericUpDown Box(int places)
+        {
+            return new NumericUpDown { DecimalPlaces = places, Minimum = -100000, Maximum = 100000 };
+        }
+
+        static void Answer(Action act, params DialogResult[] answers)
+        {
+            int i = 0;
+            Answer(act, f => i < answers.Length ? answers[i++] : DialogResult.Cancel);
+        }
+
+        /// <summary>Runs act; each modal window it opens is handed to answer, whose result closes it.</summary>
+        static void Answer(Action act, Func<Form, DialogResult?> answer)
+        {
+            var handled = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || !f.Visible || !handled.Add(f)) continue;
+                    DialogResult? r = answer(f);
+                    if (r.HasValue) f.DialogResult = r.Value;
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// The program reads models\*.model and the Easy defaults (*.seasy) from
+        /// Application.StartupPath, the test host's folder: the build's copies are put there.
+        /// </summary>
+        static void EnsureModelsAndDefaults()
+        {
+            string source = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "models"));
+            foreach (string f in Directory.GetFiles(Path.Combine(source, "models")))
+                File.Copy(f, Path.Combine(Application.StartupPath, "models", Path.GetFileName(f)), true);
+            foreach (string f in Directory.GetFiles(source, "*.seasy"))
+                File.Copy(f, Path.Combine(Application.StartupPath, Path.GetFileName(f)), true);
+            // EasyRTUModel reads BaseDirectory + "models\easy.model"; the test host's base
+            // directory has no trailing separator (the program's own always has one).
+            if (!source.EndsWith(Path.DirectorySeparatorChar.ToString()) && !File.Exists(source + "models/easy.model"))
+            {
+                Directory.CreateDirectory(source + "models");
+                File.Copy(Path.Combine(source, "models", "easy.model"), Path.Combine(source + "models", "easy.model"), true);
+            }
+        }
+    }
+}
