@@ -161,10 +161,10 @@ namespace Embedded.Tests
             Place(SysPowDown, 50, 50);
             string name = Place(EventControl, 300, 50).Name;
 
-            _pm.UndoCommand();
+            Field<ToolStripMenuItem>(_main, "undoToolStripMenuItem").PerformClick();   // Edit > Undo
             Assert.Equal(new[] { SysPowDown }, _pm.Graph.GetNodes().Select(n => n.ElementType.Name));
 
-            _pm.RedoCommand();
+            Field<ToolStripMenuItem>(_main, "redoToolStripMenuItem").PerformClick();   // Edit > Redo
             Assert.NotNull(_pm.FindGraphNode(name));
             Assert.Equal(2, _pm.Graph.nodeCount);
         }
@@ -487,12 +487,12 @@ namespace Embedded.Tests
         /// </summary>
         static void EnsureModels()
         {
-            string target = Path.Combine(Application.StartupPath, "models");
             string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models");
-            if (File.Exists(Path.Combine(target, "rtu.model"))) return;
+            string target = Path.Combine(Application.StartupPath, "models");
             Directory.CreateDirectory(target);
             foreach (string f in Directory.GetFiles(source))
-                File.Copy(f, Path.Combine(target, Path.GetFileName(f)), true);
+                if (!File.Exists(Path.Combine(target, Path.GetFileName(f))))
+                    File.Copy(f, Path.Combine(target, Path.GetFileName(f)));
         }
     }
 }

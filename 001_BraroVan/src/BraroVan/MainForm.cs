@@ -66,6 +66,9 @@ namespace BraroVan
             ProjectManager.BOOTED = true;
             
             base.Show();
+            // Mono shows an MDI child hidden before its parent was first shown along with the
+            // parent, so the Easy mode hides the graph editor again once the window is up.
+            if (_projectMngr.IsEasyProject) _projectMngr.ShowSealIDE(false);
             Activate();
         }
 
