@@ -104,6 +104,18 @@ namespace Embedded.Tests
             Assert.Equal(2, _pm.Graph.LinkList.Count);
         }
 
+        [Fact]
+        public void Job03_ASeasyGivenOnTheCommandLineOpensInsteadOfTheDefaults()
+        {
+            Start("ZGPRS2-1");
+            Field<TextBox>(Tab("app"), "textBoxDeviceName").Text = "PUMP-STATION";
+            string file = SaveAs("c.seasy");
+
+            Start("ZGPRS2-1", file);                                      // BraroVan.exe c.seasy
+
+            Assert.Equal("PUMP-STATION", Field<TextBox>(Tab("app"), "textBoxDeviceName").Text);
+        }
+
         // ---------------------------------------------------------------- rules
 
         [Fact]
@@ -207,7 +219,7 @@ namespace Embedded.Tests
         // ---------------------------------------------------------------- helpers
 
         /// <summary>Selector: target chosen, "Easy Wizard Editor" started (MainForm(args, true, ...)).</summary>
-        void Start(string target)
+        void Start(string target, params string[] args)
         {
             if (_main != null && !_main.IsDisposed) _main.Dispose();
             Config.GetMethod("LoadTargetByID").Invoke(null, new object[] { target });
@@ -219,7 +231,7 @@ namespace Embedded.Tests
                 if (f != null && t.Namespace == "BraroVan.ProjectModel.Blocks.Factory") f.SetValue(null, 1);
                 if (f != null && t == typeof(BraroVan.ProjectModel.Blocks.PadType)) f.SetValue(null, 1u);
             }
-            _main = new MainForm(new string[0], true, false);
+            _main = new MainForm(args, true, false);
             _pm = Field<ProjectManager>(_main, "_projectMngr");
         }
 

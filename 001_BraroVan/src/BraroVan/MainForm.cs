@@ -135,9 +135,9 @@ namespace BraroVan
             SelectorThread.UdpateStatusText("Menu...");
             ConfigureMenu(Easy);
 
-            // Easy defaults are loaded after the flags are cleared. IsNew is then set again so
-            // that the first save asks for a path.
-            if (_projectMngr.IsEasyProject)
+            // Easy defaults are loaded after the flags are cleared, unless a project was opened
+            // from the command line. IsNew is then set again so that the first save asks for a path.
+            if (_projectMngr.IsEasyProject && !(args != null && args.Length > 0 && args[0] != null))
             {
                 SelectorThread.UdpateStatusText("Defaults...");
                 _projectMngr.LoadEasyDefaults();

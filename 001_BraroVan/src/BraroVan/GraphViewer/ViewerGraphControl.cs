@@ -263,7 +263,7 @@ namespace BraroVan.GraphViewer
 
             // The loop casts every child to ViewerElementControl, so the canvas must hold no other
             // kind of child control.
-            foreach (ViewerElementControl ctrl in Controls)
+            foreach (ViewerElementControl ctrl in new System.Collections.ArrayList(Controls))
             {
                 ctrl.MouseEnter -= controlMouseEnter;
                 ctrl.MouseDown -= controlMouseDown;
@@ -275,9 +275,9 @@ namespace BraroVan.GraphViewer
                 }
 
                 Controls.Remove(ctrl);
+                ctrl.Dispose();
             }
             toolTipControl.RemoveAll();
-            // Controls.Clear catches any child that removing during the foreach left behind.
             Controls.Clear();
 
             OnLayoutUpdate(EventArgs.Empty);
