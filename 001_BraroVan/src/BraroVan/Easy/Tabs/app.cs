@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Xml;
-using BraroVan.Easy.Builder;
 
 
 namespace BraroVan.Easy.Tabs
@@ -11,7 +9,7 @@ namespace BraroVan.Easy.Tabs
     /// (APP.NAME of CFG.APP). Both are written to the project as they are typed and saved with it,
     /// so SaveToXML returns null.
     /// </summary>
-    public partial class app : TModule, IModule
+    public partial class app : SettingsModule
     {
         private bool _loading = false;
 
@@ -20,47 +18,7 @@ namespace BraroVan.Easy.Tabs
             InitializeComponent();
         }
 
-        #region IModule Members
-
-        public int MemoryUsed()
-        {
-            return 0;
-        }
-
-        public void AppendChain(EASYBuilderStep Step)
-        {
-        }
-
-        public void Init()
-        {
-            UpdateContent();
-        }
-
-        public void onFocus()
-        {
-            UpdateContent();
-        }
-
-        public bool searchText(string searchedText)
-        {
-            return findText(searchedText, this.Controls);
-        }
-
-        public void LoadFromXML(XmlNode Element)
-        {
-        }
-
-        public void SaveShelf()
-        {
-        }
-
-        public XmlElement SaveToXML(XmlDocument xDoc)
-        {
-            return null;
-        }
-        #endregion
-
-        public void UpdateContent()
+        public override void UpdateContent()
         {
             _loading = true;
             textBoxDeviceName.Text = Document.App.DeviceName;

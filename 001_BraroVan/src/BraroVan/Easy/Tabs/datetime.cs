@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Xml;
-using BraroVan.Easy.Builder;
 
 
 namespace BraroVan.Easy.Tabs
@@ -9,59 +7,12 @@ namespace BraroVan.Easy.Tabs
     /// <summary>
     /// Date/time section: shows the clock and dawn/dusk settings and opens the clock editor.
     /// </summary>
-    public partial class datetime : TModule, IModule
+    public partial class datetime : SettingsModule
     {
         public datetime()
         {
             InitializeComponent();
         }
-
-        #region IModule Members
-
-        /// <summary>
-        /// This tab reserves no unit memory; its settings are kept by the project's admin model
-        /// and saved with it, so SaveToXML returns null.
-        /// </summary>
-        public int MemoryUsed()
-        {
-            return 0;
-        }
-
-        public void AppendChain(EASYBuilderStep Step)
-        {
-        }
-
-        public void Init()
-        {
-            UpdateContent();
-        }
-
-        /// <summary>
-        /// Reloads on every focus, since the dawn/dusk alarms depend on these settings.
-        /// </summary>
-        public void onFocus()
-        {
-            UpdateContent();
-        }
-
-        public bool searchText(string searchedText)
-        {
-            return findText(searchedText, this.Controls);
-        }
-
-        public void LoadFromXML(XmlNode Element)
-        {
-        }
-
-        public void SaveShelf()
-        {
-        }
-
-        public XmlElement SaveToXML(XmlDocument xDoc)
-        {
-            return null;
-        }
-        #endregion
 
         private void buttonEditRTC_Click(object sender, EventArgs e)
         {
@@ -71,7 +22,7 @@ namespace BraroVan.Easy.Tabs
             UpdateContent();
         }
 
-        public void UpdateContent()
+        public override void UpdateContent()
         {
             Document.DateTimeDuskDawn.Settings(labelTimeAdditional, labelDaylightEnabled, labelDaylightAdditional);
         }

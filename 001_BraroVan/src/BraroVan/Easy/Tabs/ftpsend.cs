@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Xml;
-using BraroVan.Easy.Builder;
 
 
 namespace BraroVan.Easy.Tabs
@@ -9,59 +7,12 @@ namespace BraroVan.Easy.Tabs
     /// <summary>
     /// FTP send/receive section: shows the FTP client settings and opens the cloud editor on its FTP page.
     /// </summary>
-    public partial class ftpsend : TModule, IModule
+    public partial class ftpsend : SettingsModule
     {
         public ftpsend()
         {
             InitializeComponent();
         }
-
-        #region IModule Members
-
-        /// <summary>
-        /// This tab reserves no unit memory; its settings are kept by the project's admin model
-        /// and saved with it, so SaveToXML returns null.
-        /// </summary>
-        public int MemoryUsed()
-        {
-            return 0;
-        }
-
-        public void AppendChain(EASYBuilderStep Step)
-        {
-        }
-
-        public void Init()
-        {
-            UpdateContent();
-        }
-
-        /// <summary>
-        /// Reloads on every focus, since the cloud settings may have been changed in another editor.
-        /// </summary>
-        public void onFocus()
-        {
-            UpdateContent();
-        }
-
-        public bool searchText(string searchedText)
-        {
-            return findText(searchedText, this.Controls);
-        }
-
-        public void LoadFromXML(XmlNode Element)
-        {
-        }
-
-        public void SaveShelf()
-        {
-        }
-
-        public XmlElement SaveToXML(XmlDocument xDoc)
-        {
-            return null;
-        }
-        #endregion
 
         private void buttonEditFTP_Click(object sender, EventArgs e)
         {
@@ -71,7 +22,7 @@ namespace BraroVan.Easy.Tabs
             UpdateContent();
         }
 
-        public void UpdateContent()
+        public override void UpdateContent()
         {
             Document.FTPSend.Settings(labelFTPEnabled, labelFTPAdditional);
         }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Xml;
 
 using BraroVan.Easy.Builder;
 using BraroVan.ProjectModel.DataForms;
@@ -12,7 +11,7 @@ namespace BraroVan.Easy.Tabs
 	/// 1 to 4 DIN 1 to 4, 5 digital outputs, 6 and 7 AIN 1 and 2. The settings live in the
 	/// project's configuration shelf and are saved with it, so SaveToXML returns null.
 	/// </summary>
-	public partial class io : TModule, IModule
+	public partial class io : SettingsModule
 	{
 		public io()
 		{
@@ -40,7 +39,7 @@ namespace BraroVan.Easy.Tabs
 			}
 		}
 
-		public void Init()
+		public override void Init()
 		{
 			object[,] snippets = Snippets;
 			for (int i = 0; i < snippets.GetLength(0); i++)
@@ -51,51 +50,22 @@ namespace BraroVan.Easy.Tabs
 		/// Reloads the snippets from the shelf, which other sections change (units, decimals,
 		/// work and increment alarms).
 		/// </summary>
-		public void UpdateContent()
+		public override void UpdateContent()
 		{
 			object[,] snippets = Snippets;
 			for (int i = 0; i < snippets.GetLength(0); i++)
 				Document.SnippetRead(snippets[i, 0]);
 		}
 
-		public void onFocus()
-		{
-			UpdateContent();
-		}
-
 		/// <summary>
 		/// The snippets write back to the shelf at the Shelf step, before any chain is built.
 		/// </summary>
-		public void AppendChain(EASYBuilderStep Step)
+		public override void AppendChain(EASYBuilderStep Step)
 		{
 			if (Step != EASYBuilderStep.Shelf) return;
 			object[,] snippets = Snippets;
 			for (int i = 0; i < snippets.GetLength(0); i++)
 				Document.SnippetWrite(snippets[i, 0]);
-		}
-
-		public int MemoryUsed()
-		{
-			return 0;
-		}
-
-		public bool searchText(string searchedText)
-		{
-			return findText(searchedText, this.Controls);
-		}
-
-		public void LoadFromXML(XmlNode Element)
-		{
-		}
-
-		public void SaveShelf()
-		{
-			AppendChain(EASYBuilderStep.Shelf);
-		}
-
-		public XmlElement SaveToXML(XmlDocument xDoc)
-		{
-			return null;
 		}
 	}
 }
