@@ -2103,7 +2103,9 @@ namespace BraroVan
         public String ExportWorkspace(String filename)
         {
             Zipper zipper = new Zipper(filename);
-            zipper.AddDir(GetBuildArchiveDirectory());
+            // The folder is passed without its trailing separator, so that its subfolders are
+            // listed as folder + separator + name on every platform.
+            zipper.AddDir(Path.GetFullPath(GetBuildArchiveDirectory()).TrimEnd(Path.DirectorySeparatorChar));
 
             return "";
         }

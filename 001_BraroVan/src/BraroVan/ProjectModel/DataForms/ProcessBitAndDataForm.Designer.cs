@@ -260,6 +260,7 @@ namespace BraroVan.ProjectModel.DataForms
             // 
             this.labelFunction.AutoSize = true;
             this.labelFunction.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.labelFunction.UseMnemonic = false;
             this.labelFunction.Location = new System.Drawing.Point(16, 192);
             this.labelFunction.Name = "labelFunction";
             this.labelFunction.Size = new System.Drawing.Size(100, 13);

@@ -216,6 +216,7 @@ namespace BraroVan.ProjectModel.DataForms
             // 
             this.labelFunction.AutoSize = true;
             this.labelFunction.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.labelFunction.UseMnemonic = false;
             this.labelFunction.Location = new System.Drawing.Point(16, 212);
             this.labelFunction.Name = "labelFunction";
             this.labelFunction.Size = new System.Drawing.Size(100, 13);

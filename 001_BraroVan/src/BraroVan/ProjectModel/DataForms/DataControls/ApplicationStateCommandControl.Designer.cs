@@ -60,7 +60,7 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // labelProgram
             // 
             this.labelProgram.AutoSize = true;
-            this.labelProgram.Location = new System.Drawing.Point(110, 8);
+            this.labelProgram.Location = new System.Drawing.Point(118, 8);
             this.labelProgram.Name = "labelProgram";
             this.labelProgram.Size = new System.Drawing.Size(46, 13);
             this.labelProgram.TabIndex = 1;
@@ -74,16 +74,16 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             "No Change",
             "Program 1",
             "Program 2"});
-            this.comboBoxProgram.Location = new System.Drawing.Point(160, 4);
+            this.comboBoxProgram.Location = new System.Drawing.Point(168, 4);
             this.comboBoxProgram.Name = "comboBoxProgram";
-            this.comboBoxProgram.Size = new System.Drawing.Size(90, 21);
+            this.comboBoxProgram.Size = new System.Drawing.Size(86, 21);
             this.comboBoxProgram.TabIndex = 2;
             this.comboBoxProgram.SelectedIndexChanged += new System.EventHandler(this.comboBoxProgram_SelectedIndexChanged);
             // 
             // labelDout1
             // 
             this.labelDout1.AutoSize = true;
-            this.labelDout1.Location = new System.Drawing.Point(265, 8);
+            this.labelDout1.Location = new System.Drawing.Point(262, 8);
             this.labelDout1.Name = "labelDout1";
             this.labelDout1.Size = new System.Drawing.Size(39, 13);
             this.labelDout1.TabIndex = 3;
@@ -91,7 +91,7 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonDout1
             // 
-            this.buttonDout1.Location = new System.Drawing.Point(306, 2);
+            this.buttonDout1.Location = new System.Drawing.Point(304, 2);
             this.buttonDout1.Name = "buttonDout1";
             this.buttonDout1.Size = new System.Drawing.Size(26, 26);
             this.buttonDout1.TabIndex = 4;
@@ -101,7 +101,7 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // labelDout2
             // 
             this.labelDout2.AutoSize = true;
-            this.labelDout2.Location = new System.Drawing.Point(350, 8);
+            this.labelDout2.Location = new System.Drawing.Point(340, 8);
             this.labelDout2.Name = "labelDout2";
             this.labelDout2.Size = new System.Drawing.Size(39, 13);
             this.labelDout2.TabIndex = 5;
@@ -109,7 +109,7 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonDout2
             // 
-            this.buttonDout2.Location = new System.Drawing.Point(391, 2);
+            this.buttonDout2.Location = new System.Drawing.Point(382, 2);
             this.buttonDout2.Name = "buttonDout2";
             this.buttonDout2.Size = new System.Drawing.Size(26, 26);
             this.buttonDout2.TabIndex = 6;
@@ -127,9 +127,9 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonRunGroup1
             // 
-            this.buttonRunGroup1.Location = new System.Drawing.Point(70, 36);
+            this.buttonRunGroup1.Location = new System.Drawing.Point(80, 36);
             this.buttonRunGroup1.Name = "buttonRunGroup1";
-            this.buttonRunGroup1.Size = new System.Drawing.Size(44, 26);
+            this.buttonRunGroup1.Size = new System.Drawing.Size(42, 26);
             this.buttonRunGroup1.TabIndex = 8;
             this.buttonRunGroup1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRunGroup1.Text = "1";
@@ -139,9 +139,9 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonRunGroup2
             // 
-            this.buttonRunGroup2.Location = new System.Drawing.Point(116, 36);
+            this.buttonRunGroup2.Location = new System.Drawing.Point(124, 36);
             this.buttonRunGroup2.Name = "buttonRunGroup2";
-            this.buttonRunGroup2.Size = new System.Drawing.Size(44, 26);
+            this.buttonRunGroup2.Size = new System.Drawing.Size(42, 26);
             this.buttonRunGroup2.TabIndex = 9;
             this.buttonRunGroup2.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRunGroup2.Text = "2";
@@ -151,9 +151,9 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonRunGroup3
             // 
-            this.buttonRunGroup3.Location = new System.Drawing.Point(162, 36);
+            this.buttonRunGroup3.Location = new System.Drawing.Point(168, 36);
             this.buttonRunGroup3.Name = "buttonRunGroup3";
-            this.buttonRunGroup3.Size = new System.Drawing.Size(44, 26);
+            this.buttonRunGroup3.Size = new System.Drawing.Size(42, 26);
             this.buttonRunGroup3.TabIndex = 10;
             this.buttonRunGroup3.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRunGroup3.Text = "3";
@@ -163,9 +163,9 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonRunGroup4
             // 
-            this.buttonRunGroup4.Location = new System.Drawing.Point(208, 36);
+            this.buttonRunGroup4.Location = new System.Drawing.Point(212, 36);
             this.buttonRunGroup4.Name = "buttonRunGroup4";
-            this.buttonRunGroup4.Size = new System.Drawing.Size(44, 26);
+            this.buttonRunGroup4.Size = new System.Drawing.Size(42, 26);
             this.buttonRunGroup4.TabIndex = 11;
             this.buttonRunGroup4.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRunGroup4.Text = "4";
@@ -175,9 +175,9 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonRunGroup5
             // 
-            this.buttonRunGroup5.Location = new System.Drawing.Point(254, 36);
+            this.buttonRunGroup5.Location = new System.Drawing.Point(256, 36);
             this.buttonRunGroup5.Name = "buttonRunGroup5";
-            this.buttonRunGroup5.Size = new System.Drawing.Size(44, 26);
+            this.buttonRunGroup5.Size = new System.Drawing.Size(42, 26);
             this.buttonRunGroup5.TabIndex = 12;
             this.buttonRunGroup5.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRunGroup5.Text = "5";
@@ -189,7 +189,7 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             this.buttonRunGroup6.Location = new System.Drawing.Point(300, 36);
             this.buttonRunGroup6.Name = "buttonRunGroup6";
-            this.buttonRunGroup6.Size = new System.Drawing.Size(44, 26);
+            this.buttonRunGroup6.Size = new System.Drawing.Size(42, 26);
             this.buttonRunGroup6.TabIndex = 13;
             this.buttonRunGroup6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRunGroup6.Text = "6";
@@ -199,9 +199,9 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonRunGroup7
             // 
-            this.buttonRunGroup7.Location = new System.Drawing.Point(346, 36);
+            this.buttonRunGroup7.Location = new System.Drawing.Point(344, 36);
             this.buttonRunGroup7.Name = "buttonRunGroup7";
-            this.buttonRunGroup7.Size = new System.Drawing.Size(44, 26);
+            this.buttonRunGroup7.Size = new System.Drawing.Size(42, 26);
             this.buttonRunGroup7.TabIndex = 14;
             this.buttonRunGroup7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRunGroup7.Text = "7";
@@ -211,9 +211,9 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // buttonRunGroup8
             // 
-            this.buttonRunGroup8.Location = new System.Drawing.Point(392, 36);
+            this.buttonRunGroup8.Location = new System.Drawing.Point(388, 36);
             this.buttonRunGroup8.Name = "buttonRunGroup8";
-            this.buttonRunGroup8.Size = new System.Drawing.Size(44, 26);
+            this.buttonRunGroup8.Size = new System.Drawing.Size(42, 26);
             this.buttonRunGroup8.TabIndex = 15;
             this.buttonRunGroup8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRunGroup8.Text = "8";
@@ -223,8 +223,7 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
             // 
             // ApplicationStateCommandControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.checkBoxFast);
             this.Controls.Add(this.labelProgram);
             this.Controls.Add(this.comboBoxProgram);

@@ -20,7 +20,7 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
 
         private string _dayLabel;
         private List<WeekDayPeriodSetup> _setups;
-        private List<DayBarPeriod> _periods;
+        private List<DayBarPeriod> _periods = new List<DayBarPeriod>();
 
         private Rectangle _headerRect;
         private Rectangle _barRect;
@@ -38,7 +38,6 @@ namespace BraroVan.ProjectModel.DataForms.DataControls
         public WeekDayBarControl()
         {
             InitializeComponent();
-            _periods = new List<DayBarPeriod>();
             updateLayout();
         }
 
