@@ -140,7 +140,6 @@ namespace BraroVan.ProjectModel.DataForms
             this.numericUpDownBit.Name = "numericUpDownBit";
             this.numericUpDownBit.Size = new System.Drawing.Size(60, 20);
             this.numericUpDownBit.TabIndex = 3;
-            this.numericUpDownBit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDownBit.ValueChanged += new System.EventHandler(this.numericUpDownBit_ValueChanged);
             // 
             // labelFunction

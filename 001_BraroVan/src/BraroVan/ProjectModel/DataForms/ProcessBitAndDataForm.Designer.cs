@@ -160,7 +160,6 @@ namespace BraroVan.ProjectModel.DataForms
             this.numericUpDownMask1.Name = "numericUpDownMask1";
             this.numericUpDownMask1.Size = new System.Drawing.Size(70, 20);
             this.numericUpDownMask1.TabIndex = 2;
-            this.numericUpDownMask1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDownMask1.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // labelValue1
@@ -184,7 +183,6 @@ namespace BraroVan.ProjectModel.DataForms
             this.numericUpDownValue1.Name = "numericUpDownValue1";
             this.numericUpDownValue1.Size = new System.Drawing.Size(70, 20);
             this.numericUpDownValue1.TabIndex = 4;
-            this.numericUpDownValue1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDownValue1.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // labelOperator
@@ -229,7 +227,6 @@ namespace BraroVan.ProjectModel.DataForms
             this.numericUpDownMask2.Name = "numericUpDownMask2";
             this.numericUpDownMask2.Size = new System.Drawing.Size(70, 20);
             this.numericUpDownMask2.TabIndex = 8;
-            this.numericUpDownMask2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDownMask2.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // labelValue2
@@ -253,7 +250,6 @@ namespace BraroVan.ProjectModel.DataForms
             this.numericUpDownValue2.Name = "numericUpDownValue2";
             this.numericUpDownValue2.Size = new System.Drawing.Size(70, 20);
             this.numericUpDownValue2.TabIndex = 10;
-            this.numericUpDownValue2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDownValue2.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // labelFunction

@@ -181,7 +181,6 @@ namespace BraroVan.ProjectModel.DataForms
             this.numericUpDownMask.Name = "numericUpDownMask";
             this.numericUpDownMask.Size = new System.Drawing.Size(120, 20);
             this.numericUpDownMask.TabIndex = 3;
-            this.numericUpDownMask.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDownMask.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // labelValue
@@ -205,7 +204,6 @@ namespace BraroVan.ProjectModel.DataForms
             this.numericUpDownValue.Name = "numericUpDownValue";
             this.numericUpDownValue.Size = new System.Drawing.Size(120, 20);
             this.numericUpDownValue.TabIndex = 5;
-            this.numericUpDownValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDownValue.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // errorProviderValidate
