@@ -9,6 +9,7 @@ using BraroVan;
 using BraroVan.GraphModel;
 using BraroVan.Panels;
 using BraroVan.ProjectModel.Admins;
+using BraroVan.ProjectModel.BusMaster;
 using BraroVan.ProjectModel.Data;
 using BraroVan.ProjectModel.DataForms;
 using BraroVan.ProjectModel.DataForms.DataControls;
@@ -277,25 +278,45 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void BitSetActionEditor_BitIsSavedAndShownOnTheBlock()
+        public void BitSetActionEditor_BitIsSavedAndGenerated()
         {
-            string dir = null;
-            GraphNode act = null;
             ProjectManager pm = _project;
-            act = AddBlock(pm, "BLK.ACT.VAR.BIT_SET");
+            // a Modbus request on the first RS485 channel gives the output block the action writes
+            BusMasterChannel channel = pm.BusMasterModel.GetRs485Channel(0);
+            BusMasterHost host = channel.AddHost(null, null);
+            channel.IsEnabled = true;
+            BusMasterTag tag = host.AddTag(null, null);
+
+            // power down raises an event control whose first operator runs the action, which sets a
+            // bit of the request's register (the operator set as the Easy builder sets one)
+            GraphNode cnd = AddBlock(pm, "BLK.CND.62");
+            GraphNode ec = AddBlock(pm, "BLK.EVENT.CTRL");
+            GraphNode act = AddBlock(pm, "BLK.ACT.VAR.BIT_SET");
+            GraphNode vm = AddBlock(pm, "BLK.MBUS.CTRL.OUT." + tag.Name);
+            Link(pm, cnd, ec, 0);
+            Link(pm, ec, act, 0);
+            Link(pm, act, vm, 0);
+            var ecData = (GraphNodeEventControlData)ec.Data;
+            ecData.Params.SetValueBoolean("EV.CTRL.FLG.ENABLE", true);
+            ecData.Params.SetValueBoolean("EV.CTRL.FLG.0.ENABLE", true);
+            ecData.Operators[0].SetParamBoolean(".FLG.ENABLE", true);
+            ecData.Operators[0].SetParamU8Hex(".MSK", 1);
+            ecData.Operators[0].SetParamU8Hex(".EQU", 2);
+            ecData.Operators[0].SetParamU32(".OUT.PAD", 0);
 
             Edit<ActionPointBitSetDataForm>(act.Data.ShowEditForm, f =>
             {
+                Assert.Equal(vm.Data.Label, Ctl<Label>(f, "labelOutputVariable").Text);
                 Ctl<NumericUpDown>(f, "numericUpDownBit").Value = 5;
                 Ctl<Button>(f, "buttonApply").PerformClick();
             });
-            string seal = Path.Combine(Path.GetTempPath(), "forms-" + Guid.NewGuid().ToString("N") + ".seal");
-            _made.Add(seal);
-            using (FileStream fs = File.Create(seal)) pm.SaveXML(fs, seal);
-            dir = seal;
+            string dir = SaveAndBuild(pm, "act");
 
-            Assert.Contains("Name=\"ACT.BIT\" Value=\"5\"", File.ReadAllText(dir));
+            Assert.Contains("Name=\"ACT.BIT\" Value=\"5\"", Read(dir, "act.seal"));
             Assert.Equal("BIT 5 = 1", act.InfoLine2);
+            uint action = act.Data.Params.GetValueU32("ACTION");
+            Assert.Equal(0x0C010005u, action & 0xFFFF00FFu);       // bit set, bit 5
+            Assert.Contains(DataHelper.ParamU32Hex(action), Read(dir, "act.out"));
         }
 
         [Fact]
