@@ -286,20 +286,10 @@ namespace Embedded.Tests
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
 
-        /// <summary>
-        /// The program reads models\*.model from Application.StartupPath, which under the test host
-        /// is the host's folder, not this one: the build's copies are put there when missing.
-        /// </summary>
         private static string programModels()
         {
-            string target = Path.Combine(Application.StartupPath, "models");
-            if (!File.Exists(Path.Combine(target, "rtu.model")))
-            {
-                Directory.CreateDirectory(target);
-                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models")))
-                    File.Copy(f, Path.Combine(target, Path.GetFileName(f)), true);
-            }
-            return target;
+            ProgramStart.EnsureFiles();
+            return Path.Combine(Application.StartupPath, "models");
         }
 
         private static void pump(Func<bool> done, string what)

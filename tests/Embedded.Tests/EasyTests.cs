@@ -30,7 +30,7 @@ namespace Embedded.Tests
         public EasyTests()
         {
             Directory.CreateDirectory(_dir);
-            EnsureModelsAndDefaults();
+            ProgramStart.EnsureFiles();
         }
 
         public void Dispose()
@@ -223,14 +223,7 @@ namespace Embedded.Tests
         {
             if (_main != null && !_main.IsDisposed) _main.Dispose();
             Config.GetMethod("LoadTargetByID").Invoke(null, new object[] { target });
-            // The program makes one project per process: block names (BLK.ACT.1 ...) and pad type
-            // flags come from static counters, which a new process starts at 1.
-            foreach (Type t in typeof(MainForm).Assembly.GetTypes())
-            {
-                FieldInfo f = t.GetField("_elementCount", BindingFlags.NonPublic | BindingFlags.Static) ?? t.GetField("_nextFlag", BindingFlags.NonPublic | BindingFlags.Static);
-                if (f != null && t.Namespace == "BraroVan.ProjectModel.Blocks.Factory") f.SetValue(null, 1);
-                if (f != null && t == typeof(BraroVan.ProjectModel.Blocks.PadType)) f.SetValue(null, 1u);
-            }
+            ProgramStart.ResetStatics();
             _main = new MainForm(args, true, false);
             _pm = Field<ProjectManager>(_main, "_projectMngr");
         }
@@ -306,27 +299,6 @@ namespace Embedded.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        /// <summary>
-        /// The program reads models\*.model and the Easy defaults (*.seasy) from
-        /// Application.StartupPath, the test host's folder: the build's copies are put there.
-        /// </summary>
-        static void EnsureModelsAndDefaults()
-        {
-            string source = AppDomain.CurrentDomain.BaseDirectory;
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "models"));
-            foreach (string f in Directory.GetFiles(Path.Combine(source, "models")))
-                File.Copy(f, Path.Combine(Application.StartupPath, "models", Path.GetFileName(f)), true);
-            foreach (string f in Directory.GetFiles(source, "*.seasy"))
-                File.Copy(f, Path.Combine(Application.StartupPath, Path.GetFileName(f)), true);
-            // EasyRTUModel reads BaseDirectory + "models\easy.model"; the test host's base
-            // directory has no trailing separator (the program's own always has one).
-            if (!source.EndsWith(Path.DirectorySeparatorChar.ToString()) && !File.Exists(source + "models/easy.model"))
-            {
-                Directory.CreateDirectory(source + "models");
-                File.Copy(Path.Combine(source, "models", "easy.model"), Path.Combine(source + "models", "easy.model"), true);
-            }
         }
     }
 }

@@ -38,21 +38,8 @@ namespace Embedded.Tests
         /// </summary>
         public FormsTests()
         {
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models");
-            string target = Path.Combine(Application.StartupPath, "models");
-            Directory.CreateDirectory(target);
-            foreach (string f in Directory.GetFiles(source))
-                if (!File.Exists(Path.Combine(target, Path.GetFileName(f))))
-                    File.Copy(f, Path.Combine(target, Path.GetFileName(f)));
-
-            foreach (Type t in typeof(MainForm).Assembly.GetTypes().Where(t => t.Namespace != null && t.Namespace.StartsWith("BraroVan.ProjectModel")))
-            {
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                    if (!f.IsLiteral && !f.IsInitOnly && !t.IsGenericTypeDefinition)
-                        f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-                if (t.TypeInitializer != null && !t.IsGenericTypeDefinition)
-                    t.TypeInitializer.Invoke(null, null);
-            }
+            ProgramStart.EnsureFiles();
+            ProgramStart.ResetStatics();
             Settle();
             _main = new MainForm(null, false, false);
             _project = (ProjectManager)Field(_main, "_projectMngr");

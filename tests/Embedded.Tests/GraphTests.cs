@@ -37,7 +37,7 @@ namespace Embedded.Tests
         public GraphTests()
         {
             Directory.CreateDirectory(_dir);
-            EnsureModels();
+            ProgramStart.EnsureFiles();
         }
 
         public void Dispose()
@@ -370,18 +370,7 @@ namespace Embedded.Tests
 
         void Start(string[] args, bool easy)
         {
-            // The program makes one editor per process, and its project model counts in statics:
-            // pad type flags are handed out one bit each (gone after eight editors), the Modbus
-            // filters, users and block factories number their instances. Each test starts the
-            // editor as a new process would: those statics are set back to their initial values.
-            foreach (Type t in typeof(PadType).Assembly.GetTypes().Where(t => t.Namespace != null && t.Namespace.StartsWith("BraroVan.ProjectModel")))
-            {
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                    if (!f.IsLiteral && !f.IsInitOnly && !t.IsGenericTypeDefinition)
-                        f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-                if (t.TypeInitializer != null && !t.IsGenericTypeDefinition)
-                    t.TypeInitializer.Invoke(null, null);
-            }
+            ProgramStart.ResetStatics();
             Settle();
             _main = new MainForm(args, easy, false);
             _pm = Field<ProjectManager>(_main, "_projectMngr");
@@ -479,20 +468,6 @@ namespace Embedded.Tests
         static object Invoke(Type t, string method, params object[] args)
         {
             return t.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, args);
-        }
-
-        /// <summary>
-        /// The program reads models\*.model from Application.StartupPath, which under the test host
-        /// is the host's folder, not this one: the build's copies are put there when missing.
-        /// </summary>
-        static void EnsureModels()
-        {
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models");
-            string target = Path.Combine(Application.StartupPath, "models");
-            Directory.CreateDirectory(target);
-            foreach (string f in Directory.GetFiles(source))
-                if (!File.Exists(Path.Combine(target, Path.GetFileName(f))))
-                    File.Copy(f, Path.Combine(target, Path.GetFileName(f)));
         }
     }
 }
