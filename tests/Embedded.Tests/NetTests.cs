@@ -293,6 +293,7 @@ namespace Embedded.Tests
             public string Open, SaveAs;
             public DialogResult Answer = DialogResult.Yes;
             readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            readonly HashSet<Form> typed = new HashSet<Form>();
 
             public Dialogs()
             {
@@ -309,11 +310,14 @@ namespace Embedded.Tests
                         }
                         else if (f.GetType().Name == "DialogForm" && f.Visible)
                         {
+                            if (!typed.Add(f)) continue;
                             var dialog = f.GetType().GetField("owner", Any).GetValue(f) as FileDialog;
                             string path = dialog is SaveFileDialog ? SaveAs : Open;
                             if (path == null) { f.DialogResult = DialogResult.Cancel; continue; }
                             ((Control)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
-                            ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                            var open = (Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog);
+                            // after this tick, so what the click opens (a warning of the dialog) is answered too
+                            f.BeginInvoke((Action)(() => { typed.Remove(f); open.PerformClick(); }));
                         }
                         else if (f.Modal && f.Visible)
                         {
@@ -338,9 +342,11 @@ namespace Embedded.Tests
             public FtpServer(string root, bool writable)
             {
                 Root = root;
-                process = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                    "-m pyftpdlib -i 127.0.0.1 -p " + Port + (writable ? " -w" : "") + " -d " + Root)
-                { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+                // python3 -m pyftpdlib, ending also when this process goes (its stdin closes)
+                process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-c \"import sys, os, threading; from pyftpdlib.__main__ import main; "
+                    + "threading.Thread(target=lambda: (sys.stdin.read(), os._exit(0)), daemon=True).start(); main()\" "
+                    + "-i 127.0.0.1 -p " + Port + (writable ? " -w" : "") + " -d " + Root)
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardError = true, RedirectStandardOutput = true });
                 process.BeginErrorReadLine();
                 process.BeginOutputReadLine();
                 for (DateTime end = DateTime.Now.AddSeconds(20); ; Thread.Sleep(100))
