@@ -178,18 +178,8 @@ namespace Embedded.Tests
 
         static MainForm NewMainForm()
         {
-            // models\*.model are read from Application.StartupPath, the test host's folder.
-            string models = Path.Combine(Application.StartupPath, "models");
-            Directory.CreateDirectory(models);
-            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "models")))
-                if (!File.Exists(Path.Combine(models, Path.GetFileName(f)))) File.Copy(f, Path.Combine(models, Path.GetFileName(f)));
-            // One editor per process: the project model's statics (pad type bits, counters) start afresh.
-            foreach (Type t in typeof(MainForm).Assembly.GetTypes().Where(t => t.Namespace != null && t.Namespace.StartsWith("BraroVan.ProjectModel") && !t.IsGenericTypeDefinition))
-            {
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
-                    f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-                if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
-            }
+            ProgramStart.EnsureFiles();
+            ProgramStart.ResetStatics();
             typeof(MainForm).Assembly.GetType("BraroVan.Easy.SectionsConfig").GetMethod("DefaultDevice", Any).Invoke(null, null);
             MainForm form = new MainForm(new string[0], false, false);
             BackgroundWorker(form);
