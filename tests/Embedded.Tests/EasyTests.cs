@@ -86,6 +86,25 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void Job20_DebugFlagsCheckedInTheDialogReachTheApplicationItem()
+        {
+            Start("ZGPRS2-1");
+            uint mask = 0;
+            Answer(() => typeof(MainForm).GetMethod("debugAppToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(_main, new object[] { null, EventArgs.Empty }), f =>                // RTU > Debug flags
+            {
+                ListViewItem item = Field<ListView>(f, "listViewDebug").Items[1];
+                item.Checked = true;
+                mask = (uint)item.Tag;
+                Field<Button>(f, "buttonApply").PerformClick();
+                return null;
+            });
+
+            Assert.NotEqual(0u, mask);
+            Assert.Equal(mask, _pm.ConfigShelfModel.GetItemData("CFG.APP").Params.GetValueU32("DEBUG.FLAGS"));
+        }
+
+        [Fact]
         public void Job24_EasyBuildMakesTheGraphAndTheConfigurationAndConvertsToSeal()
         {
             Start("ZGPRS2-1");
