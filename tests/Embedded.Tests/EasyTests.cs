@@ -243,6 +243,7 @@ namespace Embedded.Tests
             if (_main != null && !_main.IsDisposed) _main.Dispose();
             Config.GetMethod("LoadTargetByID").Invoke(null, new object[] { target });
             ProgramStart.ResetStatics();
+            ProgramStart.Settle();
             _main = new MainForm(args, true, false);
             _pm = Field<ProjectManager>(_main, "_projectMngr");
         }

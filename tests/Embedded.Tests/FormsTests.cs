@@ -40,7 +40,7 @@ namespace Embedded.Tests
         {
             ProgramStart.EnsureFiles();
             ProgramStart.ResetStatics();
-            Settle();
+            ProgramStart.Settle();
             _main = new MainForm(null, false, false);
             _project = (ProjectManager)Field(_main, "_projectMngr");
         }
@@ -48,17 +48,12 @@ namespace Embedded.Tests
         public void Dispose()
         {
             _main.Dispose();
-            Settle();
+            ProgramStart.Settle();
             foreach (string p in _made)
             {
                 if (File.Exists(p)) File.Delete(p);
                 if (Directory.Exists(p)) Directory.Delete(p, true);
             }
-        }
-
-        static void Settle()
-        {
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
         static object Field(object owner, string name)

@@ -151,7 +151,7 @@ namespace Embedded.Tests
 
             Assert.Single(Answer(() => _main.Close(), DialogResult.No));
             Assert.True(_main.IsDisposed);
-            Settle();
+            ProgramStart.Settle();
         }
 
         [Fact]
@@ -371,7 +371,7 @@ namespace Embedded.Tests
         void Start(string[] args, bool easy)
         {
             ProgramStart.ResetStatics();
-            Settle();
+            ProgramStart.Settle();
             _main = new MainForm(args, easy, false);
             _pm = Field<ProjectManager>(_main, "_projectMngr");
         }
@@ -379,17 +379,7 @@ namespace Embedded.Tests
         void Stop()
         {
             _main.Dispose();
-            Settle();
-        }
-
-        /// <summary>
-        /// Lets the window system's events through, among them the destruction of a disposed
-        /// editor's windows: until then Mono keeps one as the active window, and ShowDialog would
-        /// take it as the owner of the next dialog.
-        /// </summary>
-        static void Settle()
-        {
-            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            ProgramStart.Settle();
         }
 
         /// <summary>

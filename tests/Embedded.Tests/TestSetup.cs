@@ -37,14 +37,24 @@ namespace Embedded.Tests
         }
 
         /// <summary>
-        /// The program makes one editor per process, and its project model counts in statics: pad
-        /// type flags are handed out one bit each (gone after eight editors), the Modbus filters,
-        /// users and block factories number their instances. They are set back to their initial
+        /// Lets the window system's events through, among them the destruction of a disposed
+        /// editor's windows: until then Mono keeps one as the active window, and ShowDialog would
+        /// take it as the owner of the next dialog.
+        /// </summary>
+        public static void Settle()
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
+        /// <summary>
+        /// The program makes one editor per process, and its project and RTU models count in statics:
+        /// pad type and debug flags are handed out one bit each from counters that never start
+        /// again, the Modbus filters, users and block factories number their instances. They are set back to their initial
         /// values, as a new process has them.
         /// </summary>
         public static void ResetStatics()
         {
-            foreach (Type t in typeof(BraroVan.MainForm).Assembly.GetTypes().Where(t => t.Namespace != null && t.Namespace.StartsWith("BraroVan.ProjectModel") && !t.IsGenericTypeDefinition))
+            foreach (Type t in typeof(BraroVan.MainForm).Assembly.GetTypes().Where(t => t.Namespace != null && (t.Namespace.StartsWith("BraroVan.ProjectModel") || t.Namespace == "BraroVan.RtuModel") && !t.IsGenericTypeDefinition))
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
                     f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
