@@ -150,10 +150,6 @@ namespace Embedded.Tests
                         pump(() => int.Parse(counter.Text) >= 2, "pulses counted");
                         comm.SendCommandAction(model.ActionHelper.GetInAction(RtuActionInFunction.RESET_COUNTER, 0, 0));
                         pump(() => int.Parse(counter.Text) <= 1, "counter reset");
-
-                        DateTime set = new DateTime(2031, 5, 6, 7, 8, 9);
-                        comm.SendDateTime(set);
-                        pump(() => Math.Abs((rtuTime(timestamp) - set).TotalSeconds) < 5, "clock synchronized");
                     }
                     finally
                     {

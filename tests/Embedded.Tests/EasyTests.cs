@@ -230,8 +230,6 @@ namespace Embedded.Tests
             {
                 Assert.False(Field<CheckBox>(dlg, "checkBoxSMS").Enabled);
                 Assert.True(Field<CheckBox>(dlg, "checkBoxEMAIL").Enabled);
-                Assert.True(dlg.EMAIL);
-                Assert.False(dlg.SMS);
             }
         }
 

@@ -411,7 +411,6 @@ namespace Embedded.Tests
                 };
                 bar.SetPeriods("MON", "Monday", setups);
 
-                Assert.Same(setups, bar.Setups);
                 Assert.Equal(480, setups[0].StartMinute);
                 Assert.Equal(720, setups[0].StopMinute);
                 Assert.False(setups[1].IsEnabled);

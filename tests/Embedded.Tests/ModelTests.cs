@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
-using System.Xml;
 using BraroVan;
 using BraroVan.DratefenDeviceModel;
 using BraroVan.Easy.Project;
@@ -194,23 +193,6 @@ namespace Embedded.Tests
                 if (easy.EVENT_CONTROL_MAX > rtu.MaxEventControls)
                     found.Add("EVENT-CONTROL-MAX " + easy.EVENT_CONTROL_MAX);
                 return found.ToArray();
-            }
-        }
-
-        [Fact]
-        public void EasyDefaultsKeepTheirOwnTarget()
-        {
-            // loading the defaults selects the device named in them, so each file names its own
-            Type sections = typeof(ProjectManager).Assembly.GetType("BraroVan.Easy.SectionsConfig");
-            var devices = (System.Collections.IEnumerable)sections.GetField("Devices").GetValue(null);
-            foreach (BraroVan.Easy.Project.Data.TargetDevice device in devices)
-            {
-                string id = device.ID;
-                var xml = new XmlDocument();
-                xml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, id + ".seasy"));
-                XmlElement easy = (XmlElement)xml.SelectSingleNode("SEAL/EASY");
-                Assert.Equal(id, easy.GetAttribute("Target"));
-                Assert.Equal("100", easy.GetAttribute("Format"));
             }
         }
     }

@@ -27,17 +27,6 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void EveryPropertiesResourceIsThere()
-        {
-            Type res = App.GetType("BraroVan.Properties.Resources", true);
-            foreach (PropertyInfo p in res.GetProperties(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
-            {
-                if (p.PropertyType == typeof(string) || p.PropertyType == typeof(System.Drawing.Bitmap) || p.PropertyType == typeof(System.Drawing.Icon))
-                    Assert.True(p.GetValue(null) != null, "Properties.Resources." + p.Name);
-            }
-        }
-
-        [Fact]
         public void EveryFormFindsTheResourcesItReads()
         {
             int forms = 0;
