@@ -133,6 +133,10 @@ namespace BraroVan {
 		private static char[] _url_illegal_chars = new char[] { ' ', '!', '"', '#', '$', '%', '&', '\'', '<', '>' };
 		private static char[] _xml_illegal_chars = new char[] { '"', '<', '>' };
 
+		public static string StringParamName(string name, int idx) {
+			return (idx < 0) ? name : name + "." + idx.ToString();
+		}
+		
 		public static string ParamBoolean(bool value) {
 			return (!value) ? "F" : "T";
 		}

@@ -139,6 +139,12 @@ namespace BraroVan.ProjectModel.Application
                 }
             }
         //---------------------------------------------------------------------
+        public int NotifyFlagsNextId
+            {
+            get { return _mngr.NotifyFlagsNextId; }
+            set { _mngr.NotifyFlagsNextId = value; }
+            }
+        //---------------------------------------------------------------------
         public IProjectData Data
             {
             get 

@@ -17,6 +17,7 @@ namespace BraroVan.ProjectModel.Application
         private List<ApplicationCustomStatusCommand> _customCommands;
         private string _ringParam;
         private IProjectData _ringData;
+        public int NotifyFlagsNextId;
 
         // event
 

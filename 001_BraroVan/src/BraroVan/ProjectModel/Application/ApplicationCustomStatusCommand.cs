@@ -1,14 +1,14 @@
 using System;
 
-namespace Seal.Document.Application
+namespace BraroVan.ProjectModel.Application
 {
     ///<summary>
     ///Manage NotifyFlags command referencing data
     ///</summary>
-    public class NotifyFlagsCommand
+    public class ApplicationCustomStatusCommand
     {
         private string _param;
-        private ControlCommand _command;
+        private ApplicationCommand _command;
         
         /// <summary>
         /// Unique Id
@@ -30,7 +30,7 @@ namespace Seal.Document.Application
         /// </summary>
         /// <param name="cmd">Input command</param>
         /// <param name="param">parameter name to set</param>
-        public NotifyFlagsCommand(ControlCommand cmd, string param)
+        public ApplicationCustomStatusCommand(ApplicationCommand cmd, string param)
         {
             // Ids come from a counter on the command, so they are unique only among flags of that
             // command.
@@ -50,7 +50,7 @@ namespace Seal.Document.Application
         /// <param name="cmd">Input command</param>
         /// <param name="param">parameter name to set</param>
         /// <param name="idx">Index of string parameter name</param>
-        public NotifyFlagsCommand(ControlCommand cmd, string param, int idx)
+        public ApplicationCustomStatusCommand(ApplicationCommand cmd, string param, int idx)
         {
             _id = cmd.NotifyFlagsNextId++;
             _command = cmd;
