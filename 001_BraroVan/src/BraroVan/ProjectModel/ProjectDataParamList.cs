@@ -103,6 +103,9 @@ namespace BraroVan.ProjectModel
         {
             AddBuild(name, null);
         }
+        /// <summary>
+        /// Declares the indexed build name (name + "." + idx) with no value yet (null).
+        /// </summary>
         public void AddBuild(string name, int idx)
         {
             AddBuild(name, idx, null);
@@ -171,6 +174,9 @@ namespace BraroVan.ProjectModel
         {
             AddConfig(name, null);
         }
+        /// <summary>
+        /// Declares the indexed config name (name + "." + idx) with no value yet (null).
+        /// </summary>
         public void AddConfig(string name, int idx)
         {
             AddConfig(name, idx, null);
