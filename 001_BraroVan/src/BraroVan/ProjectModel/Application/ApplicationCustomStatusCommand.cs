@@ -1,18 +1,30 @@
+using System;
+
 namespace BraroVan.ProjectModel.Application
 {
-    /// <summary>
-    /// The notify flags of a custom status command, kept in one parameter of the command's data.
-    /// </summary>
+    ///<summary>
+    ///Manage NotifyFlags command referencing data
+    ///</summary>
     public class ApplicationCustomStatusCommand
     {
         private string _param;
         private ApplicationCommand _command;
-
+        
         /// <summary>
-        /// -1 marks an id that was never taken.
+        /// Unique Id
+        /// </summary>
+        public int Id
+        {
+        	get
+        	{
+        		return _id;
+        	}
+        }
+        /// <summary>
+        /// -1 marks an id that was never taken from a command counter.
         /// </summary>
         private int _id = -1;
-
+        
         /// <summary>
         /// Flags constructor
         /// </summary>
@@ -20,40 +32,34 @@ namespace BraroVan.ProjectModel.Application
         /// <param name="param">parameter name to set</param>
         public ApplicationCustomStatusCommand(ApplicationCommand cmd, string param)
         {
-            // The manager adds each new custom command to its list right after building it, so
-            // the ids run 0, 1, 2 ... in creation order, one per manager.
-            _id = cmd.Manager.CustomStatusCommands.Count;
+            // Ids come from a counter on the command, so they are unique only among flags of that
+            // command.
+            _id = cmd.NotifyFlagsNextId++;
             _command = cmd;
             // When the command has no data the parameter name stays null, and every later read
             // returns 0 and every write is skipped.
             if (_command.Data != null)
             {
-                _param = param;
+                this._param = param;
             }
         }
-
+        
         /// <summary>
         /// Flags constructor indexed param
         /// </summary>
         /// <param name="cmd">Input command</param>
         /// <param name="param">parameter name to set</param>
-        /// <param name="idx">Index of the parameter name, for example "NAME" with 2 gives "NAME.2"</param>
+        /// <param name="idx">Index of string parameter name</param>
         public ApplicationCustomStatusCommand(ApplicationCommand cmd, string param, int idx)
         {
-            _id = cmd.Manager.CustomStatusCommands.Count;
+            _id = cmd.NotifyFlagsNextId++;
             _command = cmd;
             if (_command.Data != null)
             {
-                _param = param + "." + idx.ToString();
+                // The indexed form builds the parameter name from the base name and index through
+                // DataHelper.StringParamName.
+                this._param = DataHelper.StringParamName(param, idx);
             }
-        }
-
-        /// <summary>
-        /// Unique Id
-        /// </summary>
-        public int Id
-        {
-            get { return _id; }
         }
 
         /// <summary>
@@ -61,8 +67,8 @@ namespace BraroVan.ProjectModel.Application
         /// </summary>
         public string GetFlagsValue()
         {
-            // Unlike GetFlags, this also checks that the parameter has a value, so a missing value
-            // yields the formatted zero.
+            // Unlike GetFlags, this also checks that the parameter exists, so a missing parameter
+            // yields the formatted zero instead of a lookup.
             if (_command != null && _command.Data != null && _param != null && _command.Data.Params.ContainsValue(_param))
             {
                 return _command.Data.Params.GetValue(_param);
@@ -81,7 +87,7 @@ namespace BraroVan.ProjectModel.Application
             }
             return 0;
         }
-
+        
         /// <summary>
         /// Set the flags value as hex string
         /// </summary>
@@ -89,29 +95,30 @@ namespace BraroVan.ProjectModel.Application
         {
             if (_command != null && _command.Data != null && _param != null)
             {
+                // Written in hex form, while ResetDefaults below writes through SetValueU32.
                 _command.Data.Params.SetValueU32Hex(_param, flags);
             }
         }
 
-        /// <summary>
+		/// <summary>
         /// Reset to default values
         /// </summary>
         public void ResetDefaults()
-        {
-            if (_command != null && _command.Data != null && _param != null)
+        {   
+        	if (_command != null && _command.Data != null && _param != null)
             {
                 _command.Data.Params.SetValueU32(_param, 0);
-            }
+            }      
         }
-
-        /// <summary>
+        
+		/// <summary>
         /// Signal the references is removed
         /// </summary>
         public void Remove()
-        {
-            // Clearing the name disables every accessor.
-            _param = null;
-            _command = null;
-        }
+        {   
+        	// Clearing the name disables every accessor even if the command is attached again.
+        	_param = null;		
+			_command = null;
+        }        
     }
 }
