@@ -92,6 +92,7 @@ namespace Embedded.Tests
             File.WriteAllText(csv, "+391234567890;3\n\n+44123456789012\n");
             using (var ftp = new FtpServer(TempDir(), true))
             {
+                List<string> shown = null;
                 Sta(() =>
                 {
                     using (var d = new Dialogs { Open = csv })
@@ -99,6 +100,7 @@ namespace Embedded.Tests
                         MainForm form = NewMainForm();
                         PointCloudAt(form, ftp.Port, "up", "down");
                         Invoke(form, "phonebookFtpToolStripMenuItem_Click");
+                        shown = d.Shown;
                         form.Dispose();
                     }
                 });
@@ -107,6 +109,7 @@ namespace Embedded.Tests
                 Assert.Equal(new byte[] { 3, 0, 0, 0, 13, (byte)'+', (byte)'3' }, bin.Take(7).ToArray());
                 Assert.Equal(new byte[24], bin.Skip(24).Take(24).ToArray());
                 Assert.Equal(bin, File.ReadAllBytes(Path.Combine(ftp.Root, "down", "data.bin")));
+                Assert.Contains("book.csv|" + string.Format(Resource("PhonebookCreationCompleted"), 2) + "\n" + work + "\\data.bin", shown);
             }
         }
 
@@ -133,6 +136,27 @@ namespace Embedded.Tests
                 Assert.False(File.Exists(Path.Combine(ftp.Root, "down", "data.bin")));
                 Assert.Contains(shown, m => m.StartsWith("data.bin|data.bin\n") && m.Contains("550"));
             }
+        }
+
+        [Fact]
+        public void PhonebookConverterNamesTheMalformedRow()
+        {
+            string work = TempDir();
+            string csv = Path.Combine(work, "book.csv");
+            File.WriteAllText(csv, "+391234567890\n12AB-34\n");
+            List<string> shown = null;
+            Sta(() =>
+            {
+                using (var d = new Dialogs { Open = csv, Use = f => { Call(f, "buttonSelect_Click", null, EventArgs.Empty); Call(f, "buttonExport_Click", null, EventArgs.Empty); } })
+                {
+                    MainForm form = NewMainForm();
+                    Invoke(form, "convertPhonebookToolStripMenuItem_Click");
+                    shown = d.Shown;
+                    form.Dispose();
+                }
+            });
+            Assert.Contains("|" + string.Format(Resource("SDPhoneBookConverterInvalidRow"), 2, "12AB-34", "Number"), shown);
+            Assert.False(File.Exists(Path.Combine(work, "data.bin")));
         }
 
         [Fact]
@@ -281,6 +305,8 @@ namespace Embedded.Tests
         {
             public readonly List<string> Shown = new List<string>();
             public string Open, SaveAs;
+            /// <summary>Run on any other modal window (after the tick) before it is closed.</summary>
+            public Action<Form> Use;
             public DialogResult Answer = DialogResult.Yes;
             readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             readonly HashSet<Form> typed = new HashSet<Form>();
@@ -311,6 +337,7 @@ namespace Embedded.Tests
                         }
                         else if (f.Modal && f.Visible)
                         {
+                            if (Use != null) { if (typed.Add(f)) f.BeginInvoke((Action)(() => { Use(f); f.Close(); })); continue; }
                             Shown.Add(f.Text);
                             f.Close();
                         }

@@ -814,6 +814,7 @@ namespace BraroVan
                     if ((fileStream = openFileDialog.OpenFile()) != null)
                     {
                         List<string[]> contacts = DataHelper.ParseCSV(fileStream);
+                        int count = 0;
                         if (contacts != null)
                         {
                             uint check=0;
@@ -903,6 +904,7 @@ namespace BraroVan
                                         {
                                             check += b;
                                         }
+                                        count++;
                                         binaryWriter.Write(record);
                                     }
                                     else
@@ -931,7 +933,7 @@ namespace BraroVan
                         // This flag is returned, and it gates the upload offer below. It is set
                         // only when the code reaches this point without an exception.
                         error=true;
-                        MessageBox.Show(Properties.Resources.PhonebookCreationCompleted+"\n"+outPath, filename, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(string.Format(Properties.Resources.PhonebookCreationCompleted, count)+"\n"+outPath, filename, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
                 catch (Exception ex)

@@ -84,7 +84,7 @@ namespace BraroVan.Panels
                     // Export stops at the first invalid row, before the file is created, so no
                     // partial file is left.
                     if (ValidateNumber((string)row.Cells[1].Value) == false) { // check number formatting
-                        MessageBox.Show(String.Format(Resources.SDPhoneBookConverterInvalidRow, (string)row.Cells[1].Value,(string)row.Cells[0].Value));
+                        MessageBox.Show(String.Format(Resources.SDPhoneBookConverterInvalidRow, row.Cells[0].Value, (string)row.Cells[1].Value, ColumnLabel.HeaderText));
                         return;
                     }
                     numbers.Add(number);
@@ -168,7 +168,7 @@ namespace BraroVan.Panels
                 }
                 wStream.Write(checksum);
                 wStream.Close();
-                MessageBox.Show(Resources.PhonebookCreationCompleted + "\n" + dataFilePath, csvfilename, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(String.Format(Resources.PhonebookCreationCompleted, numbers.Count) + "\n" + dataFilePath, csvfilename, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message, csvfilename, MessageBoxButtons.OK, MessageBoxIcon.Error);
