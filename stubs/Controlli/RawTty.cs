@@ -15,7 +15,7 @@ namespace Controlli
     {
         private const int O_RDWR = 0x2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800;
         private const short POLLIN = 0x1;
-        private const int TCSANOW = 0, TCIOFLUSH = 2, EINTR = 4;
+        private const int TCSANOW = 0, TCIOFLUSH = 2, EINTR = 4, EAGAIN = 11;
         // termios.c_cflag (Linux): byte offset and bits
         private const int CFLAG_OFFSET = 8;
         private const uint CSIZE = 0x30, CSTOPB = 0x40, CREAD = 0x80, PARENB = 0x100, PARODD = 0x200, CLOCAL = 0x800;
@@ -96,7 +96,9 @@ namespace Controlli
                 long n = (long)write(_fd, part, (IntPtr)part.Length);
                 if (n < 0)
                 {
-                    if (!waitFor(1000, 0x4 /* POLLOUT */))
+                    // only a full line (EAGAIN) is waited for; an error (EIO once the other end
+                    // has closed) ends the write, as on a serial port
+                    if (Marshal.GetLastWin32Error() != EAGAIN || !waitFor(1000, 0x4 /* POLLOUT */))
                         throw new IOException("Write error on the serial line");
                     continue;
                 }

@@ -166,6 +166,29 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void TestMonitorReportsTheDeviceGone()
+        {
+            using (DeviceLink link = new DeviceLink(true))
+            {
+                OnUiThread((form, project, dialogs) =>
+                {
+                    connect(project, link);
+                    dialogs.Use = monitor =>
+                    {
+                        Label dbm = (Label)typeof(TestMonitorForm).GetField("labelGsmDbmValue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(monitor);
+                        typeof(TestMonitorForm).GetMethod("buttonPlay_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(monitor, new object[] { null, EventArgs.Empty });
+                        pump(() => dbm.Text != "UNDEF", "first values");
+                        link.Stop();
+                        pump(() => dialogs.Seen.Contains(resource("ErrorRtuConnection")), "monitor error");
+                    };
+                    typeof(MainForm).GetMethod("rtuTestMonitorToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                    Assert.Contains(resource("ErrorRtuConnection"), dialogs.Seen);
+                });
+            }
+        }
+
+        [Fact]
         public void ClockPushSetsTheRtuClock()
         {
             using (DeviceLink link = new DeviceLink(true))
@@ -315,6 +338,9 @@ namespace Embedded.Tests
             private readonly Form _main;
             public readonly List<string> Seen = new List<string>();
             public DialogResult Answer = DialogResult.OK;
+            /// <summary>Run on the next other dialog (after the tick) before it is closed.</summary>
+            public Action<Form> Use;
+            private Form _used;
 
             public Dialogs(Form main)
             {
@@ -328,15 +354,26 @@ namespace Embedded.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f == _main || !f.Visible || f.InvokeRequired)   // only this test's windows
+                    if (f == _main || !f.Visible)
                         continue;
+                    if (f.InvokeRequired)   // only this test's windows, and the boxes its background work shows (Debug build), answered on their thread
+                    {
+                        if (f.GetType().Name == "MessageBoxForm")
+                            f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK));
+                        continue;
+                    }
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         Seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
                         f.DialogResult = Answer;
                     }
-                    else
+                    else if (Use != null && _used == null && f.Modal)
+                    {
+                        _used = f;
+                        f.BeginInvoke((Action)(() => { try { Use(f); } finally { f.Close(); } }));
+                    }
+                    else if (f != _used)
                     {
                         f.Close();
                     }
@@ -410,6 +447,19 @@ namespace Embedded.Tests
 
             public void Dispose()
             {
+                Stop();
+                foreach (string link in new[] { Port, _deviceEnd })
+                {
+                    if (link != null && File.Exists(link))
+                        File.Delete(link);
+                }
+                if (Folder != null)
+                    Directory.Delete(Folder, true);
+            }
+
+            /// <summary>Ends the device stand-in and its end of the line, as stopping run.sh does.</summary>
+            public void Stop()
+            {
                 foreach (Process p in new[] { _device, _socat })
                 {
                     if (p != null && !p.HasExited)
@@ -418,13 +468,6 @@ namespace Embedded.Tests
                         p.WaitForExit(5000);
                     }
                 }
-                foreach (string link in new[] { Port, _deviceEnd })
-                {
-                    if (link != null && File.Exists(link))
-                        File.Delete(link);
-                }
-                if (Folder != null)
-                    Directory.Delete(Folder, true);
             }
         }
         #endregion
