@@ -359,27 +359,58 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void WorkspaceExport_WritesAnArchiveThatImportReadsBack()
+        public void WorkspaceExportAndImport_BringBackADeletedBuild()
         {
             string archive = Path.Combine(Path.GetTempPath(), "forms-" + Guid.NewGuid().ToString("N") + ".sealwks");
             _made.Add(archive);
-            string built = null;
-            string extracted = null;
+            var builds = new List<string>();
             ProjectManager pm = _project;
-            pm.GenerateNextGUID();
-            SaveAndBuild(pm, "wks");
-            string archivedir = pm.GetBuildArchivePath().Replace('\\', '/');
-            pm.copyBuildOutputsToArchive(archivedir);
-            _made.Add(archivedir);
-            built = File.ReadAllText(Path.Combine(archivedir, "project.seal"));
+            for (int i = 0; i < 2; i++)
+            {
+                pm.GenerateNextGUID();
+                SaveAndBuild(pm, "wks" + i);
+                builds.Add(pm.GetBuildArchivePath().Replace('\\', '/'));
+                pm.copyBuildOutputsToArchive(builds[i]);
+                _made.Add(builds[i]);
+            }
+            string built = File.ReadAllText(Path.Combine(builds[1], "project.seal"));
+            pm.ExportWorkspace(archive);    // what the export dialog's worker runs
+            Directory.Delete(builds[1], true);
 
-            // what the export dialog's worker and the import dialog's worker run
-            pm.ExportWorkspace(archive);
-            pm.PrepareImportWorkspace(archive);
-            extracted = Path.Combine(pm.GetBuildTempDirectory().Replace('\\', '/'), Path.GetFileName(archivedir), "project.seal");
+            // File > Workspace > Import: Select (the file dialog answered with the archive), Start,
+            // the completion message answered; then the dialog is read and closed.
+            int step = 0;
+            string status = null;
+            bool usable = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.Modal);
+                var wi = f as WorkspaceImport;
+                if (wi != null && step == 0) { step++; f.BeginInvoke((Action)Ctl<Button>(f, "buttonSelect").PerformClick); }
+                else if (f != null && f.GetType().Name == "DialogForm" && step == 1)
+                {
+                    step++;
+                    var dialog = (FileDialog)Field(f, "owner");
+                    Ctl<Control>(dialog, "fileNameComboBox").Text = archive;
+                    f.BeginInvoke((Action)Ctl<Button>(dialog, "openSaveButton").PerformClick);
+                }
+                else if (wi != null && step == 2 && Ctl<Button>(f, "buttonSelect").Enabled && Ctl<Label>(f, "labelFileSelected").Text == archive) { step++; f.BeginInvoke((Action)Ctl<Button>(f, "buttonStart").PerformClick); }
+                else if (f != null && wi == null && step == 3) { step++; f.Close(); }   // "Import process completed."
+                else if (f != null && step == 4)
+                {
+                    if (wi != null) { status = Ctl<Label>(f, "labelStatus").Text; usable = Ctl<Button>(f, "buttonSelect").Enabled && Ctl<Button>(f, "buttonStart").Enabled; }
+                    f.Close();
+                }
+            };
+            timer.Start();
+            Call(_main, "importToolStripMenuItem1_Click", null, EventArgs.Empty);
+            timer.Stop();
+            timer.Dispose();
 
-            Assert.True(File.Exists(extracted));
-            Assert.Equal(built, File.ReadAllText(extracted));
+            Assert.Equal(built, File.ReadAllText(Path.Combine(builds[1], "project.seal")));
+            Assert.True(usable);
+            Assert.Matches(@"^Import process: 1 new projects, 0 updated projects, 0 invalid projects, [1-9]\d* remained projects$", status);
         }
 
         [Fact]

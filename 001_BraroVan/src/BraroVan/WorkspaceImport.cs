@@ -12,6 +12,8 @@ namespace BraroVan
         private int _total = 0;
         private int _skipped = 0;
         private int _done = 0;
+        private int _new = 0;
+        private int _invalid = 0;
         private bool _selected = false;
 
         ProjectManager _ProjectManager;
@@ -38,6 +40,8 @@ namespace BraroVan
                     _total = 0;
                     _skipped = 0;
                     _done = 0;
+                    _new = 0;
+                    _invalid = 0;
                     _selected = true;
                     EnableUI(false);
                     labelFileSelected.Text = f.FileName;
@@ -182,7 +186,7 @@ namespace BraroVan
         private void ProcessWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             MessageBox.Show(Resources.WorkspaceImportProcessDone);
-            EnableUI(true, string.Format(Resources.WorkspaceImportProcessStats, _done, _skipped, _total));
+            EnableUI(true, string.Format(Resources.WorkspaceImportProcessStats, _new, _done - _new, _invalid, _skipped - _invalid));
         }
 
         /// <summary>
@@ -226,6 +230,7 @@ namespace BraroVan
                         {
                             res = CopyTo(nm);
                             _done++;
+                            _new++;
                         }
                         else
                         {
@@ -267,6 +272,7 @@ namespace BraroVan
                         break;
                     default:
                         _skipped++;
+                        _invalid++;
                         break;
                 }
                 r.Cells[2].Value = res;
