@@ -348,14 +348,11 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void About_ShowsTheProgramRelease()
+        public void About_ShowsTheNotesOfReadme()
         {
             ProjectManager pm = _project;
             Edit<AboutForm>(() => pm.WindowManager.ShowAboutForm(pm), f =>
-            {
-                Assert.Equal(pm.ReleaseLabel, Ctl<Label>(f, "labelRelease").Text);
-                Assert.StartsWith("BraroVan", pm.ReleaseLabel);
-            });
+                Assert.Equal(File.ReadAllText(Path.Combine(Application.StartupPath, "readme.txt")), Ctl<TextBox>(f, "textBoxNotes").Text));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace Embedded.Tests
     static class ProgramStart
     {
         /// <summary>
-        /// The program reads models\*.model and the Easy defaults (*.seasy) from
+        /// The program reads models\*.model, the Easy defaults (*.seasy) and readme.txt from
         /// Application.StartupPath, which under the test host is the host's folder: the build's
         /// copies are put there. EasyRTUModel reads BaseDirectory + "models\easy.model", and the test
         /// host's base directory has no trailing separator (the program's own always has one).
@@ -29,6 +29,7 @@ namespace Embedded.Tests
                 File.Copy(f, Path.Combine(Application.StartupPath, "models", Path.GetFileName(f)), true);
             foreach (string f in Directory.GetFiles(source, "*.seasy"))
                 File.Copy(f, Path.Combine(Application.StartupPath, Path.GetFileName(f)), true);
+            File.Copy(Path.Combine(source, "readme.txt"), Path.Combine(Application.StartupPath, "readme.txt"), true);
             if (!source.EndsWith(Path.DirectorySeparatorChar.ToString()) && !File.Exists(source + "models/easy.model"))
             {
                 Directory.CreateDirectory(source + "models");
