@@ -186,10 +186,12 @@ namespace Embedded.Tests
             viewer.MoveSelectElement(0, 10);                    // the Down arrow key
             Assert.Equal(at.Y + 1, ec.GridPosition.Y);
 
-            Answer(() => viewer.RemoveSelected(), DialogResult.Yes);   // the Delete key
+            // the Delete key, and the window's events after it: the removed block is not painted
+            Assert.Single(Answer(() => { viewer.RemoveSelected(); ProgramStart.Settle(); }, DialogResult.Yes));
             Assert.Null(_pm.FindGraphNode(ec.Name));
             Assert.Empty(_pm.Graph.LinkList);
             Assert.False(outPad.IsLinked);
+            Assert.DoesNotContain("\"" + ec.Name + "\"", File.ReadAllText(SaveAs(Doc + ".seal")));
         }
 
         [Fact]

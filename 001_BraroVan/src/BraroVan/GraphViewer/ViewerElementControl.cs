@@ -594,14 +594,13 @@ namespace BraroVan.GraphViewer
 				_tooltip = null;
 			}
 
-			// Each pad's Remove runs before Controls.Clear, so that pad's links and graph entry
-			// are removed with it.
+			// The pads stay in Controls: the viewer disposes them with this control, so no paint
+			// reaches them after their Remove.
 			foreach (ViewerPadControl pad in Controls) {
 				pad.MouseDown -= padMouseDown;
 				pad.MouseUp -= padMouseUp;
 				pad.Remove();
 			}
-			Controls.Clear();
 
 
 			_node.Graph.RemoveNode(_node);

@@ -252,6 +252,7 @@ namespace BraroVan.GraphViewer
                 toolTipControl.SetToolTip(ctrl, null);
 
                 Controls.Remove(ctrl);
+                ctrl.Dispose();
 
                 OnLayoutUpdate(EventArgs.Empty);
             }
