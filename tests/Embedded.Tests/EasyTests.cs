@@ -124,6 +124,20 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void Job24_ZloggerBuildsACounterAlarm()
+        {
+            Start("ZLOGGER-1");                                           // no Ring Command section
+            TModule counters = Tab("counters");
+            Field<CheckBox>(counters, "EnabledCount1").Checked = true;
+            WithAction(Field<actions>(Field<AlarmRearm>(counters, "alarmCount1"), "actions"));
+            string file = SaveAs("z.seasy");
+
+            Answer(() => Assert.True(_main.Play()), DialogResult.OK);   // Easy "Build"
+
+            Assert.Contains("=\"COUNTER 1 Alarm\"", File.ReadAllText(Path.ChangeExtension(file, ".out")));
+        }
+
+        [Fact]
         public void Job03_ASeasyGivenOnTheCommandLineOpensInsteadOfTheDefaults()
         {
             Start("ZGPRS2-1");
@@ -268,7 +282,12 @@ namespace Embedded.Tests
             dinpanel din1 = Field<dinpanel>(Tab("din"), "dinpanel1");
             Field<CheckBox>(din1, "dinEnabled").Checked = true;
             Field<ComboBox>(din1, "actionType").SelectedIndex = evt;
-            actions act = Field<actions>(din1, "actions");
+            WithAction(Field<actions>(din1, "actions"));
+        }
+
+        /// <summary>The alarm's actions switch DOUT1 on.</summary>
+        static void WithAction(actions act)
+        {
             Field<CheckBox>(act, "enabled").Checked = true;
             ComboBox dout1 = Field<ComboBox>(act, "action1");
             dout1.SelectedItem = dout1.Items.Cast<EasyAction>().First(a => a.Label == "ON");

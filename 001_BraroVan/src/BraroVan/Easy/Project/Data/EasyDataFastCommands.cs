@@ -19,7 +19,8 @@ namespace BraroVan.Easy.Project.Data {
 		public EasyDataFastCommands(ProjectManager ProjectManager, EasyDocument EasyDocument) :
 		base(ProjectManager, EasyDocument) {
 
-
+			// [NONE] until the Ring Command section sets one (a target may have no such section)
+			_RingCommand = EasyDocument.FastCommands[-1];
 		}
 
 		/// <summary>
@@ -276,7 +277,7 @@ namespace BraroVan.Easy.Project.Data {
 		}
 
 		/// <summary>
-		/// Needs a ring command to be set, since the stored command is read directly.
+		/// False for every command while the ring command is [NONE].
 		/// </summary>
 		public bool IsAckCommand(string Ref) {
 			return Ref == _RingCommand.Ref ? true : false;
