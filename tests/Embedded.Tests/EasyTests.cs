@@ -9,7 +9,9 @@ using BraroVan.Easy;
 using BraroVan.Easy.elements;
 using BraroVan.Easy.Project.Data;
 using BraroVan.Easy.Tabs;
+using BraroVan.Panels;
 using BraroVan.ProjectModel.Data;
+using BraroVan.ProjectModel.DataForms;
 using Xunit;
 
 namespace Embedded.Tests
@@ -83,6 +85,47 @@ namespace Embedded.Tests
             din1 = Field<dinpanel>(Tab("din"), "dinpanel1");
             Assert.True(Field<CheckBox>(din1, "dinEnabled").Checked);
             Assert.Equal(2, Field<ComboBox>(din1, "actionType").SelectedIndex);
+        }
+
+        [Fact]
+        public void Job23_ANewProjectTakesAModbusSerialSlaveWithARegister()
+        {
+            Start("ZGPRS2-1");
+            _pm.WindowManager.EasyMain.GoToTab("remoteio");
+            Answer(() => Field<Button>(Tab("remoteio"), "buttonModbus").PerformClick(), f =>   // "Modbus config.."
+            {
+                if (f is BusDataForm) f.BeginInvoke((Action)(() =>                    // its own dialogs are answered in turn
+                {
+                    TreeNode port = Field<TreeView>(f, "treeViewBus").Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == "PRT1");
+                    if (port != null)
+                    {
+                        ClickNode(f, port);
+                        Field<Button>(f, "buttonAddModule").PerformClick();                // "Add Modbus Serial Slave"
+                        ClickNode(f, port.Nodes[0]);
+                        Field<Button>(f, "buttonAddRequest").PerformClick();
+                    }
+                    Field<Button>(f, "buttonClose").PerformClick();
+                }));
+                else if (f is BusRs485HostForm)
+                {
+                    Field<ComboBox>(f, "comboBoxHostType").SelectedIndex = 0;              // (custom)
+                    Field<TextBox>(f, "textBoxLabel").Text = "METER";
+                    Field<NumericUpDown>(f, "numericUpDownUID").Value = 1;
+                    Field<Button>(f, "buttonApply").PerformClick();
+                }
+                else
+                {
+                    Field<NumericUpDown>(f, "numericUpDownAddress").Value = 40001;         // a holding register
+                    Field<ComboBox>(f, "comboBoxDataType").SelectedIndex = 1;              // U16
+                    Field<Button>(f, "buttonApply").PerformClick();
+                }
+                return null;
+            });
+            string file = SaveAs("m.seasy");
+            Answer(() => Assert.True(_main.Play()), DialogResult.OK);   // Easy "Build"
+
+            Assert.Contains("<HOST ", File.ReadAllText(file));
+            Assert.Contains("#cfg.mbus.ctrl.0.uid=0x01\n", File.ReadAllText(Path.ChangeExtension(file, ".out")));
         }
 
         [Fact]
@@ -291,6 +334,13 @@ namespace Embedded.Tests
             Field<CheckBox>(act, "enabled").Checked = true;
             ComboBox dout1 = Field<ComboBox>(act, "action1");
             dout1.SelectedItem = dout1.Items.Cast<EasyAction>().First(a => a.Label == "ON");
+        }
+
+        /// <summary>A left click on a node of the bus editor's tree.</summary>
+        static void ClickNode(Form busForm, TreeNode node)
+        {
+            busForm.GetType().GetMethod("treeViewBus_NodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(busForm, new object[] { node.TreeView, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
         }
 
         string SaveAs(string name)
