@@ -133,7 +133,7 @@ namespace Embedded.Tests
             devices.LoadModelXml(Model("zbus.model"));
 
             var combo = new ComboBox();
-            devices.PopulateHostTypeCombo(combo, 9600, 0, 1);
+            devices.PopulateHostTypeCombo(combo, 38400, 0, 0);   // a new channel: 1 stop bit is id 0
             DratefenDevice device = combo.Items.Cast<DratefenDevice>().Single();
             Assert.True(device.IsModbusRtuDevice);
 
