@@ -459,5 +459,77 @@ namespace Embedded.Tests
         {
             return t.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, args);
         }
+
+        // ---------------------------------------------------------------- block editors
+
+        [Fact]
+        public void Job08_TheEditorOfEveryBlockKindOpensAndItsEditReachesTheOut()
+        {
+            Start();
+            var channel = _pm.BusMasterModel.GetRs485Channel(0);   // a Modbus request gives the outliner its master-Modbus points
+            channel.IsEnabled = true;
+            string mbus = "BLK.MBUS.CTRL.OUT." + channel.AddHost(null, null).AddTag(null, null).Name;
+            GraphNode cnd = Place("BLK.CND.0", 50, 50), ec = Place(EventControl, 250, 50), msg = Place("BLK.MSG", 450, 50), tmr = Place("BLK.TMR.CTRL", 650, 50);
+            GraphNode act = Place(Dout1Set, 850, 50), av = Place("BLK.ACT.VAR.BIT_SET", 450, 250), vm = Place(mbus, 650, 250), cal = Place("BLK.CAL.CTRL", 450, 450);
+            GraphNode trg = Place("BLK.TRG.CTRL", 450, 650), pnt = Place("BLK.VAR.7", 50, 850), fun = Place("BLK.FUN.PROCESS.THR", 250, 850);
+            // linked so that each builds: DIN1_ON -> EC -> MSG -> TMR -> DOUT1 SET, EC -> BIT_SET -> Modbus point, CAL and TRG -> TMR, SYS_VBAT -> THR
+            foreach (var (from, o, to, i) in new[] { (cnd, 0, ec, 0), (ec, 0, msg, 0), (ec, 1, av, 0), (av, 0, vm, 0), (msg, 0, tmr, 0), (cal, 0, tmr, 1), (trg, 0, tmr, 2), (tmr, 0, act, 0), (pnt, 0, fun, 0) })
+                from.GetOutPads()[o].CreateLinkWith(to.GetInPads()[i]);
+
+            var kinds = new (GraphNode block, string form, Action<Form> edit, string tag)[]
+            {
+                (cnd, "DinDataForm", f => Field<NumericUpDown>(f, "numericUpDownAlarmDelay").Value = 3, "#cfg.io.din.0.alarm_delay=30"),
+                (ec, "EventDataForm", f =>
+                {
+                    Field<Button>(f, "buttonAddOutput").PerformClick();
+                    Field<TabControl>(f, "tabControlOperators").SelectedIndex = 5;   // state 6: input 1 true sets output 2
+                    Field<CheckBox>(f, "checkBoxEnable6").Checked = true;
+                    Field<Button>(f, "buttonInput1").PerformClick();
+                    Field<Button>(f, "buttonOutput2").PerformClick();
+                }, "#cfg.ev.ctrl.0.op.5.flags=0xC0"),
+                (msg, "EventMessageDataForm", f => Field<TextBox>(f, "textBoxMessage").Text = "Pump stopped", "#cfg.strings.msg.0=\"Pump stopped\""),
+                (tmr, "RtcTimerDataForm", f => Field<NumericUpDown>(f, "numericUpDownOnSeconds").Value = 42, "#cfg.rtctrl.tmr.0.on_tout=42"),
+                (act, "DoutDataForm", f => Field<NumericUpDown>(f, "numericUpDownDoutPulseTime").Value = 7, "#cfg.io.dout.0.pulse_time=7"),
+                (av, "ActionPointBitSetDataForm", f => Field<NumericUpDown>(f, "numericUpDownBit").Value = 5, "#cfg.ev.ctrl.0.op.5.action=0x0C012105"),   // bit set, point 33 (the request), bit 5
+                (vm, "BusModbusRegisterForm", f =>
+                {
+                    Field<ComboBox>(f, "comboBoxTagType").SelectedIndex = 0;           // (custom), a new register
+                    Field<ComboBox>(f, "comboBoxDataType").SelectedIndex = 1;          // U16
+                    Field<NumericUpDown>(f, "numericUpDownAddress").Value = 40041;
+                }, "#cfg.mbus.ctrl.0.addr=40"),
+                (cal, "RtcCalendarDataForm", f =>
+                {
+                    Field<CheckBox>(f, "checkBoxEnableSchedule").Checked = true;
+                    Field<DateTimePicker>(f, "dateTimePickerStartSchedule").Value = new DateTime(2030, 1, 1);
+                    Field<DateTimePicker>(f, "dateTimePickerStopSchedule").Value = new DateTime(2030, 12, 31);
+                }, "#cfg.rtctrl.cal.0.schedule_start=1893456000"),
+                (trg, "RtcTriggerDataForm", f =>
+                {
+                    Field<RadioButton>(f, "radioButtonTriggerDaily").Checked = true;
+                    Field<NumericUpDown>(f, "numericUpDownDailyHours").Value = 6;
+                }, "#cfg.rtctrl.trg.1.offset=21600"),                            // trigger 0 is the logger's
+                (pnt, "SysDataForm", f => Field<NumericUpDown>(f, "numericUpDownBlackoutTime").Value = 5, "#cfg.io.pow_alarm_delay=50"),
+                (fun, "ProcessThresholdForm", f => Field<NumericUpDown>(f, "numericUpDownThreshold").Value = 20, "#reg.prm.0.w.0=0x0014"),
+            };
+            foreach (var k in kinds)
+            {
+                Exception error = null;
+                _pm.Graph.ViewerControl.SelectElement(k.block.ViewerControl);
+                var opened = Answer(() => _pm.Graph.ViewerControl.ShowEditForm(), f =>   // Edit on the selected block, what a double-click opens
+                {
+                    try { Assert.Equal(k.form, f.GetType().Name); k.edit(f); Field<Button>(f, "buttonApply").PerformClick(); Assert.False(f.Visible); }
+                    catch (Exception ex) { error = ex; }
+                    return f.Visible ? DialogResult.Cancel : (DialogResult?)null;
+                });
+                Assert.Null(error);
+                Assert.Single(opened);
+            }
+            string file = SaveAs(Doc + ".seal");
+            Assert.True(_pm.BuildAll());
+
+            Assert.Contains("Name=\"EVOP5.FLG.ENABLE\" Value=\"T\"", File.ReadAllText(file));
+            string output = File.ReadAllText(Path.ChangeExtension(file, ".out"));
+            Assert.All(kinds, k => Assert.Contains(k.tag, output));
+        }
     }
 }
