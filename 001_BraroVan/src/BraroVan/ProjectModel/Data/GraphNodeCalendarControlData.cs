@@ -187,7 +187,7 @@ namespace BraroVan.ProjectModel.Data
                 case ProjectDataGeneratorPass.Assign:
                     runAssign(build);
                     break;
-                case ProjectDataGeneratorPass.LinkLevel1:
+                case ProjectDataGeneratorPass.LinkLevel4:
                     runResolveLinks(build);
                     break;
                 case ProjectDataGeneratorPass.GenerateLevel3:
@@ -464,7 +464,7 @@ namespace BraroVan.ProjectModel.Data
         private void runGenerate(ProjectBuild build)
         {
 
-            // Generate only when Start, Assign and LinkLevel1 have run without error for this
+            // Generate only when Start, Assign and LinkLevel4 have run without error for this
             // block, and only when the OPT_CTRL publish option is set.
             if (_buildError == false &&
             _params.ContainsValue("CAL.ID") && build.Settings.PublishOption.OPT_CTRL == true)

@@ -250,7 +250,7 @@ namespace BraroVan.ProjectModel.Data
 				case ProjectDataGeneratorPass.Assign:
 					this.runAssign(build);
 					break;
-				case ProjectDataGeneratorPass.LinkLevel4:
+				case ProjectDataGeneratorPass.Relation1:
 					this.runResolveLinks(build);
 					break;
 				case ProjectDataGeneratorPass.Relation3:

@@ -172,7 +172,7 @@ namespace BraroVan.ProjectModel.Data
             }
         }
         /// <summary>
-        /// Build passes in order: Start clears state, Assign takes an ID, LinkLevel2 checks links,
+        /// Build passes in order: Start clears state, Assign takes an ID, LinkLevel4 checks links,
         /// GenerateLevel2 writes the tag. Other passes are ignored.
         /// </summary>
         public void Generate(ProjectBuild build, ProjectDataGeneratorPass pass)
@@ -185,7 +185,7 @@ namespace BraroVan.ProjectModel.Data
                 case ProjectDataGeneratorPass.Assign:
                     runAssign(build);
                     break;
-                case ProjectDataGeneratorPass.LinkLevel2:
+                case ProjectDataGeneratorPass.LinkLevel4:
                     runResolveLinks(build);
                     break;
                 case ProjectDataGeneratorPass.GenerateLevel2:

@@ -170,7 +170,7 @@ namespace BraroVan.ProjectModel.Data
 			{
 				case ProjectDataGeneratorPass.Start: runStart(build); break;
 				case ProjectDataGeneratorPass.Assign: runAssign(build); break;
-				case ProjectDataGeneratorPass.LinkLevel1: runResolveLinks(build); break;
+				case ProjectDataGeneratorPass.LinkLevel4: runResolveLinks(build); break;
 				case ProjectDataGeneratorPass.GenerateLevel3: runGenerate(build); break;
 			}
 		}

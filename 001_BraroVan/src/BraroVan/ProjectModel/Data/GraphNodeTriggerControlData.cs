@@ -212,9 +212,9 @@ namespace BraroVan.ProjectModel.Data
 
 
         /// <summary>
-        /// Build passes run in order Start, Assign, LinkLevel1, GenerateLevel3. Links are resolved
-        /// after every node has received its number, so linked action values are already set when
-        /// they are read; other passes are ignored.
+        /// Build passes run in order Start, Assign, LinkLevel4, GenerateLevel3. Links are resolved
+        /// after point actions set their action in LinkLevel3, so linked action values are already
+        /// set when they are read; other passes are ignored.
         /// </summary>
         public void Generate(ProjectBuild build, ProjectDataGeneratorPass pass)
         {
@@ -226,7 +226,7 @@ namespace BraroVan.ProjectModel.Data
                 case ProjectDataGeneratorPass.Assign:
                     runAssign(build);
                     break;
-                case ProjectDataGeneratorPass.LinkLevel1:
+                case ProjectDataGeneratorPass.LinkLevel4:
                     runResolveLinks(build);
                     break;
                 case ProjectDataGeneratorPass.GenerateLevel3:
