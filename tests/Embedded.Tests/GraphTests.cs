@@ -533,5 +533,23 @@ namespace Embedded.Tests
             string output = File.ReadAllText(Path.ChangeExtension(file, ".out"));
             Assert.All(kinds, k => Assert.Contains(k.tag, output));
         }
+
+        [Fact]
+        public void Job08_ATriggerLinkedToAPointActionBuildsItsAction()
+        {
+            Start();
+            var channel = _pm.BusMasterModel.GetRs485Channel(0);
+            channel.IsEnabled = true;
+            string mbus = "BLK.MBUS.CTRL.OUT." + channel.AddHost(null, null).AddTag(null, null).Name;
+            GraphNode trg = Place("BLK.TRG.CTRL", 50, 50), av = Place("BLK.ACT.VAR.BIT_SET", 300, 50), vm = Place(mbus, 550, 50);
+            Assert.True(trg.GetOutPads()[0].IsLinkableWith(av.GetInPads()[0]));   // the editor lets a trigger drive a point action
+            trg.GetOutPads()[0].CreateLinkWith(av.GetInPads()[0]);
+            av.GetOutPads()[0].CreateLinkWith(vm.GetInPads()[0]);
+            string file = SaveAs(Doc + ".seal");
+
+            Assert.True(_pm.BuildAll());
+
+            Assert.Contains("#cfg.app.ctrl.0.trigger_action.1.0=0x0C012100", File.ReadAllLines(Path.ChangeExtension(file, ".out")));   // bit set, point 33, bit 0
+        }
     }
 }
