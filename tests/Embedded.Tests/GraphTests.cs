@@ -19,7 +19,7 @@ namespace Embedded.Tests
     public class GraphEditorCollection { }
 
     /// <summary>
-    /// The graph editor jobs (JOBS.md 1-7, 11, 13, 14, 26, 29) through MainForm, ProjectManager,
+    /// The graph editor jobs (JOBS.md 1-8, 11, 13, 14, 26, 29) through MainForm, ProjectManager,
     /// the block factories and the graph viewer, as the program joins them. Modal dialogs the
     /// program opens are answered by <see cref="Answer"/>.
     /// </summary>
