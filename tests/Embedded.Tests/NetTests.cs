@@ -92,18 +92,7 @@ namespace Embedded.Tests
             File.WriteAllText(csv, "+391234567890;3\n\n+44123456789012\n");
             using (var ftp = new FtpServer(TempDir(), true))
             {
-                List<string> shown = null;
-                Sta(() =>
-                {
-                    using (var d = new Dialogs { Open = csv })
-                    {
-                        MainForm form = NewMainForm();
-                        PointCloudAt(form, ftp.Port, "up", "down");
-                        Invoke(form, "phonebookFtpToolStripMenuItem_Click");
-                        shown = d.Shown;
-                        form.Dispose();
-                    }
-                });
+                List<string> shown = ConvertPhonebookAndUpload(csv, ftp);
                 byte[] bin = File.ReadAllBytes(Path.Combine(work, "data.bin"));
                 Assert.Equal(1000 * 24 + 4, bin.Length);
                 Assert.Equal(new byte[] { 3, 0, 0, 0, 13, (byte)'+', (byte)'3' }, bin.Take(7).ToArray());
@@ -121,18 +110,7 @@ namespace Embedded.Tests
             File.WriteAllText(csv, "+391234567890\n");
             using (var ftp = new FtpServer(TempDir(), false))
             {
-                List<string> shown = null;
-                Sta(() =>
-                {
-                    using (var d = new Dialogs { Open = csv })
-                    {
-                        MainForm form = NewMainForm();
-                        PointCloudAt(form, ftp.Port, "up", "down");
-                        Invoke(form, "phonebookFtpToolStripMenuItem_Click");
-                        shown = d.Shown;
-                        form.Dispose();
-                    }
-                });
+                List<string> shown = ConvertPhonebookAndUpload(csv, ftp);
                 Assert.False(File.Exists(Path.Combine(ftp.Root, "down", "data.bin")));
                 Assert.Contains(shown, m => m.StartsWith("data.bin|data.bin\n") && m.Contains("550"));
             }
@@ -199,6 +177,24 @@ namespace Embedded.Tests
         }
 
         // ---- the program, as Program.Main starts it with a new graph project ----
+
+        /// <summary>RTU > Convert Phonebook CSV and Cloud FTP Upload on csv, with CLOUD pointed at ftp; the messages shown.</summary>
+        static List<string> ConvertPhonebookAndUpload(string csv, FtpServer ftp)
+        {
+            List<string> shown = null;
+            Sta(() =>
+            {
+                using (var d = new Dialogs { Open = csv })
+                {
+                    MainForm form = NewMainForm();
+                    PointCloudAt(form, ftp.Port, "up", "down");
+                    Invoke(form, "phonebookFtpToolStripMenuItem_Click");
+                    shown = d.Shown;
+                    form.Dispose();
+                }
+            });
+            return shown;
+        }
 
         static MainForm NewMainForm()
         {
