@@ -400,8 +400,19 @@ namespace Embedded.Tests
                     f.Close();
                 }
             };
-            timer.Start();
-            Call(_main, "importToolStripMenuItem1_Click", null, EventArgs.Empty);
+            // Mono posts the reports of background work (the import's two workers) to one control
+            // of the process, made on the first window thread: for this test it is a control of
+            // this thread, as the program's is its own (NetTests and DeviceTests do the same).
+            FieldInfo invoke = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            object previous = invoke.GetValue(null);
+            using (var marshal = new Control())
+            {
+                marshal.CreateControl();
+                invoke.SetValue(null, marshal);
+                timer.Start();
+                try { Call(_main, "importToolStripMenuItem1_Click", null, EventArgs.Empty); }
+                finally { invoke.SetValue(null, previous); }
+            }
             timer.Stop();
             timer.Dispose();
 
