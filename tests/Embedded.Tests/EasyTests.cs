@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BraroVan;
 using BraroVan.Easy;
 using BraroVan.Easy.elements;
+using BraroVan.Easy.Project;
 using BraroVan.Easy.Project.Data;
 using BraroVan.Easy.Tabs;
 using BraroVan.Panels;
@@ -178,6 +179,37 @@ namespace Embedded.Tests
             Answer(() => Assert.True(_main.Play()), DialogResult.OK);   // Easy "Build"
 
             Assert.Contains("=\"COUNTER 1 Alarm\"", File.ReadAllText(Path.ChangeExtension(file, ".out")));
+        }
+
+        [Fact]
+        public void Job23_TimerAndCalendarDescriptionsAppliedInTheirFormsAreSavedAndBuilt()
+        {
+            Start("ZGPRS2-1");
+            _pm.WindowManager.EasyMain.GoToTab("timers");
+            TModule timers = Tab("timers");
+            DataGridView grid = Field<DataGridView>(timers, "TimersGrid");
+            foreach (int tag in new[] { 1, 1024 })                        // TIMER 2, CALENDAR 1
+            {
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().First(r => (int)r.Tag == tag).Selected = true;
+                Answer(() => Field<Button>(timers, "buttonEdit").PerformClick(), f =>   // Edit parameters
+                {
+                    Field<TextBox>(f, "textBoxLabelLine1").Text = "PUMP " + tag;
+                    Field<TextBox>(f, "textBoxLabelLine2").Text = "NIGHT";
+                    Field<Button>(f, "buttonApply").PerformClick();
+                    return null;
+                });
+            }
+            string file = SaveAs("t.seasy");
+
+            Start("ZGPRS2-1", file);
+            EasyDocument doc = _pm.EasyProject.CurrentDocument;
+            foreach (RTUTimer t in new[] { doc.Timers[1], doc.Calendars[0] })
+            {
+                Assert.Equal("NIGHT", t.Data.Params.GetValue("INFO2"));
+                Assert.StartsWith("PUMP ", t.Data.Params.GetValue("INFO1"));
+            }
+            Answer(() => Assert.True(_main.Play()), DialogResult.OK);   // Easy "Build"
         }
 
         [Fact]

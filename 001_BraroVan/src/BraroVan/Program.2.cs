@@ -71,6 +71,7 @@ namespace BraroVan
             try
             {
                 string documents = ProjectManager.GetSealDocuments();
+                Directory.CreateDirectory(documents);
                 string file = "{0}{1}{2}{3}{4}.dump";
 
                 // Example: 5 March 2024 at 09:07 gives "202403050907.dump", appended directly to

@@ -235,9 +235,8 @@ namespace BraroVan.ProjectModel.Data
         }
 
         /// <summary>
-        /// Empty or null strings leave the current label and info lines as they are. _node is used
-        /// for the info lines before the null check below, so a removed block with non-empty lines
-        /// throws.
+        /// Empty or null strings leave the current label and info lines as they are. Without a node
+        /// (the Easy timers) the lines are kept in the parameters only.
         /// </summary>
         public void SetViewerControl(int inpads, int outpads, string label, string line1, string line2)
         {
@@ -247,16 +246,16 @@ namespace BraroVan.ProjectModel.Data
             }
             if (line1 != null && line1 != string.Empty)
             {
-                _node.InfoLine1 = line1;
                 _params.SetValue("INFO1", line1);
             }
             if (line2 != null && line2 != string.Empty)
             {
-                _node.InfoLine2 = line2;
                 _params.SetValue("INFO2", line2);
             }
             if (_node != null)
             {
+                if (line1 != null && line1 != string.Empty) _node.InfoLine1 = line1;
+                if (line2 != null && line2 != string.Empty) _node.InfoLine2 = line2;
                 updateInfo();
                 _node.EnablePads(inpads, outpads);
                 _node.UpdateViewerControl();

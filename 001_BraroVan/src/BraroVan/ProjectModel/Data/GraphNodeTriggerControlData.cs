@@ -273,7 +273,6 @@ namespace BraroVan.ProjectModel.Data
 
             if (line1 != null && line1 != String.Empty)
             {
-                _node.InfoLine1 = line1;
                 // Lines are mirrored into INFO1/INFO2 so they are saved with the project and
                 // restored by Init.
                 _params.SetValue("INFO1", line1); // map line to parameter
@@ -281,14 +280,14 @@ namespace BraroVan.ProjectModel.Data
 
             if (line2 != null && line2 != String.Empty)
             {
-                _node.InfoLine2 = line2;
                 _params.SetValue("INFO2", line2); // update line to parameter
             }
 
-            // The info lines above are set before this null check, so this method needs a live
-            // node.
+            // A data without a node (the Easy timers) keeps the lines in its parameters only.
             if (_node != null)
             {
+                if (line1 != null && line1 != String.Empty) _node.InfoLine1 = line1;
+                if (line2 != null && line2 != String.Empty) _node.InfoLine2 = line2;
                 updateInfo();
 
                 _node.EnablePads(inpads, outpads);
