@@ -109,6 +109,7 @@ namespace BraroVan.Easy.Builder
                 chain.CombinedOff = b.BuildActions(chain.Action1Off, chain.Action2Off, chain.OtherOff,chain.HRName + " - OFF");
                 _usedMemory += b.Build(chain, ProjectManager);
             }
+            checkMemory();
             // Example: _usedMemory 250 against an EVENT_CONTROL_MAX of 1000 logs 25%.
             log("---> EASY BUILD DONE: " + rtu.eventIdx + " chain(s), "+ Convert.ToInt16((Math.Round(((_usedMemory / rtu.EVENT_CONTROL_MAX) * 100)))) + "% memory used.", ProjectLogLevel.Info);
             return true;
