@@ -412,9 +412,12 @@ namespace BraroVan.Easy
                 // into.
                 New();
                 
-                foreach (Tabs.TModule Section in _Sections)
+                if (_Sections != null)
                 {
-                    ((IModule)Section).LoadFromXML(EASYNode);
+                    foreach (Tabs.TModule Section in _Sections)
+                    {
+                        ((IModule)Section).LoadFromXML(EASYNode);
+                    }
                 }
             }
 
