@@ -145,6 +145,7 @@ namespace BraroVan
                     l.Add(r);
 
                  ProcessWorker.RunWorkerAsync(l);
+                _selected = false;
             }
             else
             {
@@ -208,8 +209,8 @@ namespace BraroVan
         }
 
         /// <summary>
-        /// The counters were reset only when a file was selected, so a second Start on the same
-        /// listing adds to the previous done and skipped totals.
+        /// The counters are reset only when a file is selected, and Start clears the selection, so
+        /// each run's totals are its own.
         /// </summary>
         private void ProcessWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -278,8 +279,8 @@ namespace BraroVan
                 r.Cells[2].Value = res;
             }
 
-            // The whole temp directory is removed after the loop, so a second Start without
-            // selecting the file again finds no source folders to copy.
+            // The whole temp directory is removed after the loop, so Start needs the file selected
+            // again.
             Directory.Delete(_ProjectManager.GetBuildTempDirectory(), true);
         }
     }

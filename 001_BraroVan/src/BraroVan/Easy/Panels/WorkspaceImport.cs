@@ -45,8 +45,8 @@ namespace BraroVan.Easy.Panels
          			_total = 0;
          			_skipped = 0;
          			_done = 0;
-         			// buttonStart_Click acts only once this is set; it is cleared again only if
-         			// starting the scan throws.
+         			// buttonStart_Click acts only once this is set; it is cleared again when the
+         			// scan fails or an import starts.
          			_selected = true;
          			EnableUI(false);
          			// Set before RunWorkerAsync because Worker_DoWork reads the archive path from
@@ -76,6 +76,12 @@ namespace BraroVan.Easy.Panels
         void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
         	dataGrid.Rows.Clear();
+        	if(e.Error != null)
+        	{
+        		_selected = false;
+        		EnableUI(true, "ERROR: " + e.Error.Message);
+        		return;
+        	}
         	int t;
         	DirectoryInfo tn;
         	string ts, ttd;
@@ -153,6 +159,7 @@ namespace BraroVan.Easy.Panels
         			dg.Add(r);
         		}
         		ProcessWorker.RunWorkerAsync(dg);
+        		_selected = false;
         	}
         	else
         	{
@@ -193,6 +200,12 @@ namespace BraroVan.Easy.Panels
 		
         void ProcessWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+        	if(e.Error != null)
+        	{
+        		MessageBox.Show("ERROR: " + e.Error.Message);
+        		EnableUI(true, string.Format("{0} done, {1} skipped of {2} total",  _done, _skipped, _total));
+        		return;
+        	}
         	MessageBox.Show("Import Process done.");
         	EnableUI(true, string.Format("{0} done, {1} skipped of {2} total",  _done, _skipped, _total));
         }
@@ -282,7 +295,7 @@ namespace BraroVan.Easy.Panels
         				_skipped ++;
         				break;
         		}
-        		d.Cells[2].Value = r;
+        		Invoke(new MethodInvoker(delegate { d.Cells[2].Value = r; }));
         	}
         	// The temp directory is deleted only after every row is handled, since CopyTo reads
         	// from it.
