@@ -127,7 +127,7 @@ namespace BraroVan.Easy.Project
         }
         public ShelfItem GetShelfItem(string name)
         {
-            return _ProjectManager.ConfigShelfModel.GetItem("CFG.SYS");
+            return _ProjectManager.ConfigShelfModel.GetItem(name);
         }
 
         /// <summary>
