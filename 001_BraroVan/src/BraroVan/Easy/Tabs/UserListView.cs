@@ -273,8 +273,7 @@ namespace BraroVan.Easy.Tabs
                             if(EditGroupsDlg.DialogResult == DialogResult.OK)
                             {
                                 _User.Groups.Clear();
-                                // The group list is replaced here. The multi-row edit appends to
-                                // the existing list instead.
+                                // The group list is replaced here, as in the multi-row edit.
                                 _User.Groups.AddRange(EditGroupsDlg.SelectedGroups.Keys);
 
                                 if(_User.IsAdmin)
@@ -434,8 +433,9 @@ namespace BraroVan.Easy.Tabs
                 foreach(DataGridViewRow Row in Users.SelectedRows)
                 {
                     _User = (VirtualUser)Row.Tag;
-                    // Groups are appended, not replaced, so an ID can appear twice. The label is
-                    // set to the dialog's selection only, so it may not match the full list.
+                    // Groups are replaced with the dialog's selection, so the label matches the
+                    // full list.
+                    _User.Groups.Clear();
                     _User.Groups.AddRange(EditGroupsDlg.SelectedGroups.Keys);
                     Row.Cells[4].Value = (EditGroupsDlg.GroupsLabel == "" ? DEFAULT_NONE : EditGroupsDlg.GroupsLabel);
                     Row.Tag = _User;
