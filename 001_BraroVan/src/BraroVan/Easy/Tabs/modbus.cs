@@ -194,6 +194,7 @@ namespace BraroVan.Easy.Tabs
                 comboDataType.SelectedIndex = CurrentTag().Condition;
                 actions.setViewState(CurrentTag().ViewState);
                 rearm.setViewState(CurrentTag().ViewState);
+                sendToSysLog.Checked = CurrentTag().Syslog;
                 notifications.setViewState(CurrentTag().ViewState, CurrentTag().Name + " ON", CurrentTag().Name + " RECOVERY");
                 EnableComponentsEvents(true);
             }
