@@ -17,9 +17,9 @@ namespace BraroVan.Easy.Tabs
             Document.SMSCommands.RingActions(comboBoxRingAction1);
             this.comboBoxRingAck.SelectedIndex = Document.SMSCommands.RingCommandAck;
 
-            // The index-0 selection below replaces this stored action whenever the list has items.
+            // The index-0 selection below applies only when the stored action is not in the list.
             this.comboBoxRingAction1.SelectedItem = Document.SMSCommands.RingAction;
-            if (comboBoxRingAction1.Items.Count > 0)
+            if (comboBoxRingAction1.SelectedIndex < 0 && comboBoxRingAction1.Items.Count > 0)
             {
                 comboBoxRingAction1.SelectedIndex = 0;
             }
