@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -75,10 +76,15 @@ namespace Embedded.Tests
             dinpanel din1 = Field<dinpanel>(Tab("din"), "dinpanel1");
             Field<CheckBox>(din1, "dinEnabled").Checked = true;
             Field<ComboBox>(din1, "actionType").SelectedIndex = 2;
+            Field<NumericUpDown>(din1, "filter").Value = 1.5m;
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;             // saved as "1.5"
             string file = SaveAs("e.seasy");
 
             Start("ZLOGGER-1");
-            using (var fs = File.OpenRead(file)) _pm.LoadXML(fs, file, false);   // File > Open, past the dialog
+            CultureInfo.CurrentCulture = new CultureInfo("it-IT");                 // opened where the comma is the decimal separator
+            try { using (var fs = File.OpenRead(file)) _pm.LoadXML(fs, file, false); }   // File > Open, past the dialog
+            finally { CultureInfo.CurrentCulture = culture; }
 
             Assert.Equal("ZGPRS2-1", Device.ID);                   // the file's target
             Assert.Contains(Sections(), t => t is gsm);
@@ -86,6 +92,7 @@ namespace Embedded.Tests
             din1 = Field<dinpanel>(Tab("din"), "dinpanel1");
             Assert.True(Field<CheckBox>(din1, "dinEnabled").Checked);
             Assert.Equal(2, Field<ComboBox>(din1, "actionType").SelectedIndex);
+            Assert.Equal(1.5m, Field<NumericUpDown>(din1, "filter").Value);
         }
 
         [Fact]

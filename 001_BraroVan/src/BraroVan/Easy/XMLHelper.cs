@@ -60,10 +60,10 @@ namespace BraroVan.Easy
 		 {
 			 try
 			 {
-				 // Commas become the current culture's decimal separator, so "1,5" reads as 1.5
-				 // where that separator is a dot.
-				 string inputDecimal = LoadAttribute(Node, Name).Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);			 
-				 return System.Convert.ToDecimal(inputDecimal);
+				 // Commas become dots and the text is read culture-independently, so "1,5" and "1.5"
+				 // both read as 1.5.
+				 string inputDecimal = LoadAttribute(Node, Name).Replace(",", ".");
+				 return System.Convert.ToDecimal(inputDecimal, CultureInfo.InvariantCulture);
 			 }
 			 catch { return 0; }
 		 }
