@@ -313,6 +313,7 @@ namespace BraroVan.Easy.elements
                 _EMAIL = false;
                 _HTTP = false;
             }
+            UpdateStatus();
             
             UpdateChannelLabel();
             UpdateGroupLabel();
