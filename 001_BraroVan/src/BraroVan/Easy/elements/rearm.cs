@@ -45,7 +45,7 @@ namespace BraroVan.Easy.elements
         {            
             InitializeComponent();
 
-            rearmType.SelectedIndex = 0;
+            InitRearms();
             comboUnit.SelectedIndex = 0;
 
             UpdateStatus();
