@@ -319,6 +319,9 @@ namespace Embedded.Tests
             Assert.False(act.GetInPads()[0].IsLinkableWith(a.GetOutPads()[0]));   // a condition does not drive an action
             a.GetOutPads()[0].CreateLinkWith(inPad);
             Assert.False(inPad.IsLinkableWith(b.GetOutPads()[0]));                  // the input is taken
+            Assert.False(b.GetOutPads()[0].IsLinkableWith(inPad));                  // from either side
+            b.GetOutPads()[0].CreateLinkWith(inPad);
+            Assert.Single(_pm.Graph.LinkList);
             Assert.True(ec.GetOutPads()[0].IsLinkableWith(act.GetInPads()[0]));
         }
 

@@ -245,7 +245,7 @@ namespace BraroVan.GraphModel
 					return false;
 				}
 				if (_pad.Direction == PadDirection.Out && pad.Direction == PadDirection.In) {
-					if ((_pad.Capabilities.Flags & pad.Capabilities.Flags) != 0) {
+					if (!pad.IsLinked && (_pad.Capabilities.Flags & pad.Capabilities.Flags) != 0) {
 						return true;
 					}
 				}
@@ -267,7 +267,7 @@ namespace BraroVan.GraphModel
 			if (pad != null) {
 				GraphLink link = null;
 				if (_pad.Direction == PadDirection.Out && pad.Direction == PadDirection.In) {
-					if ((_pad.Capabilities.Flags & pad.Capabilities.Flags) != 0) {
+					if (!pad.IsLinked && (_pad.Capabilities.Flags & pad.Capabilities.Flags) != 0) {
 						link = new GraphLink(_node.Graph, this, pad);
 					}
 				}
