@@ -706,7 +706,7 @@ namespace BraroVan.Panels {
                 // tag must stay registered with at most one filter. Switching filters removes it
                 // from the old one before adding it to the new one. Keeping the same filter only
                 // refreshes it.
-                if( comboBoxDataType.SelectedIndex > 0 && comboBoxFilter.SelectedIndex > 0 ) {
+                if( comboBoxDataType.SelectedIndex != -1 && comboBoxFilter.SelectedIndex > 0 ) {
                     if( _tag.SelectedFilter != null ) {
                         if( _tag.SelectedFilter == (BusMasterInputFilter)comboBoxFilter.SelectedItem ) {
                             _tag.SelectedFilter.UpdateTags();
