@@ -33,6 +33,7 @@ namespace BraroVan.Panels
 				if (_host.Label != null && !_host.IsNew)
 				{
 					this.Text = _host.Label;
+					checkBoxEnable.Checked = _host.IsEnabled;
 					buttonApply.Enabled = true;
 				}
 				else
