@@ -52,10 +52,9 @@ namespace BraroVan.Panels
                 {
                     _isConnect = true;
 
-                    // Device is dereferenced here before the null check on Device a few lines
-                    // below. The Device-null branch further down can only be reached if this line
-                    // does not throw.
-                    if (_project.RtuModel.Comm.Device.Name != null)
+                    // Device is checked for null here before its name is read, so the
+                    // Device-null branch further down can be reached.
+                    if (_project.RtuModel.Comm.Device != null && _project.RtuModel.Comm.Device.Name != null)
                     {
                         if (_project.IsEasyProject)
                         {
