@@ -292,7 +292,7 @@ namespace BraroVan.Panels
                 }
                 rowContent += "\r\n";
             }
-            Clipboard.SetText(rowContent);
+            if ( rowContent.Length > 0 ) Clipboard.SetText(rowContent);
         }
 
         private void textBoxFind_KeyPress( object sender, KeyPressEventArgs e )
@@ -307,6 +307,7 @@ namespace BraroVan.Panels
 
         private void dataGridViewLogs_CellDoubleClick( object sender, DataGridViewCellEventArgs e )
         {
+            if ( e.RowIndex < 0 ) return;
             string rowContent = "";
             // Copies only the double-clicked row, with its cells joined by single spaces.
             for (int i = 0; i < dataGridViewLogs.Rows[e.RowIndex].Cells.Count; ++i)
