@@ -138,7 +138,10 @@ namespace BraroVan.Panels
 			{
 				FoundFirstIndex = 0;
 			}
-			dataGridViewLogs.FirstDisplayedScrollingRowIndex = FoundFirstIndex;
+			if (dataGridViewLogs.Rows.Count > 0)
+			{
+				dataGridViewLogs.FirstDisplayedScrollingRowIndex = FoundFirstIndex;
+			}
 		}
 
 		private void buttonCopy_Click( object sender, EventArgs e )
@@ -154,7 +157,10 @@ namespace BraroVan.Panels
 				}
 				textToCopy += "\r\n";
 			}
-			Clipboard.SetText(textToCopy);
+			if (textToCopy.Length > 0)
+			{
+				Clipboard.SetText(textToCopy);
+			}
 		}
 
 		private void textBoxFind_KeyPress(object sender, KeyPressEventArgs e)
