@@ -28,6 +28,10 @@ namespace BraroVan.Panels {
                 _status = 0;
                 labelStatus.Text = Properties.Resources.UpdaterDownloadingCancelled;
                 progressBarStatus.Value = 100;
+            } else if (e.Error != null) {
+                _status = 0;
+                labelStatus.Text = string.Format(Properties.Resources.UpdaterDownloadingUploadError, e.Error.Message);
+                progressBarStatus.Value = 100;
             } else {
                 _status = 2;
                 labelStatus.Text = Properties.Resources.UpdaterDownloadingUnzipping;
