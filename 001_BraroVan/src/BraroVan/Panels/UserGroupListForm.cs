@@ -65,7 +65,7 @@ namespace BraroVan.Panels
                     if (dataGridGroup.Name == group.Name)
                     {
                         dataGridViewGroups.Rows.Remove(row);
-                        return;
+                        break;
                     }
                 }
             }
