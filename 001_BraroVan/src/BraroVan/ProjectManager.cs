@@ -2068,7 +2068,10 @@ namespace BraroVan
                 {
                     if (IsNew || DocumentFilePath == null)
                     {
-                        saveProjectDocumentDialog();
+                        if (!saveProjectDocumentDialog())
+                        {
+                            return false;
+                        }
                     }
                     else
                     {
