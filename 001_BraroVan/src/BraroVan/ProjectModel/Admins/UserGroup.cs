@@ -225,8 +225,9 @@ namespace BraroVan.ProjectModel.Admins
 
 		public void UpdateFlags()
 		{
-			// _isExec is not recomputed, so IsAdmin keeps the value decided at construction.
+			// _isExec is recomputed so IsAdmin follows the newly assigned flag.
 			this._flag = _nextFlag;
+			this._isExec = (this._flag == AdminModelManager.ExecFlag);
 			_nextFlag <<= 1;
 		}
 
