@@ -290,11 +290,11 @@ namespace BraroVan.ProjectModel.Application
                 }
                 // Clearing goes through SetRingCommand, so the stored ring parameter is also set
                 // to null and not only the in-memory entry.
-                if (_ringCommand[0] == command)
+                if (_ringCommand.Count >= 2 && _ringCommand[0] == command)
                 {
                     SetRingCommand(0, null);
                 }
-                if (_ringCommand[1] == command)
+                if (_ringCommand.Count >= 2 && _ringCommand[1] == command)
                 {
                     SetRingCommand(1, null);
                 }
