@@ -228,6 +228,7 @@ namespace BraroVan.ProjectModel.Blocks
 
 				if (ProjectManager.DEF_DEBUG_MODE)
 				{
+					_outlinerTreeNode.Nodes.Clear();
 			    		if (_inPads != null)
 					{
 						foreach (ElementPad op in _inPads)
