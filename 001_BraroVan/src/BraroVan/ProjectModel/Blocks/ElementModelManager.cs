@@ -351,6 +351,12 @@ namespace BraroVan.ProjectModel.Blocks
                     // element in exactly one group. The removal changes the group's list, not the
                     // dictionary, and the loop breaks at once, so the enumeration over Values
                     // stays valid.
+                    if(_rootGroup.Elements.Contains(element))
+                    {
+                        _rootGroup.Elements.Remove(element);
+                        _rootGroup.UpdateOutlinerTreeNode();
+                    }
+                    else
                     foreach(ElementGroup group in _elementGroups.Values)
                     {
                         if(group.Elements.Contains(element))
