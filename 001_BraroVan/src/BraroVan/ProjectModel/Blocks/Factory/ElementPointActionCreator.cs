@@ -129,6 +129,13 @@ namespace BraroVan.ProjectModel.Blocks.Factory
             {
             // The count goes up before the label is built, so the first instance is labelled AV1.
             _instanceCount++;
+            if (_instanceCount >= MAX_INSTANCE_COUNT)
+                {
+                foreach (Element elem in _elements)
+                    {
+                    elem.SetEnableInstantiation(false);
+                    }
+                }
 
             // Generate Name
 
@@ -209,7 +216,10 @@ namespace BraroVan.ProjectModel.Blocks.Factory
                 // enables instantiation again.
                 if (_instanceCount >= MAX_INSTANCE_COUNT)
                     {
-                    _element.SetEnableInstantiation(true);
+                    foreach (Element elem in _elements)
+                        {
+                        elem.SetEnableInstantiation(true);
+                        }
                     }
 
                 _instanceCount--;
