@@ -219,7 +219,7 @@ namespace BraroVan.ProjectModel.BusMaster
 
         public void RemoveTag(BusMasterTag tag)
         {
-            if (tag != null && _tags.Contains(tag))
+            if (tag != null && _tags != null && _tags.Contains(tag))
             {
                 tag.SelectedFilter = null;
                 _tags.Remove(tag);
@@ -286,10 +286,13 @@ namespace BraroVan.ProjectModel.BusMaster
                     _description = descs[0].InnerText;
                 }
 
-                // This adds a second reference data entry if the constructor already registered
-                // one; the earlier entry is not removed here.
-                _data = new ReferenceBusMasterFilterData(this);
-                _mngr.Project.AddData(_data);
+                // Reference data is registered here only if the constructor has not already
+                // registered one.
+                if (_data == null)
+                {
+                    _data = new ReferenceBusMasterFilterData(this);
+                    _mngr.Project.AddData(_data);
+                }
             }
         }
 
@@ -351,7 +354,14 @@ namespace BraroVan.ProjectModel.BusMaster
         public void ResetDefaults()
         {
             setDefaults();
-            if(_tags != null) _tags.Clear();
+            if(_tags != null)
+            {
+                foreach (BusMasterTag t in _tags.ToArray())
+                {
+                    if (t.SelectedFilter == this) t.SelectedFilter = null;
+                }
+                _tags.Clear();
+            }
         }
 
         public void Remove()
@@ -371,6 +381,10 @@ namespace BraroVan.ProjectModel.BusMaster
 
             if (_tags != null)
             {
+                foreach (BusMasterTag t in _tags.ToArray())
+                {
+                    if (t.SelectedFilter == this) t.SelectedFilter = null;
+                }
                 _tags.Clear();
                 _tags = null;
             }
