@@ -419,7 +419,7 @@ namespace BraroVan.ProjectModel.BusMaster
 					_project.IsModified = true;
 					_channels.Remove( channel.Name );
 
-					if( _channels != null ){
+					if( _channels != null && _rootnode != null ){
 						// Rebuilds the child list without calling UpdateOutlinerTreeNode, unlike
 						// updateTreeView.
 						_rootnode.Nodes.Clear();
