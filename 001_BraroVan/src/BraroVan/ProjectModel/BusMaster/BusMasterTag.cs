@@ -77,6 +77,7 @@ namespace BraroVan.ProjectModel.BusMaster {
 					_idx = _nextIdx++;
 					_name = "BUS.NODE.TAG." + _idx.ToString();
 				}
+				_id = _idx + 1;
 				// The variable is looked up, not created, so the point model must already hold a
 				// variable with this name. Otherwise the tag runs with a null variable and the
 				// variable-based properties fall back to their defaults.
@@ -856,7 +857,7 @@ namespace BraroVan.ProjectModel.BusMaster {
         }
         public int GetAddressOffset(int addr) {
             if ((addr >= _selectedAddress) && (addr < (_selectedAddress + _selectedOffset))) {
-                return _selectedAddress - addr;
+                return addr - _selectedAddress;
             }
             return -1;
         }
