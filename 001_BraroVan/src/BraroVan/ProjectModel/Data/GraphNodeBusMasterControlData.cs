@@ -190,6 +190,7 @@ namespace BraroVan.ProjectModel.Data
             // the first line and the tag label on the second. The node is then asked to redraw.
             _node.InfoLine1 = _tag.Host.ChannelPath;
             _node.InfoLine2 = _tag.Label;
+            updateInfo();
             _node.UpdateViewerControl();
         }
 
