@@ -387,6 +387,10 @@ namespace BraroVan.ProjectModel.Data
         {
             if (_node != null)
             {
+                for (int slot = 0; slot < 4; slot++)
+                {
+                    _params.SetValue("RTC.CAL.ACTION", slot, null);
+                }
                 if (_node.InputPads != null && _node.InputPads.Count > 0)
                 {
                     // This counts connected inputs but the count is never read, so input wiring
