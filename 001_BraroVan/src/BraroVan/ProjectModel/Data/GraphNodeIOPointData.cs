@@ -257,9 +257,9 @@ namespace BraroVan.ProjectModel.Data {
           }
         }
         
-        // Logger control is switched on in CFG.LOG only when all pads are connected. This line
-        // assumes CFG.LOG exists.
-        if ( _point.VariableReference.NeedsDataLogger && !_buildError ) {
+        // Logger control is switched on in CFG.LOG only when all pads are connected. Nothing is
+        // set when CFG.LOG does not exist.
+        if ( _dataLOG != null && _point.VariableReference.NeedsDataLogger && !_buildError ) {
           _dataLOG.Params.SetValueBoolean("LOG.FLG.CTRL.ENABLE",true);
         }
       }
