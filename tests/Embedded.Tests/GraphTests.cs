@@ -554,5 +554,35 @@ namespace Embedded.Tests
 
             Assert.Contains("#cfg.app.ctrl.0.trigger_action.1.0=0x0C012100", File.ReadAllLines(Path.ChangeExtension(file, ".out")));   // bit set, point 33, bit 0
         }
+
+        [Fact]
+        public void Job08_ANegativeThresholdOfASignedIntegerBlockIsBuilt()
+        {
+            Start();
+            GraphNode pnt = null;
+            Answer(() => pnt = Place("BLK.VAR.7", 50, 50), DialogResult.OK);   // the battery voltage warns that it needs the logger
+            GraphNode fun = Place("BLK.FUN.PROCESS.THR", 300, 50);
+            pnt.GetOutPads()[0].CreateLinkWith(fun.GetInPads()[0]);
+            Exception error = null;
+            _pm.Graph.ViewerControl.SelectElement(fun.ViewerControl);
+            Answer(() => _pm.Graph.ViewerControl.ShowEditForm(), f =>
+            {
+                try
+                {
+                    ComboBox types = Field<ComboBox>(f, "comboBoxDataType");
+                    types.SelectedItem = types.Items.Cast<BraroVan.ProjectModel.Points.PointDataType>().Single(t => t.Label == "S16");
+                    Field<NumericUpDown>(f, "numericUpDownThreshold").Value = -5;
+                    Field<Button>(f, "buttonApply").PerformClick();
+                }
+                catch (Exception ex) { error = ex; }
+                return f.Visible ? DialogResult.Cancel : (DialogResult?)null;
+            });
+            Assert.Null(error);
+            string file = SaveAs(Doc + ".seal");
+
+            Answer(() => _pm.Build(), DialogResult.OK, DialogResult.OK);
+
+            Assert.Contains("#reg.prm.0.w.0=0xFFFB", File.ReadAllLines(Path.ChangeExtension(file, ".out")));   // -5 as a signed word
+        }
     }
 }

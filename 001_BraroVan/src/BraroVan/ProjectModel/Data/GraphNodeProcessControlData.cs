@@ -1309,8 +1309,8 @@ namespace BraroVan.ProjectModel.Data
                     build.GenerateTag( this, "cfg.ev", ".cnd_flags", cndid, DataHelper.ParamU8Hex( cndflg ) ); // condition parameters | flags
 
                     // Threshold values are kept as decimal. The cast to float rounds to the
-                    // nearest float, and the cast to uint throws OverflowException for negative or
-                    // too large values.
+                    // nearest float, and integer types are sent as two's complement, so a negative
+                    // value gives its 32 or 16 bit pattern.
                     decimal thr1 = _params.GetValueDecimal( "PROCESS.PRM.VAL", 0 );
 
                     // Floating types are checked before size, so a 4-byte float goes through the
@@ -1328,7 +1328,7 @@ namespace BraroVan.ProjectModel.Data
                     else if( ptype.Bytes == 4 )
                     {
                         int[] wrd = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) thr1, wrd );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) thr1 ), wrd );
                         build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) wrd[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wrd[1] ) );
 
@@ -1339,7 +1339,7 @@ namespace BraroVan.ProjectModel.Data
                     {
                         // A 2-byte type takes a single word. Words 1..5 are not written on this
                         // path.
-                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) thr1 ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) thr1 ) ) );
 
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == THR.S16 " + _node.Label + " " + _function.Label ); mba++;
                     }
@@ -1402,7 +1402,7 @@ namespace BraroVan.ProjectModel.Data
                     else if( ptype.Bytes == 4 )
                     {
                         int[] wrd = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) thr1, wrd );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) thr1 ), wrd );
                         build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) wrd[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wrd[1] ) );
 
@@ -1411,7 +1411,7 @@ namespace BraroVan.ProjectModel.Data
                     }
                     else if( ptype.Bytes == 2 )
                     {
-                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) thr1 ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) thr1 ) ) );
 
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == THR.S16 " + _node.Label + " " + _function.Label ); mba++;
                     }
@@ -1482,11 +1482,11 @@ namespace BraroVan.ProjectModel.Data
                     else if( ptype.Bytes == 4 )
                     {
                         int[] wrd1 = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) thr1, wrd1 );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) thr1 ), wrd1 );
                         build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) wrd1[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wrd1[1] ) );
                         int[] wrd2 = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) thr2, wrd2 );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) thr2 ), wrd2 );
                         build.GenerateTag( this, "reg.prm", id, ".w", 2, DataHelper.ParamU16Hex( (uint) wrd2[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 3, DataHelper.ParamU16Hex( (uint) wrd2[1] ) );
 
@@ -1497,8 +1497,8 @@ namespace BraroVan.ProjectModel.Data
                     }
                     else if( ptype.Bytes == 2 )
                     {
-                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) thr1 ) );
-                        build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) thr2 ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) thr1 ) ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) thr2 ) ) );
 
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == THR.S16 " + _node.Label + " " + _function.Label ); mba++;
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == HYS.S16 " + _node.Label + " " + _function.Label ); mba++;
@@ -1577,15 +1577,15 @@ namespace BraroVan.ProjectModel.Data
                     else if( ptype.Bytes == 4 )
                     {
                         int[] wrd1 = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) thr1, wrd1 );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) thr1 ), wrd1 );
                         build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) wrd1[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wrd1[1] ) );
                         int[] wrd2 = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) wg1, wrd2 );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) wg1 ), wrd2 );
                         build.GenerateTag( this, "reg.prm", id, ".w", 2, DataHelper.ParamU16Hex( (uint) wrd2[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 3, DataHelper.ParamU16Hex( (uint) wrd2[1] ) );
                         int[] wrd3 = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) wg2, wrd3 );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) wg2 ), wrd3 );
                         build.GenerateTag( this, "reg.prm", id, ".w", 4, DataHelper.ParamU16Hex( (uint) wrd3[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 5, DataHelper.ParamU16Hex( (uint) wrd3[1] ) );
 
@@ -1598,9 +1598,9 @@ namespace BraroVan.ProjectModel.Data
                     }
                     else if( ptype.Bytes == 2 )
                     {
-                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) thr1 ) );
-                        build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wg1 ) );
-                        build.GenerateTag( this, "reg.prm", id, ".w", 2, DataHelper.ParamU16Hex( (uint) wg2 ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) thr1 ) ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) wg1 ) ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 2, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) wg2 ) ) );
 
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == THR.S16 " + _node.Label + " " + _function.Label ); mba++;
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == WG1.S16 " + _node.Label + " " + _function.Label ); mba++;
@@ -1678,15 +1678,15 @@ namespace BraroVan.ProjectModel.Data
                     else if( ptype.Bytes == 4 )
                     {
                         int[] wrd1 = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) thr1, wrd1 );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) thr1 ), wrd1 );
                         build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) wrd1[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wrd1[1] ) );
                         int[] wrd2 = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) wg1, wrd2 );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) wg1 ), wrd2 );
                         build.GenerateTag( this, "reg.prm", id, ".w", 2, DataHelper.ParamU16Hex( (uint) wrd2[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 3, DataHelper.ParamU16Hex( (uint) wrd2[1] ) );
                         int[] wrd3 = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) wg2, wrd3 );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) wg2 ), wrd3 );
                         build.GenerateTag( this, "reg.prm", id, ".w", 4, DataHelper.ParamU16Hex( (uint) wrd3[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 5, DataHelper.ParamU16Hex( (uint) wrd3[1] ) );
 
@@ -1699,9 +1699,9 @@ namespace BraroVan.ProjectModel.Data
                     }
                     else if( ptype.Bytes == 2 )
                     {
-                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) thr1 ) );
-                        build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wg1 ) );
-                        build.GenerateTag( this, "reg.prm", id, ".w", 2, DataHelper.ParamU16Hex( (uint) wg2 ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) thr1 ) ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) wg1 ) ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 2, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) wg2 ) ) );
 
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == THR.S16 " + _node.Label + " " + _function.Label ); mba++;
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == WG1.S16 " + _node.Label + " " + _function.Label ); mba++;
@@ -1764,7 +1764,7 @@ namespace BraroVan.ProjectModel.Data
                     else if( ptype.Bytes == 4 )
                     {
                         int[] wrd = new int[2];
-                        ModbusHelper.SetRegDouble( (uint) thr1, wrd );
+                        ModbusHelper.SetRegDouble( unchecked( (uint) (long) thr1 ), wrd );
                         build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) wrd[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wrd[1] ) );
 
@@ -1773,7 +1773,7 @@ namespace BraroVan.ProjectModel.Data
                     }
                     else if( ptype.Bytes == 2 )
                     {
-                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) thr1 ) );
+                        build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( unchecked( (uint) (ushort) (long) thr1 ) ) );
 
                         build.AddMessage( "RTU Modbus Slave" + mba.ToString( ) + " == THR.S16 " + _node.Label + " " + _function.Label ); mba++;
                     }
@@ -1837,7 +1837,7 @@ namespace BraroVan.ProjectModel.Data
                     else if (ptype.Bytes == 4)
                     {
                         int[] wrd = new int[2];
-                        ModbusHelper.SetRegDouble((uint)thr1, wrd);
+                        ModbusHelper.SetRegDouble(unchecked((uint)(long)thr1), wrd);
                         build.GenerateTag(this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex((uint)wrd[0]));
                         build.GenerateTag(this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex((uint)wrd[1]));
 
@@ -1846,7 +1846,7 @@ namespace BraroVan.ProjectModel.Data
                     }
                     else if (ptype.Bytes == 2)
                     {
-                        build.GenerateTag(this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex((uint)thr1));
+                        build.GenerateTag(this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex(unchecked((uint)(ushort)(long)thr1)));
 
                         build.AddMessage("RTU Modbus Slave" + mba.ToString() + " == THR.S16 " + _node.Label + " " + _function.Label); mba++;
                     }
@@ -1918,7 +1918,7 @@ namespace BraroVan.ProjectModel.Data
                     else if (ptype.Bytes == 4)
                     {
                         int[] wrd = new int[2];
-                        ModbusHelper.SetRegDouble((uint)thr1, wrd);
+                        ModbusHelper.SetRegDouble(unchecked((uint)(long)thr1), wrd);
                         build.GenerateTag(this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex((uint)wrd[0]));
                         build.GenerateTag(this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex((uint)wrd[1]));
 
@@ -1927,7 +1927,7 @@ namespace BraroVan.ProjectModel.Data
                     }
                     else if (ptype.Bytes == 2)
                     {
-                        build.GenerateTag(this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex((uint)thr1));
+                        build.GenerateTag(this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex(unchecked((uint)(ushort)(long)thr1)));
 
                         build.AddMessage("RTU Modbus Slave" + mba.ToString() + " == THR.S16 " + _node.Label + " " + _function.Label); mba++;
                     }
