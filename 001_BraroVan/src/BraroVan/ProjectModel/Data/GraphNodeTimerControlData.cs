@@ -305,6 +305,8 @@ namespace BraroVan.ProjectModel.Data
 			// not block this one.
 			_buildError = false;
 			_params.CleanDebugTags();
+			_params.SetValueBoolean("CND.ENABLE", 0, false);
+			_params.SetValueBoolean("CND.ENABLE", 1, false);
 		}
 
 		private void runAssign(ProjectBuild build)
