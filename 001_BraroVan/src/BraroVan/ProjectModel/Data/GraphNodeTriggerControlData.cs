@@ -506,10 +506,9 @@ namespace BraroVan.ProjectModel.Data
                     if (_params.GetValueBoolean("RTC.TRG.FLG.MONTHLY")) flag |= build.GetSymbolU32("RTC_TRG_CFG_FLG_MONTHLY");
                     if (_params.GetValueBoolean("RTC.TRG.FLG.YEARLY")) flag |= build.GetSymbolU32("RTC_TRG_CFG_FLG_YEARLY");
                     
-                    // The action flag is set on every generated trigger, whatever the
-                    // RTC.TRG.FLG.ACTION parameter holds; only the weekday, monthly, yearly and
-                    // enable flags follow their parameters.
-                    flag |= build.GetSymbolU32("RTC_TRG_CFG_FLG_ACTION");
+                    // The action flag follows the RTC.TRG.FLG.ACTION parameter, like the weekday,
+                    // monthly, yearly and enable flags follow theirs.
+                    if (_params.GetValueBoolean("RTC.TRG.FLG.ACTION")) flag |= build.GetSymbolU32("RTC_TRG_CFG_FLG_ACTION");
                     if (_params.GetValueBoolean("RTC.TRG.FLG.ENABLE")) flag |= build.GetSymbolU32("RTC_TRG_CFG_FLG_ENABLE");
 
                     build.GenerateTag(this, "cfg.rtctrl.trg", trgid, ".flags", DataHelper.ParamU16Hex(flag));
