@@ -242,10 +242,12 @@ namespace BraroVan.ProjectModel.Data {
 				if(_params.ContainsValue("MBUS.CTRL.ID")) {
 					busID = _params.GetValueS32("MBUS.CTRL.ID");
 				} else
-					if(_tag.IsEnabled || _tag.VariableReference.IsLogged) {
+					if(_tag.IsEnabled || (_tag.VariableReference != null && _tag.VariableReference.IsLogged)) {
 					busID = build.GetBusMasterControlID();
 					if(busID == -1) {
 						build.AddErrorMessage("Modbus " + _tag.Label + " Assign Overflow");
+					} else {
+						_params.SetValue("MBUS.CTRL.ID", busID.ToString());
 					}
 				}
 
