@@ -428,7 +428,7 @@ namespace BraroVan.ProjectModel.Data {
             build.GenerateTag(this,"cfg.strings.lab",idx,v.QuotedValueLabel);
 
             // Each group uses its condition param when present, otherwise a default: 1 for ON/ALM,
-            // 3 for the counter alarms, and 1 for delta. The work alarm and the two resets always
+            // 3 for the counter alarms, 1 for delta and 4 for the work alarm. The two resets always
             // use 4.
             int cndeval;
 
@@ -457,7 +457,13 @@ namespace BraroVan.ProjectModel.Data {
             }
             
             runGenerateStartCondition(build,_obj.GetCondition("DELTA_ALM"),cndeval);
-            runGenerateStartCondition(build,_obj.GetCondition("WORK_ALM"),4);
+            if ( _params.ContainsValue("DIN.WRK.CONDITION") ) {
+              cndeval = _params.GetValueS32("DIN.WRK.CONDITION");
+            } else {
+              cndeval = 4;
+            }
+
+            runGenerateStartCondition(build,_obj.GetCondition("WORK_ALM"),cndeval);
             runGenerateStartCondition(build,_obj.GetCondition("TOT_RESET"),4);
             runGenerateStartCondition(build,_obj.GetCondition("CNT_RESET"),4);
           }
