@@ -162,7 +162,7 @@ namespace BraroVan.ProjectModel.DataForms
 				numericUpDownMeasureFilter.Value = intFilter;
 			}
 			else
-				numericUpDownAlarmDelay.Value = 0;
+				numericUpDownMeasureFilter.Value = 0;
 
 			if (_data.Params.GetValueBoolean("AIN.FLG.UT"))
 				checkBoxEnableUT.Checked = true;
