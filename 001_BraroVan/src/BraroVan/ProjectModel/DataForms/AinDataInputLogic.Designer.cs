@@ -631,8 +631,8 @@ namespace BraroVan.ProjectModel.DataForms
                 decimal adSp1 = (decimal)(int)data.Params.GetValueU32("AIN.SET.P1.VALUE");
                 decimal adSp2 = (decimal)(int)data.Params.GetValueU32("AIN.SET.P2.VALUE");
 
-                decimal adIp1 = (decimal)data.Params.GetValueU32("AIN.SET.P1.MEAS");
-                decimal adIp2 = (decimal)data.Params.GetValueU32("AIN.SET.P2.MEAS");
+                decimal adIp1 = (decimal)data.Params.GetValueS32("AIN.SET.P1.MEAS");
+                decimal adIp2 = (decimal)data.Params.GetValueS32("AIN.SET.P2.MEAS");
 
                 numericUpDownScaledP1.Value = adSp1 / (decimal)Math.Pow(10.0, (double)numericUpDownDecimalPlaces.Value);
                 numericUpDownScaledP2.Value = adSp2 / (decimal)Math.Pow(10.0, (double)numericUpDownDecimalPlaces.Value);
@@ -721,8 +721,8 @@ namespace BraroVan.ProjectModel.DataForms
             data.Params.SetValueU32("AIN.CFG.UT.DIGITS", (uint)this.numericUpDownDecimalPlaces.Value);
             int Decimals = (int)numericUpDownDecimalPlaces.Value;
             decimal Mult = (decimal)Math.Pow(10.0, (double)Decimals);
-            data.Params.SetValueU32("AIN.SET.P1.MEAS", (uint)this.getScaled(0));
-            data.Params.SetValueU32("AIN.SET.P2.MEAS", (uint)this.getScaled(1));
+            data.Params.SetValueS32("AIN.SET.P1.MEAS", (int)this.getScaled(0));
+            data.Params.SetValueS32("AIN.SET.P2.MEAS", (int)this.getScaled(1));
             data.Params.SetValueS32("AIN.SET.P1.VALUE", (int)(this.numericUpDownScaledP1.Value * Mult));
             data.Params.SetValueS32("AIN.SET.P2.VALUE", (int)(this.numericUpDownScaledP2.Value * Mult));
 
