@@ -63,6 +63,11 @@ namespace BraroVan.ProjectModel.DataForms
             // written. Without data or project the form just closes.
             if (_data != null && _project != null)
             {
+                if (!this.validateForm())
+                {
+                    return;
+                }
+
                 _project.IsModified = true;
                 _project.DoCommand(Properties.Resources.EditConfiguration + " " + _data.Label);
 
