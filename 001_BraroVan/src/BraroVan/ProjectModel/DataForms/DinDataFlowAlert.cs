@@ -68,7 +68,8 @@ namespace BraroVan.ProjectModel.DataForms
 
             if (bValue0)
             {
-                numericUpDownDeltaThreshold.Value = shelfConfigDinData.Params.GetValueS32("DIN.DELTA.THRESHOLD");
+                numericUpDownDeltaThreshold.Value = shelfConfigDinData.Params.GetValueS32("DIN.DELTA.THRESHOLD") /
+                    (decimal)Math.Pow(10.0, shelfConfigDinData.Params.GetValueS32("DIN.CFG.UT.DIGITS"));
                 // DIN.FLG.DELTA false means leak control; when true, DIN.FLG.DELTA.OVER picks
                 // Greater over Lesser. WriteData stores the same mapping.
                 if (shelfConfigDinData.Params.GetValueBoolean("DIN.FLG.DELTA"))
@@ -158,10 +159,9 @@ namespace BraroVan.ProjectModel.DataForms
             else
             {
                 shelfConfigDinData.Params.SetValueBoolean("DIN.DELTA.ENABLE", true);
-                // Converting the decimal to int throws OverflowException when the scaled value
-                // exceeds the int range.
+                // The scaled value is capped at the int maximum before converting the decimal to int.
                 shelfConfigDinData.Params.SetValueS32("DIN.DELTA.THRESHOLD",
-                    (int)(numericUpDownDeltaThreshold.Value * num1));
+                    (int)Math.Min(numericUpDownDeltaThreshold.Value * num1, int.MaxValue));
                 if (radioButtonDeltaLesser.Checked)
                 {
                     shelfConfigDinData.Params.SetValueBoolean("DIN.FLG.DELTA", true);
