@@ -203,6 +203,7 @@ namespace BraroVan.ProjectModel.DataForms
 
 			// Install control values
 			radioButtonNC.Checked = data.Params.GetValueBoolean("DOUT.FLG.NC");
+			radioButtonNO.Checked = !radioButtonNC.Checked;
 			// GetValueU32 above 65535 would throw, since the control's Maximum is 65535 and
 			// Minimum is 0.
 			numericUpDownDoutPulseTime.Value = data.Params.GetValueU32("DOUT.PULSE.TIME");
