@@ -73,9 +73,9 @@ namespace BraroVan.ProjectModel.DataForms
 			// so they only match while the country and operator lists keep the same order.
 			_phoneOperatorCountryIdx = _project.AdminModel.Gsm.PhoneOperatorCountryId;
 
-			// A country id of zero or below forces both indexes to 0, so the stored operator id is
+			// A negative country id forces both indexes to 0, so the stored operator id is
 			// read only when a country was saved.
-			if(_phoneOperatorCountryIdx > 0)
+			if(_phoneOperatorCountryIdx >= 0)
 			{
 				_phoneOperatorIdx = _project.AdminModel.Gsm.PhoneOperatorId;
 			} else { 
