@@ -1486,11 +1486,10 @@ namespace BraroVan.ProjectModel.DataForms
                     MessageBox.Show(Properties.Resources.ReportDayError, _project.DocumentName,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // Rounds the sample time down until it divides a day: 1440 % t is the
-                    // remainder, so t = 7 gives 7 - 5 = 2 minutes. The result always divides 1440
-                    // exactly only when the remainder is smaller than t, which holds for every t >
-                    // 0, but the new t is not the nearest divisor, just the first one this
-                    // subtraction reaches.
-                    t -= 1440 % t;
+                    // remainder, so t = 7 gives 7 - 5 = 2 minutes. The subtraction repeats until
+                    // the remainder is zero, but the new t is not the nearest divisor, just the
+                    // first one this subtraction reaches.
+                    while ((1440 % t) != 0) t -= 1440 % t;
                     numericUpDownSlotMinutes.Value = t;
                 }
             }
@@ -1635,8 +1634,9 @@ namespace BraroVan.ProjectModel.DataForms
             {
                 _slots = slots;
                 
-                // The offset is applied before the maximum is raised from the designer's 86400; a
+                // The maximum is raised first for a period longer than the designer's 86400; a
                 // stored offset above the current Maximum would make NumericUpDown throw.
+                if (period > numericUpDownPeriodicOffsetSeconds.Maximum) numericUpDownPeriodicOffsetSeconds.Maximum = period;
                 numericUpDownPeriodicOffsetSeconds.Value = offset;
 
                 if (slotTime != 0)
@@ -2257,18 +2257,18 @@ namespace BraroVan.ProjectModel.DataForms
                 // designer's AddRange; reordering the columns breaks these indexes.
                 if (e.ColumnIndex == 3)
                 {
-                    // The cast expects a string value; after an edit that leaves the cell empty
-                    // the value may be null, and Length then throws.
-                    string s = (string)g.Rows[e.RowIndex].Cells[3].Value;
-                    if (s.Length > PointVariable.MAX_LABEL_LENGHT)
+                    // After an edit that leaves the cell empty the value may be null or DBNull;
+                    // such a value is not a string and is left as it is.
+                    string s = g.Rows[e.RowIndex].Cells[3].Value as string;
+                    if (s != null && s.Length > PointVariable.MAX_LABEL_LENGHT)
                     {
                         g.Rows[e.RowIndex].Cells[3].Value = s.Substring(0, PointVariable.MAX_LABEL_LENGHT);
                     }
                 }
                 else if (e.ColumnIndex == 4)
                 {
-                    string s = (string)g.Rows[e.RowIndex].Cells[4].Value;
-                    if (s.Length > PointVariable.MAX_UNIT_LENGHT)
+                    string s = g.Rows[e.RowIndex].Cells[4].Value as string;
+                    if (s != null && s.Length > PointVariable.MAX_UNIT_LENGHT)
                     {
                         g.Rows[e.RowIndex].Cells[4].Value = s.Substring(0, PointVariable.MAX_UNIT_LENGHT);
                     }
