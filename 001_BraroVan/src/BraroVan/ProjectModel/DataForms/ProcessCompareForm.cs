@@ -107,7 +107,10 @@ namespace BraroVan.ProjectModel.DataForms
 
                 if (_selectedDataType == null)
                 {
-                    _selectedDataType = _variable2.DataType;
+                    if (_variable1 == null)
+                    {
+                        _selectedDataType = _variable2.DataType;
+                    }
                 }
                 else if (_selectedDataType != _variable2.DataType)
                 {
