@@ -79,7 +79,7 @@ namespace BraroVan.ProjectModel.DataForms
         if (decPlaces < _variable2.ValueDecimalPlaces) decPlaces = _variable2.ValueDecimalPlaces;
         if (_selectedDataType == null)
         {
-          _selectedDataType = _variable2.DataType;
+          if (_variable1 == null) _selectedDataType = _variable2.DataType;
         }
         else if (_selectedDataType != _variable2.DataType)
         {
@@ -283,11 +283,11 @@ namespace BraroVan.ProjectModel.DataForms
     {
       TextBox tb = (TextBox)sender;
       // The label is made XML-safe first. If that label is already assigned elsewhere, the box
-      // reverts to the node's current label.
+      // reverts to the node's current label, or is cleared when there is no node.
       string label = DataHelper.SafeXMLString(tb.Text);
       if (_project.IsNotAssignedDataLabel(label) == false)
       {
-        tb.Text = _data.Label;
+        tb.Text = (_data != null) ? _data.Label : string.Empty;
       }
       else
       {
