@@ -55,11 +55,13 @@ namespace BraroVan.ProjectModel.DataForms {
                 if(slotTime != 0) {
                     // Outside Periodic mode the slot time is checked against the 86400 seconds of
                     // a day. A remainder triggers a warning and reduces the slot by that
-                    // remainder. For example, 7000 leaves 2400, so the slot becomes 4600.
+                    // remainder until it divides the day. For example, 7000 leaves 2400, so the
+                    // slot becomes 4600, then 1000 and then 600.
                     if((86400 % slotTime) != 0) {
                         MessageBox.Show(Resources.ReportDayError, _project.DocumentName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        delta = 86400 % slotTime;
-                        slotTime =  slotTime - delta;
+                        while((delta = 86400 % slotTime) != 0) {
+                            slotTime =  slotTime - delta;
+                        }
                         numericUpDownSlotSeconds.Value = slotTime;
                     }
                 }
@@ -211,6 +213,8 @@ namespace BraroVan.ProjectModel.DataForms {
 
             if(radioButtonTriggerPeriod.Checked) {
                 _slots = slots;
+                // A cycle longer than the designer's 86400 raises the maximum first, so its offset fits.
+                if(triggerCycle > numericUpDownPeriodicOffsetSeconds.Maximum) numericUpDownPeriodicOffsetSeconds.Maximum = (Decimal)triggerCycle;
                 numericUpDownPeriodicOffsetSeconds.Value = (Decimal)offset;
 
                 // A stored zero keeps the designer value, and the cycle increment is only tied to
@@ -258,6 +262,9 @@ namespace BraroVan.ProjectModel.DataForms {
                 numericUpDownWeeklySeconds.Value = (Decimal)(offset % 60);
                 numericUpDownWeeklyMinutes.Value = (Decimal)((offset/60) % 60);
                 numericUpDownWeeklyHours.Value = (Decimal)(offset / 3600);
+                if(slotTime != 0) {
+                    numericUpDownSlotSeconds.Value = (Decimal)slotTime;
+                }
             }
             else if(radioButtonTriggerMonthly.Checked) {
 
@@ -272,6 +279,9 @@ namespace BraroVan.ProjectModel.DataForms {
                 numericUpDownMonthlyHours.Value = (Decimal)((offset % (3600 * 24)) / 3600);
                 
                 numericUpDownMonthlyDays.Value = (Decimal)(offset / (3600 *24));
+                if(slotTime != 0) {
+                    numericUpDownSlotSeconds.Value = (Decimal)slotTime;
+                }
 
 
 
@@ -286,6 +296,9 @@ namespace BraroVan.ProjectModel.DataForms {
                 numericUpDownYearlyMinutes.Value = (Decimal)((offset / 60) % 60);
                 numericUpDownYearlyHours.Value = (Decimal)((offset % (3600 * 24)) / 3600);
                 numericUpDownYearlyDays.Value = (Decimal)(offset / (3600 * 24));
+                if(slotTime != 0) {
+                    numericUpDownSlotSeconds.Value = (Decimal)slotTime;
+                }
 
             }
      
