@@ -232,7 +232,7 @@ namespace BraroVan.ProjectModel.Points {
       }
       
       if ( this.Id == PointDataTypeId.U32 ) {
-        return 16;
+        return 32;
       }
       
       // Any type not handled above, such as signed or floating types, reports 0 bits.
