@@ -262,6 +262,10 @@ namespace BraroVan.ProjectModel.Points
             _valueUnit = xattr.Value;
           }
 
+          // Runs before the decimal places are read, so a stored value wins over the 5 set for a
+          // floating type and the 0 set for a boolean or bitfield.
+          updateDataType();
+
           xattr = xelem.Attributes["ValueUnitDecimalPlaces"];
           int n;
           if ((xattr != null) && (int.TryParse(xattr.Value, out n) == true))
@@ -276,17 +280,21 @@ namespace BraroVan.ProjectModel.Points
             _description = xnodelist[0].InnerText;
           }
 
-          // Runs after the decimal places are read, so a floating type replaces the stored value
-          // with 5 and a boolean or bitfield with 0.
-          updateDataType();
+          // The loaded values are what ResetToDefault restores later.
+          _defaultLabel = _label;
+          _defaultDescription = _description;
+          _defaultValueLabel = _valueLabel;
+          _defaultValueUnit = _valueUnit;
+          _defaultValueUnitDecimalPlaces = _valueUnitDecimalPlaces;
           _mngr.AddVariable(this);
         }
       }
 
       /// <summary>
-      /// Setting the type recomputes value type and decimal places and raises UpdateEvent.
+      /// Setting the type recomputes value type and decimal places and raises UpdateEvent. Leaving a
+      /// boolean or bitfield type makes the value type Scalar.
       /// </summary>
-      public PointDataType DataType { get { return _dataType; } set { _dataType = value; updateDataType();  OnUpdate(EventArgs.Empty); } }
+      public PointDataType DataType { get { return _dataType; } set { if ((_dataType != null) && (_dataType.IsBoolean || _dataType.IsBitfield)) ValueType = PointValueTypeId.Scalar; _dataType = value; updateDataType();  OnUpdate(EventArgs.Empty); } }
 
       public Boolean IsDataSigned { get { if ((_dataType != null) && (_dataType.IsSigned)) return true; else return false; } }
 
