@@ -92,7 +92,7 @@ namespace BraroVan.ProjectModel
         {
             if (_referenceList != null)
             {
-                foreach (ProjectDataReference pdr in _referenceList)
+                foreach (ProjectDataReference pdr in _referenceList.ToArray())
                 {
                     pdr.Remove();
                 }
@@ -107,7 +107,7 @@ namespace BraroVan.ProjectModel
         {
             if (_referenceList != null)
             {
-                foreach (ProjectDataReference pdr in _referenceList)
+                foreach (ProjectDataReference pdr in _referenceList.ToArray())
                 {
                     pdr.Remove();
                 }
