@@ -291,6 +291,10 @@ namespace BraroVan.ProjectModel
                         // send extract SD
                         if(_device.IsBootloaderReady == false)
                         {
+                            if (_com.Serial_isOpen() == false)
+                            {
+                                openCom(_lastPort);
+                            }
                             int[] regs = sendReadHoldingRegisterRequest(7,1);
                             if((regs != null) && (regs.Length == 1) && ((regs[0] & 64) == 64))
                             {
@@ -300,6 +304,7 @@ namespace BraroVan.ProjectModel
                                 }
                                 MessageBox.Show(Resources.RtuFirmwareUpdateExtractSD, Resources.RtuFirmwareUpdate, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
+                            closeCom();
                         }
                         // prepare progress
                         _bw.WorkerReportsProgress = true;
@@ -328,7 +333,10 @@ namespace BraroVan.ProjectModel
             {
                 if (_isMonitorRunning)
                 {
-                    _commands.Enqueue(cmd);
+                    lock (_commands)
+                    {
+                        _commands.Enqueue(cmd);
+                    }
                     _monitorSync.Release();
                     responce = true;
                 }
@@ -352,8 +360,11 @@ namespace BraroVan.ProjectModel
             {
                 if (_isMonitorRunning)
                 {
-                    _actions.Enqueue(act);
-                    _commands.Enqueue("MODBUS_EXE_ACTION");
+                    lock (_commands)
+                    {
+                        _actions.Enqueue(act);
+                        _commands.Enqueue("MODBUS_EXE_ACTION");
+                    }
                     _monitorSync.Release();
                     responce = true;
                 }
@@ -416,7 +427,10 @@ namespace BraroVan.ProjectModel
             _syncRtc = datetime;
             if (_isMonitorRunning)
             {
-                _commands.Enqueue("MODBUS_EXE_SET_RTC");
+                lock (_commands)
+                {
+                    _commands.Enqueue("MODBUS_EXE_SET_RTC");
+                }
                 _monitorSync.Release();
                 responce = true;
             }
@@ -787,7 +801,11 @@ namespace BraroVan.ProjectModel
                     {
                         if (_commands.Count > 0)
                         {
-                            string cmd = _commands.Dequeue();
+                            string cmd;
+                            lock (_commands)
+                            {
+                                cmd = _commands.Dequeue();
+                            }
                             if (worker.CancellationPending)
                             {
                                 e.Cancel = true;
@@ -802,7 +820,11 @@ namespace BraroVan.ProjectModel
                                     {
                                         int[] values = new int[3];
                                         values[0] = _mngr.GetSymbolValueS32(cmd);
-                                        uint act = _actions.Dequeue();
+                                        uint act;
+                                        lock (_commands)
+                                        {
+                                            act = _actions.Dequeue();
+                                        }
                                         values[1] = (int)(act & 0x0000FFFF);
                                         values[2] = (int)((act >> 16) & 0x0000FFFF);
                                         if (sendWriteMultipleRegisterRequest(REQ_EXE_ADDR, values.Length, values) == false)
@@ -882,6 +904,7 @@ namespace BraroVan.ProjectModel
         }
         private void background_MonitorCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            _isMonitorRunning = false;
             if (e.Error != null)
             {
                 _mngr.Project.WindowManager.MonitorError(e.Error.Message);
@@ -979,6 +1002,8 @@ namespace BraroVan.ProjectModel
                 BinaryReader reader = new BinaryReader(File.Open(_upgradeFilename, FileMode.Open));
                 if (reader != null)
                 {
+                    try
+                    {
                     int retry = 40;
                     int offset = 0;
                     int noffset = 0;
@@ -1040,6 +1065,8 @@ namespace BraroVan.ProjectModel
                                 }
                             }
                         }
+                        if (e.Cancel)
+                            break;
                         chunk = reader.ReadBytes(4096);
                     }
                     reader.Close();
@@ -1052,12 +1079,17 @@ namespace BraroVan.ProjectModel
                         }
                     }
                     // send firmware end register
-                    if (sendWriteSingleRegisterRequest(REQ_EXE_ADDR, _mngr.GetSymbolValueS32("MODBUS_EXE_FW_END")) == false)
+                    if (!e.Cancel && sendWriteSingleRegisterRequest(REQ_EXE_ADDR, _mngr.GetSymbolValueS32("MODBUS_EXE_FW_END")) == false)
                     {
                         throw new Exception(Resources.RtuModbusUpdateError);
                     }
                     // close low level communication
                     closeCom();
+                    }
+                    finally
+                    {
+                        reader.Close();
+                    }
                 }
                 _upgradeFilename = null;
             }
