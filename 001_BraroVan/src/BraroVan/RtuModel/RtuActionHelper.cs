@@ -516,8 +516,8 @@ namespace BraroVan.RtuModel
             code += 0x07000000;
             code += (fun & 0xff) << 16;
             code += (evid1 & 0xff) << 8;
-            // Only bit 0 of evid2 is kept, so the second event id encodes as 0 or 1.
-            code += evid2 & 0x01;
+            // The second event id goes in byte 0.
+            code += (evid2 & 0xff) << 0;
             return code;
         }
 
