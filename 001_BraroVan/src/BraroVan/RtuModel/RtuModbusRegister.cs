@@ -175,7 +175,7 @@ namespace BraroVan.RtuModel
 		{
 			// Returns true when the span addr..addr+qty overlaps this register. Example: Address
 			// 10, Quantity 4 covers 10..13; addr 12, qty 5 overlaps and returns true.
-			if ((addr >= this.Address + this.Quantity) || ((addr + qty) < this.Address))
+			if ((addr >= this.Address + this.Quantity) || ((addr + qty) <= this.Address))
 				return false;
 			else
 				return true;
