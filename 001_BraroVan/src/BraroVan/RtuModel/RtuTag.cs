@@ -27,6 +27,7 @@ namespace BraroVan.RtuModel
         private int _paramOffset; // the array index of the first array value  
         private int _paramBytes;  // the size of one value
         private int _params; // the array size in values
+        private int _paramQuantity; // the tag size in registers
         private RtuTagTypeId _paramType = RtuTagTypeId.UNDEF;
         private string _paramTypeLabel;
 
@@ -48,7 +49,7 @@ namespace BraroVan.RtuModel
             _childrens = new List<RtuTag>();
 
             // Elements named neither TAG nor GRP stay UNDEF, with no label and no register.
-            if (xml != null)
+            if (xml is XmlElement)
             {
                 XmlElement root = xml as XmlElement;
                 if (root.Name == "TAG")
@@ -366,6 +367,7 @@ namespace BraroVan.RtuModel
                 if (!validxml)
                 {
                     RtuTagTypeId tagType = _mngr.GetTagType(Type);
+                    _paramQuantity = Quantity;
                     // When the address falls inside an existing block, the tag shares that block.
                     // Its offset from the block start is counted in 16-bit registers.
                     RtuModbusRegister register = _mngr.GetRegister(Address, Quantity);
@@ -397,8 +399,8 @@ namespace BraroVan.RtuModel
         }
 
         /// <summary>
-        /// Converts a register offset into an element index for the type's width. With offset 3 in
-        /// a Quantity 4 block: U8 gives index 6 with 8 params, U8MSB gives 7, U16 gives 3 with 4
+        /// Converts a register offset into an element index for the type's width. With offset 3 for
+        /// a Quantity 4 tag: U8 gives index 6 with 8 params, U8MSB gives 7, U16 gives 3 with 4
         /// params, U32 gives 1 with 2 params, and U64 gives 0 with 1 param.
         /// </summary>
         private void setParams(int offset)
@@ -411,8 +413,8 @@ namespace BraroVan.RtuModel
             }
             else
             {
-                // The block size in bytes, at two bytes per register.
-                int paramsize = _register.Quantity * 2;
+                // The tag size in bytes, at two bytes per register.
+                int paramsize = _paramQuantity * 2;
                 
                 if (_paramType == RtuTagTypeId.U8)
                 {
@@ -432,13 +434,13 @@ namespace BraroVan.RtuModel
                     _paramBytes = 1;
                     _params = 1;
                 }
-                else if (_paramType == RtuTagTypeId.U16 || _paramType == RtuTagTypeId.S16 || _paramType == RtuTagTypeId.RegHex)
+                else if (_paramType == RtuTagTypeId.U16 || _paramType == RtuTagTypeId.S16 || _paramType == RtuTagTypeId.RegHex || _paramType == RtuTagTypeId.EXEC)
                 {
                     _paramOffset = offset;
                     _paramBytes = 2;
                     _params = paramsize / 2;
                 }
-                else if (_paramType == RtuTagTypeId.U32 || _paramType == RtuTagTypeId.S32 || _paramType == RtuTagTypeId.F32 || _paramType == RtuTagTypeId.EXEC || _paramType == RtuTagTypeId.Timestamp || _paramType == RtuTagTypeId.IpAddress || _paramType == RtuTagTypeId.DRegHex)
+                else if (_paramType == RtuTagTypeId.U32 || _paramType == RtuTagTypeId.S32 || _paramType == RtuTagTypeId.F32 || _paramType == RtuTagTypeId.Timestamp || _paramType == RtuTagTypeId.IpAddress || _paramType == RtuTagTypeId.DRegHex)
                 {
                     _paramOffset = offset / 2;
                     _paramBytes = 4;
