@@ -1006,7 +1006,7 @@ namespace BraroVan
         /// </summary>
         private void graph_LocationChanged(object sender, EventArgs e)
         {
-            if ((_graphForm.Top != 0) || (_graphForm.Left != _mainForm.WorkspaceWidth))
+            if ((_graphForm.Top != 0) || (_graphForm.Left != 0))
             {
                 _graphForm.IsDocked = false;
             }
