@@ -272,7 +272,7 @@ namespace BraroVan.Workspace
         }
 
         /// <summary>
-        /// Returns the MDTM reply body, or "" on a request failure. It returns null if the request
+        /// Returns the MDTM timestamp as text, or "" on a request failure. It returns null if the request
         /// succeeded but reading failed.
         /// </summary>
         public string GetFileCreatedDateTime(string filename)
@@ -303,7 +303,7 @@ namespace BraroVan.Workspace
 
                 try
                 {
-                    fileInfo = sr.ReadToEnd();
+                    fileInfo = _response.LastModified.ToString();
                 }
                 catch(Exception ex)
                 {
@@ -325,8 +325,7 @@ namespace BraroVan.Workspace
         }
 
         /// <summary>
-        /// The SIZE result is read from the body stream as text. An empty body leaves the result
-        /// null rather than "".
+        /// The SIZE result is taken from the response content length and returned as text.
         /// </summary>
         public string getFileSize(string fileName)
         {
@@ -354,7 +353,7 @@ namespace BraroVan.Workspace
                 _response = (FtpWebResponse)_request.GetResponse();
                 _stream = _response.GetResponseStream();
                 StreamReader sr = new StreamReader(_stream);
-                string fileInfo = null;
+                string fileInfo = _response.ContentLength.ToString();
 
                 try
                 {
