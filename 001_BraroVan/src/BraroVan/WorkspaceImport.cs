@@ -67,6 +67,14 @@ namespace BraroVan
             // lists only builds from the last selected workspace file.
             dataGrid.Rows.Clear();
 
+            if (e.Error != null)
+            {
+                _selected = false;
+                EnableUI(true);
+                MessageBox.Show(string.Format(Resources.WorkspaceImportSelectError, e.Error.Message));
+                return;
+            }
+
             foreach (string s in Directory.GetDirectories(_ProjectManager.GetBuildTempDirectory()))
             {
                 var id = dataGrid.Rows.Add();
@@ -186,7 +194,10 @@ namespace BraroVan
 
         private void ProcessWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            MessageBox.Show(Resources.WorkspaceImportProcessDone);
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message);
+            else
+                MessageBox.Show(Resources.WorkspaceImportProcessDone);
             EnableUI(true, string.Format(Resources.WorkspaceImportProcessStats, _new, _done - _new, _invalid, _skipped - _invalid));
         }
 
@@ -222,12 +233,12 @@ namespace BraroVan
                 // on that listing having completed.
                 var tag = (int)r.Tag;
                 string res = Resources.WorkspaceImportRowSkipped;
-                string nm = r.Cells[0].Value.ToString();
+                string nm = (string)Invoke(new Func<string>(() => r.Cells[0].Value.ToString()));
 
                 switch(tag)
                 {
                     case 1:
-                        if (ImportNew.Checked)
+                        if ((bool)Invoke(new Func<bool>(() => ImportNew.Checked)))
                         {
                             res = CopyTo(nm);
                             _done++;
@@ -239,7 +250,7 @@ namespace BraroVan
                         }
                         break;
                     case 2:
-                        if (ImportNewer.Checked)
+                        if ((bool)Invoke(new Func<bool>(() => ImportNewer.Checked)))
                         {
                             res = CopyTo(nm);
                             _done++;
@@ -250,7 +261,7 @@ namespace BraroVan
                         }
                         break;
                     case 3:
-                        if (ImportOlder.Checked)
+                        if ((bool)Invoke(new Func<bool>(() => ImportOlder.Checked)))
                         {
                             res = CopyTo(nm);
                             _done++;
@@ -261,7 +272,7 @@ namespace BraroVan
                         }
                         break;
                     case 4:
-                        if (ImportIdentical.Checked)
+                        if ((bool)Invoke(new Func<bool>(() => ImportIdentical.Checked)))
                         {
                             res = CopyTo(nm);
                             _done++;
@@ -276,7 +287,7 @@ namespace BraroVan
                         _invalid++;
                         break;
                 }
-                r.Cells[2].Value = res;
+                Invoke((MethodInvoker)(() => r.Cells[2].Value = res));
             }
 
             // The whole temp directory is removed after the loop, so Start needs the file selected
