@@ -105,23 +105,17 @@ namespace BraroVan
             // Entries are staged after BeginUpdate and written only at CommitUpdate.
             ZipFile zipFile = ZipFile.Create(_FileName);
             zipFile.BeginUpdate();
-            addFolderToZip(zipFile, directory);
+            addFolderToZip(zipFile, directory, directory);
             zipFile.CommitUpdate();
             zipFile.Close();
         }
 
         /// <summary>
-        /// Entry names are taken relative to the parent of the folder being visited. Example: for
-        /// D:\proj\site, the file D:\proj\site\a.cfg becomes entry \site\a.cfg. A drive root has no
-        /// parent and throws NullReferenceException.
+        /// Entry names are taken relative to the top folder being packed. Example: for
+        /// D:\proj\site, the file D:\proj\site\b\c\a.cfg becomes entry \b\c\a.cfg.
         /// </summary>
-        private void addFolderToZip(ZipFile zipFileObject, String folder)
+        private void addFolderToZip(ZipFile zipFileObject, String folder, String dirPath)
         {
-            DirectoryInfo di = new DirectoryInfo(folder);
-
-            // get name of folder itself (without parent path)
-            String dirPath = di.Parent.FullName;
-
             // get path of files/folders after "rootfolder"
             String filePath = folder.Substring(dirPath.Length);
             if (filePath.Length > 0)
@@ -143,7 +137,7 @@ namespace BraroVan
             foreach (String fld in foldersInDir)
             {
                 // recurive calling to handle sub folders
-                addFolderToZip(zipFileObject, fld);
+                addFolderToZip(zipFileObject, fld, dirPath);
             }
         }
 
