@@ -216,8 +216,8 @@ namespace Jalvonex.Rtu
 
                 this._label = this._name;
 
-                // An UNDEF data class gets a 0 to 1 range with no decimal places.
-                if (this._datatype == PointDataClass.UNDEF)
+                // An UNDEF or Boolean data class gets a 0 to 1 range with no decimal places.
+                if ((this._datatype == PointDataClass.UNDEF) || (this._datatype == PointDataClass.Boolean))
                 {
                     // BOOLEAN
                     this._maxvalue = 1.0M;
