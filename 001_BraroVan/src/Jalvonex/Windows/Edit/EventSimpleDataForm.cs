@@ -37,8 +37,10 @@ namespace Jalvonex.Windows.Edit
         void profiles_UpdateEvent(object sender, EventArgs e)
         {
             // Cleared first so repopulating does not duplicate entries.
+            object selected = comboBoxNotificationProfile.SelectedItem;
             comboBoxNotificationProfile.Items.Clear();
             _document.AdminSettings.PopulateProfilesComboBox(comboBoxNotificationProfile);
+            comboBoxNotificationProfile.SelectedItem = selected;
         }
 
         private void readData()
