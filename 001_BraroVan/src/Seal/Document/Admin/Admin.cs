@@ -1279,6 +1279,7 @@ namespace Seal.Document.Admin
             // This reassigns this group's bit from the shared counter and advances it. Calling it
             // for every group in sequence renumbers the bits in that order.
             _flag = _mngr.UserGroupNextFlag;
+            _isExec = _flag == AdminModel.ExecFlag;
             _mngr.UserGroupNextFlag = _mngr.UserGroupNextFlag << 1;
         }
 
