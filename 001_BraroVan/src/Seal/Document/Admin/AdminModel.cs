@@ -1210,7 +1210,7 @@ namespace Seal.Document.Admin
                         }
                     }
                 }
-                else
+                else if (_groups.Count >= 3)
                     setDefaultProfiles();
 
                 listnodes = elem.GetElementsByTagName("USER");
@@ -1228,7 +1228,7 @@ namespace Seal.Document.Admin
                         }
                     }
                 }
-                else
+                else if (_profiles.Count >= 5)
                     setDefaultUsers();
 
                 // Add limits are recomputed only once, after all three lists are filled.
