@@ -461,6 +461,8 @@ namespace Seal.Document.Admin
       IsFTPClientEnabled = false;
       IsSMTPClientEnabled = false;
       IsNTPClientEnabled = false;
+      IsPingClientEnabled = false;
+      IsPingOnFailEnabled = false;
       IsHTTPClientEnabled = false;
       // Null addresses are skipped by writeXmlServer, so after Clear and a save the IP element
       // carries no address attributes.
