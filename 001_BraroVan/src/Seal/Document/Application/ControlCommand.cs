@@ -348,7 +348,7 @@ namespace Seal.Document.Application
             {
                 if (IsFastAssigned)
                 {
-                    if (command.IsFastAssigned)
+                    if (command.IsFastVisible && command.IsFastAssigned)
                     {
                         return _fastIdx.CompareTo(command.FastIdx);
                     }
@@ -359,7 +359,7 @@ namespace Seal.Document.Application
                 }
                 else
                 {
-                    if (command.IsFastAssigned)
+                    if (command.IsFastVisible && command.IsFastAssigned)
                     {
                         return +1;
                     }
@@ -376,8 +376,8 @@ namespace Seal.Document.Application
             }
             else
             {
-                // A command that is not visible always sorts after any assigned or visible one.
-                if (command.IsFastAssigned || command.IsFastVisible)
+                // A command that is not visible always sorts after any visible one.
+                if (command.IsFastVisible)
                 {
                     return +1;
                 }
