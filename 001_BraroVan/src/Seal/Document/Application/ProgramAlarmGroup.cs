@@ -181,9 +181,8 @@ namespace Seal.Document.Application
         //Update mask based on assigned alarms
         public void UpdateMask()
         {
-            // With an empty or missing ref list the mask keeps its last value rather than going to
-            // zero.
-            if (_refList != null && _refList.Count > 0)
+            // With a missing ref list the mask keeps its last value; an empty list gives zero.
+            if (_refList != null)
             {
                 _msk = 0;
                 foreach (IElementDataAlarm data in _refList)
