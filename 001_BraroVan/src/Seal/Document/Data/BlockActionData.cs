@@ -138,6 +138,7 @@ namespace Seal.Document.Data
 		{
 			// Chooses which owner element's dialog to open from the command class. A class not
 			// listed opens nothing.
+			if (_command == null) return;
 			string name = _command.ClassName;
 			
 			switch (name)
