@@ -547,7 +547,7 @@ namespace Seal.Document.Data
                                 // here. Other block types are accepted and left unchanged.
                                 if (linknode.Data.Interface == "BLK.MODBUS.OUT")
                                 {
-                                    if (!linknode.Data.Params.ContainsValue("MODBUS.CTRL.IDX"))
+                                    if (build.MasterModbusWrapper != null && !linknode.Data.Params.ContainsValue("MODBUS.CTRL.IDX"))
                                     {
                                         //Allocation d'un index de controle
                                         int ctrlindex = -1;
