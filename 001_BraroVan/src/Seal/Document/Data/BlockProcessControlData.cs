@@ -2539,9 +2539,9 @@ namespace Seal.Document.Data
                         //Generate condition Index 
                         if (_function.ReturnSignature == FunctionReturnSignatureType.State)
                         {
-                            // The check above reserved room for one code, but the assignment here
-                            // is sized by OUT.PADS.
-                            int numproc = _params.GetValueS32("OUT.PADS");
+                            // The check above reserved room for one code, and the assignment here
+                            // takes that one code.
+                            int numproc = 1;
                             uint condIndex = build.ApplicationWrapper.AssignProcessConditionCode(numproc);
 
                             for (int i = 0; i < BlockProcessControlCreator.MAX_RANGE; i++)
