@@ -344,6 +344,8 @@ namespace Seal.Document.Data
 
             updateInfo();
 
+            _params.SetValueS32("IN.PADS", inpads);
+            _params.SetValueS32("OUT.PADS", outpads);
             _node.EnablePads(inpads, outpads);
             _node.UpdateViewerControl();
         }
@@ -362,6 +364,8 @@ namespace Seal.Document.Data
 
         public void SetViewerControlPads(int inpads, int outpads)
         {
+            _params.SetValueS32("IN.PADS", inpads);
+            _params.SetValueS32("OUT.PADS", outpads);
             _node.EnablePads(inpads, outpads);
             _node.UpdateViewerControl();
         }
