@@ -352,7 +352,7 @@ namespace Seal.Document.Data
 							if (targetNode != null && targetNode.Data != null)
 							{
 								// Assign a Master MODBUS Control index to the OUT block Parameter if required
-								if (targetNode.Data.Interface == "BLK.MODBUS.OUT" && !targetNode.Data.Params.ContainsValue("MODBUS.CTRL.IDX"))
+								if (build.ExtendedVariablesWrapper != null && targetNode.Data.Interface == "BLK.MODBUS.OUT" && !targetNode.Data.Params.ContainsValue("MODBUS.CTRL.IDX"))
 								{
 									int ctrlIndex = -1;
 									if (targetNode.Data.Params.ContainsValue("MODBUS.CTRL.IDX"))
