@@ -159,8 +159,9 @@ namespace Seal.Document.Data
 
         public void ShowEditForm()
         {
-            // Throws when there is no tag, and unlike the other blocks it does not check the edit
-            // form lock.
+            // Does nothing when there is no tag, and unlike the other blocks it does not check the
+            // edit form lock.
+            if (_tag == null) return;
             if (_tag.IsLocalVariable) WorkspaceManager.Windows.ShowXVarsTagVariableForm(_node.Graph.Document, _tag); else WorkspaceManager.Windows.ShowXVarsTagRegisterForm(_node.Graph.Document, _tag);
         }
 
