@@ -471,7 +471,7 @@ namespace Seal.Document.Data
             }
             // Only optimal-map tags get their index in the Assign1 pass. The others get theirs in
             // GenerateLevel1.
-            if (_tag.IsOptimalMap)
+            if (!_buildError && _tag.IsOptimalMap)
             {
                 //Alloue un index de controle
                 int ctrlindex = build.MasterModbusWrapper.AssignMasterModbusControlIndex();
