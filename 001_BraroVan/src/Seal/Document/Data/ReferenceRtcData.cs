@@ -146,7 +146,7 @@ namespace Seal.Document.Data
         private void runStart(ProjectBuild build)
         {
             // Parameters from the previous build are cleaned before this build is checked.
-            _params.Clean();
+            if (_params != null) _params.Clean();
 
             // A missing wrapper or model marks the build as failed so that runGenerate skips tag
             // generation instead of dereferencing null.
