@@ -331,7 +331,7 @@ namespace Seal.Document.Data
             }
             
             /* Auto allocate MODBUS Master Control for XVarTag */
-            if (_tag.IsSortedByAddress || _tag.IsMapped)
+            if (!_buildError && (_tag.IsSortedByAddress || _tag.IsMapped))
             {
                 Int32 index = build.ExtendedVariablesWrapper.AssignFirstMasterModbusControlIndex();
                 // -1 means no master Modbus control is left.
