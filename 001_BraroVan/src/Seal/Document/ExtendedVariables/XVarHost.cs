@@ -624,7 +624,7 @@ namespace Seal.Document.ExtendedVariables
                         // device-based, the new tag takes that register's definition. Otherwise it
                         // becomes a custom tag at the computed address that copies the last tag's
                         // encoding flags.
-                        if(_lastTag.RequestReference != null && var.SetRequestReference(_deviceReference.GetRegisterFromExendedEntityNumber(number)))
+                        if(_lastTag.RequestReference != null && _deviceReference != null && var.SetRequestReference(_deviceReference.GetRegisterFromExendedEntityNumber(number)))
                         {
                             if(_lastTag.VariableReference != null && _lastTag.VariableReference != null)
                             {
