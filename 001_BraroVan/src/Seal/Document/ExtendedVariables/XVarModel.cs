@@ -1423,7 +1423,7 @@ namespace Seal.Document.ExtendedVariables
                     updateBusIds();
                 }
                 // For Version > 0, loaded local variables are appended without a duplicate check.
-                if (_wrapper.Version > 0)
+                if (_wrapper.Version > 0 && _tagLocal != null)
                 {
                     list = root.GetElementsByTagName("VARS");
                     if (list != null && list[0] != null)
@@ -2268,7 +2268,7 @@ namespace Seal.Document.ExtendedVariables
                                 // unlocked. For example, if two MAP entries both name id 3, the
                                 // first is locked at 3 and the second moves to the lowest id still
                                 // marked -1.
-                                if (id == -1 || mapIds[id] != -1)
+                                if (id < 0 || id >= mapIds.Length || mapIds[id] != -1)
                                 {
                                     id = getFirstMapId(mapIds);
                                 }
