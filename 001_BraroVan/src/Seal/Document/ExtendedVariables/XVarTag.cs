@@ -683,9 +683,9 @@ namespace Seal.Document.ExtendedVariables
                     _selectedEntityAddress = reg.RequestAddress;
                     _selectedOffset = 0;
                     _selectedSampleTime = 0;
-                    // The table is left undefined here, even though the address is copied from the
-                    // register.
-                    _selectedEntityTable = ModbusEntityTable.Undef;
+                    // The table and extended number are taken from the register, like the address.
+                    _selectedEntityTable = reg.RequestEntityTable;
+                    _selectedEntityExtendedNumber = reg.ExtendedEntityNumber;
                 }
 
                 if (_isLocalVariable)
