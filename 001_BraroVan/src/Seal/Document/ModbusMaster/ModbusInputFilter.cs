@@ -184,7 +184,7 @@ namespace Seal.Document.ModbusMaster
 
         public void RemoveTag(ModbusTag tag)
         {
-            if (tag != null && _tags.Contains(tag))
+            if (tag != null && _tags != null && _tags.Contains(tag))
             {
                 tag.SelectedFilter = null;
                 _tags.Remove(tag);
@@ -283,7 +283,11 @@ namespace Seal.Document.ModbusMaster
         public void ResetDefaults()
         {
             setDefaults();
-            if (_tags != null) _tags.Clear();
+            if (_tags != null)
+            {
+                foreach (ModbusTag tag in _tags.ToArray()) if (tag.SelectedFilter == this) tag.SelectedFilter = null;
+                _tags.Clear();
+            }
         }
 
         public void Remove()
@@ -301,6 +305,7 @@ namespace Seal.Document.ModbusMaster
             }
             if (_tags != null)
             {
+                foreach (ModbusTag tag in _tags.ToArray()) if (tag.SelectedFilter == this) tag.SelectedFilter = null;
                 _tags.Clear();
                 _tags = null;
             }
