@@ -472,9 +472,8 @@ namespace Seal.Document
 						LogHelper.Message.AddItem(LogLevel.Audit, LogFacility.Document, String.Format(Seal.Properties.Resources.FormatBuildStartDatetime, dtstart.ToString()));
 						LogHelper.Message.AddItem(LogLevel.Audit, LogFacility.Document, String.Format(Seal.Properties.Resources.FormatBuildOutputPah, path));
 						// The result becomes Ok only once the output file has been opened. An
-						// exception after this point is logged and added to the errors, but the
-						// result is not reset, so a failure partway through still returns the
-						// value set so far.
+						// exception after this point is logged and added to the errors, and the
+						// result is reset to Error.
 						result = BuildResult.Ok;
 						WorkspaceManager.Windows.UpdateWorkProgress(0);
 
@@ -589,9 +588,10 @@ namespace Seal.Document
 				catch (Exception ex)
 				{
 					LogHelper.Message.AddItem(LogLevel.Error, LogFacility.System, ex.Message);
-					// An error added here, after the error loop has already run, changes neither
-					// the returned result nor the log output of this call. It appears only in
-					// later reports such as DebugReport.
+					result = BuildResult.Error;
+					// An error added here, after the error loop has already run, does not change
+					// the log output of this call. It appears only in later reports such as
+					// DebugReport.
 					AddErrorMessage(ex.Message);
 				}
 			}
