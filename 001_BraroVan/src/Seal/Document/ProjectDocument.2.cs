@@ -365,7 +365,7 @@ namespace Seal.Document
 
         public bool IsModbusServerOrSlaveEnabled
         {
-            get { return this._adminSettings != null && this._xvarsSettings != null && (this._adminSettings.IsModbusServerEnabled || this._xvarsSettings.IsModbusSlaveEnabled); }
+            get { return (this._adminSettings != null && this._adminSettings.IsModbusServerEnabled) || (this._xvarsSettings != null && this._xvarsSettings.IsModbusSlaveEnabled); }
         }
 
         public bool IsModbusMasterEnabled
@@ -787,8 +787,11 @@ namespace Seal.Document
                         xdoc.Save(path);
                         WorkspaceManager.LastProjectDirectoryPath = this.SourceDirectoryPath;
                         WorkspaceManager.LastProjectFilename = this.SourceFileName;
-                        this._isNew = false;
-                        this._isModified = false;
+                        if (update)
+                        {
+                            this._isNew = false;
+                            this._isModified = false;
+                        }
                     }
                     catch (Exception e)
                     {
