@@ -206,7 +206,7 @@ namespace Seal.Document.RtuWrappers
             assertFlag("CLOUD.HTTP.CFG.GET");
             assertFlag("CLOUD.HTTP.CFG.POST");
             if (_version > 1 && _version<5) assertFlag("CLOUD.HTTP.CFG.RND");
-            if (_version == 3) assertFlag("CLOUD.HTTP.CFG.CLOUDBOX");
+            if (_version == 2) assertFlag("CLOUD.HTTP.CFG.CLOUDBOX");
             assertFlag("CLOUD.HTTP.CFG.SSL");
             assertFlag("CLOUD.HTTP.CFG.ENABLE");
 
