@@ -92,7 +92,7 @@ namespace Seal.Document.RtuWrappers
 		/// Writes one tag per param that holds a value; absent params produce no tag, except FLAGS,
 		/// which is always written.
 		/// </summary>
-		public void GenerateTags(ProjectBuild build, Seal.Elements.IElementData data)
+		public override void GenerateTags(ProjectBuild build, Seal.Elements.IElementData data)
 		{
 			if(data != null)
 			{
