@@ -46,6 +46,7 @@ namespace Seal.Document.RtuWrappers
             assertFlag("GNSS.CFG.TRACK.ALM");
             assertFlag("GNSS.CFG.TRACK.SMS");
             assertFlag("GNSS.CFG.TRACK.EMAIL");
+            assertFlag("GNSS.CFG.TRACK.PUBLISH");
             assertFlag("GNSS.CFG.TRACK.SD");
             assertFlag("GNSS.CFG.LOCK");
             assertFlag("GNSS.CFG.SECURE");
