@@ -302,9 +302,9 @@ namespace Seal.Document.RtuWrappers
                 }
                 if (_version > 1)
                 {
-                    // In both version branches the model's single ModbusClientDelay100ms is
-                    // written to the SEND.DELAY tag, which the constructor asserts only for
-                    // version 2 and above.
+                    // The model's single ModbusClientDelay100ms is written to the SEND.DELAY tag,
+                    // which the constructor asserts only for version 2 and above; older units
+                    // take it as DELAY.
                     build.GenerateTag(data, GetTag("MODBUS.LOCAL.CLIENT", "PORT"), DataHelper.ParamU16((uint)net.Model.ModbusClientPort));
                     build.GenerateTag(data, GetTag("MODBUS.LOCAL.CLIENT", "SEND.DELAY"), DataHelper.ParamU16_100ms(net.Model.ModbusClientDelay100ms));
                     build.GenerateTag(data, GetTag("MODBUS.LOCAL.CLIENT", "START.DELAY"), DataHelper.ParamU16_100ms(net.Model.ModbusClientStartDelay100ms));
@@ -315,7 +315,7 @@ namespace Seal.Document.RtuWrappers
                 else
                 {
                     build.GenerateTag(data, GetTag("MODBUS.LOCAL.CLIENT", "PORT"), DataHelper.ParamU16((uint)net.Model.ModbusClientPort));
-                    build.GenerateTag(data, GetTag("MODBUS.LOCAL.CLIENT", "SEND.DELAY"), DataHelper.ParamU16_100ms(net.Model.ModbusClientDelay100ms));
+                    build.GenerateTag(data, GetTag("MODBUS.LOCAL.CLIENT", "DELAY"), DataHelper.ParamU16_100ms(net.Model.ModbusClientDelay100ms));
                     build.GenerateTag(data, GetTag("MODBUS.LOCAL.CLIENT", "RECV.TOUT"), DataHelper.ParamU16_100ms(net.Model.ModbusClientRecvTimeout100ms));
                     build.GenerateTag(data, GetTag("MODBUS.LOCAL.CLIENT", "CONN.TOUT"), DataHelper.ParamU16_100ms(net.Model.ModbusClientConnectionTimeout100ms));
                 }
