@@ -26,7 +26,7 @@ namespace Seal.Document.RtuWrappers
         /// Falls back to the class reference when there is no object reference; that branch does
         /// not check the class reference for null.
         /// </summary>
-        public string GroupName { get { if (_action != null) { if (_action.ObjectReference != null) return _action.ObjectReference.Label; else return _action.ClassReference.Label; } else return "UNDEF"; } }
+        public string GroupName { get { if (_action != null) { if (_action.ObjectReference != null) return _action.ObjectReference.Name; else return _action.ClassReference.Name; } else return "UNDEF"; } }
         public string GroupLabel { get { if (_action != null) { if (_action.ObjectReference != null) return _action.ObjectReference.Label; else return _action.ClassReference.Label; } else return "UNDEF"; } }
         public string GroupDescription { get { if (_action != null) { if (_action.ObjectReference != null) return _action.ObjectReference.Description; else return _action.ClassReference.Description; } else return "UNDEF"; } }
         public string Name { get { if (_action != null) return _action.Name; else return "UNDEF"; } }
