@@ -78,12 +78,13 @@ namespace Seal.Document.RtuWrappers
         }
 
         /// <summary>
-        /// Unlike the local variant, an unknown name is not guarded: a null wrapper from the target
-        /// makes GetCode() throw instead of returning 0.
+        /// Like the local variant, an unknown name returns 0 when the target has no wrapper
+        /// for it.
         /// </summary>
         public uint GetGlobalActionCode(string name)
         {
-            if (_target != null) return _target.GetActionWrapper(name).GetCode();
+            BaseActionWrapper wrapper = GetGlobalActionWrapper(name);
+            if (wrapper != null) return wrapper.GetCode();
             return 0;
         }
 
