@@ -93,10 +93,10 @@ namespace Seal.Document.RtuWrappers
             if (point != null)
             {
                 _point = point;
-                // A requested precision at or above the type's maximum is dropped and the default
-                // stays 0. Example: with max 3, decimals 2 is kept but 3 gives 0. The constructor
+                // A requested precision above the type's maximum is dropped and the default
+                // stays 0. Example: with max 3, decimals 3 is kept but 4 gives 0. The constructor
                 // reads DataType without a null check.
-                if (decimals < _point.DataType.MaxDecimalPlaces) _defaultDecimals = decimals;
+                if (decimals <= _point.DataType.MaxDecimalPlaces) _defaultDecimals = decimals;
                 _defaultUnit = unit;
             }
         }
