@@ -670,6 +670,10 @@ namespace Seal.Document.RtuWrappers
                         _processConditions[i].IsAssigned = true;
                     }
                 }
+                else
+                {
+                    code = 0xFF;
+                }
             }
             return code;
         }
