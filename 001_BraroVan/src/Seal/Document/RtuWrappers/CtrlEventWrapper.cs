@@ -31,9 +31,9 @@ namespace Seal.Document.RtuWrappers
 
             if (_version > 0)
             {
-              // With the ALM.STATE option the info bit is declared as EVQUEUE, otherwise as INFO.
-              // GenerateTags picks between them by version, not by this option.
-              if (_option_ALM_STATE) assertFlag("EV.CFG.EVQUEUE");
+              // Above version 1 the info bit is declared as EVQUEUE, otherwise as INFO.
+              // GenerateTags picks between them by the same version test.
+              if (_version > 1) assertFlag("EV.CFG.EVQUEUE");
               else assertFlag("EV.CFG.INFO");
             }
             assertFlag("CND.CFG.TRIGGER");
