@@ -397,7 +397,7 @@ namespace Seal.Document.RtuWrappers
                     build.GenerateTag(data, GetTag("UID"), DataHelper.ParamU8Hex((uint)xvar.Model.RequestUID));
                     build.GenerateTag(data, GetTag("ADDR"), DataHelper.ParamU16((uint)xvar.Model.RequestStartingAddress));
                     build.GenerateTag(data, GetTag("OFFSET"), DataHelper.ParamU16((uint)xvar.Model.RequestOffset));
-                    build.GenerateTag(data, GetTag("SAMPLE.TIME"), DataHelper.ParamU8((uint)xvar.Model.RequestSampleTime));
+                    build.GenerateTag(data, GetTag("SAMPLE.TIME"), DataHelper.ParamU16((uint)xvar.Model.RequestSampleTime));
                 }
 
                 // The point label is only generated when the REG point was appended.
