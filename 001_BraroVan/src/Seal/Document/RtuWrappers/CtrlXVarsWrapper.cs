@@ -390,7 +390,10 @@ namespace Seal.Document.RtuWrappers
 
 				// The server unit ID comes from the document-wide network settings, not from this
 				// model, so every XVar object writes the same value.
-				build.GenerateTag( val, this.GetTag ( "MODBUS.SLAVE", "SRV.UID"  ), DataHelper.ParamU8( (uint)build.Document.AdminSettings.Net.ModbusServerUID ) );
+				if( _version > 2 )
+				{
+					build.GenerateTag( val, this.GetTag ( "MODBUS.SLAVE", "SRV.UID"  ), DataHelper.ParamU8( (uint)build.Document.AdminSettings.Net.ModbusServerUID ) );
+				}
 				
 				if( _option_BRIDGE && val.Model.IsModbusBridgeEnabled )
 				{
