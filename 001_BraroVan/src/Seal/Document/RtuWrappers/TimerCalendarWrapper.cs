@@ -265,12 +265,12 @@ namespace Seal.Document.RtuWrappers
             {
                 if (data != null)
                 {
-                    // Only calendars with CAL.FLG.ENABLE are counted, yet ENABLE is written into
-                    // FLAGS for every calendar with data.
+                    // Only calendars with CAL.FLG.ENABLE are counted, and ENABLE is written into
+                    // FLAGS only for those calendars.
                     if (build.DebugAnalytics != null && data.Params.GetValueBoolean("CAL.FLG.ENABLE")) build.DebugAnalytics.CountOfCAL++;
 
                     uint flag = 0;
-                    flag = AddFlag(flag, true, "CAL.CFG.ENABLE");
+                    flag = AddFlag(flag, data.Params.GetValueBoolean("CAL.FLG.ENABLE"), "CAL.CFG.ENABLE");
                     build.GenerateTag(data, GetTag("FLAGS"), DataHelper.ParamU16Hex(flag));
 
                     if (data.Params.ContainsValue("RUN.GROUP")) build.GenerateTag(data, GetTag("RUN.GROUP"), data.Params.GetValue("RUN.GROUP"));                        
