@@ -266,9 +266,9 @@ namespace Seal.Document.Variables
                         if (!_tag.IsEnabled || _tag.IsIgnored)
                             return null;
                     }
-                    // Uses the stored _isGetSetSuffix, not the effective IsGetSetSuffix used by
-                    // the grid. The two can differ while the global default is in force.
-                    return _mngr.BuildPublishTopic(_isApplicationNamespace, _isMasterTopic, _isGetSetSuffix, _assignedVid, _valueLabel);
+                    // Uses the effective IsGetSetSuffix, the same value used by the grid, so the
+                    // global default is honoured while it is in force.
+                    return _mngr.BuildPublishTopic(_isApplicationNamespace, _isMasterTopic, IsGetSetSuffix, _assignedVid, _valueLabel);
                 }
                 else
                     return null;
@@ -288,7 +288,7 @@ namespace Seal.Document.Variables
                         if (!_tag.IsEnabled || _tag.IsIgnored)
                             return null;
                     }
-                    return _mngr.BuildSubscribeTopic(_isApplicationNamespace, _isMasterTopic, _isGetSetSuffix, _assignedVid, _valueLabel);
+                    return _mngr.BuildSubscribeTopic(_isApplicationNamespace, _isMasterTopic, IsGetSetSuffix, _assignedVid, _valueLabel);
                 }
                 else
                     return null;
