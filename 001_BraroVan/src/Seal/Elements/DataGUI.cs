@@ -40,7 +40,7 @@ namespace Seal.Elements
             // drops any custom label, so Label goes back to the generated form.
             if (value!=null && value!=string.Empty && value.StartsWith(_topicLabel) && Int32.TryParse(value.Replace(_topicLabel,string.Empty),out i))
             {
-                _topicIdx = i;
+                this.Index = i;
                 _customlabel = null;
                 return true;
             }
@@ -271,7 +271,6 @@ namespace Seal.Elements
                     if (Int32.TryParse(terms[j], out i))
                     {
                         j--;
-                        _topicIdx = i;
                     }
 
                     if (j == 0 && _topicClassPrefix == null && _topicClass == terms[0] && _topicClassSuffix == null)
@@ -282,7 +281,7 @@ namespace Seal.Elements
                     {
                         return new DataNameTopic(_topicClassPrefix, _topicClass, null, i);
                     }
-                    if (_topicClassPrefix == terms[0] && _topicClass == terms[1] && _topicClassSuffix == terms[2])
+                    if (j == 2 && _topicClassPrefix == terms[0] && _topicClass == terms[1] && _topicClassSuffix == terms[2])
                     {
                         return new DataNameTopic(_topicClassPrefix, _topicClass, _topicClassSuffix, i);
                     }
@@ -307,7 +306,7 @@ namespace Seal.Elements
                     if (Int32.TryParse(terms[j], out i))
                     {
                         j--;
-                        _topicIdx = i;
+                        this.Index = i;
                     }
 
                     if (j == 0)
