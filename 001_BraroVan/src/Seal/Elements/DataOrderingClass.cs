@@ -17,12 +17,12 @@ namespace Seal.Elements
             }
             else if (x != null && y != null)
             {
-                if (y.OrderTopic == null) return 1;
-                if (x.OrderTopic == null) return -1;
+                if (x.OrderTopic != null) return 1;
+                if (y.OrderTopic != null) return -1;
                 return 0;
             }
-            else if (y == null) return 1;
-            else if (x == null) return -1;
+            else if (y == null) return (x != null && x.OrderTopic != null) ? 1 : 0;
+            else if (x == null) return y.OrderTopic != null ? -1 : 0;
             else return 0;
         }
     }
