@@ -221,15 +221,10 @@ namespace Seal.GraphViewer
         public void DragTo(int x, int y)
         {
             if (_isRemoved) return;
-            int dx = x - this.Location.X;
 
-            // The horizontal step is capped at 10 pixels per call, while the vertical position
-            // follows y directly. For example, at X = 100 a target x of 140 moves the control only
-            // to 110.
-            if (dx > 10) dx = 10;
-            else if (dx < -10) dx = -10;
-
-            Point newLocation = new Point(this.Location.X + dx, y);
+            // The control follows x and y directly. For example, at X = 100 a target x of 140
+            // moves the control to 140.
+            Point newLocation = new Point(x, y);
 
             this.Location = newLocation;
             _node.SetGridPositionFromViewerLocation(_viewer, newLocation, _gridWidth, _gridHeight);
