@@ -870,6 +870,7 @@ namespace Seal
             // backgroundWorkerUpdater
             // 
             this.backgroundWorkerUpdater.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerUpdater_DoWork);
+            this.backgroundWorkerUpdater.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerUpdater_RunWorkerCompleted);
             // 
             // toolStripMenuItem3
             // 
@@ -1591,24 +1592,34 @@ namespace Seal
           {
               if (!WorkspaceManager.Windows.CheckSoftwareVersioneOnline(false))
               {
-                  // A failed check turns the update manager off and swaps the enable/disable menu
+                  // A failed check is reported through the result; the completed handler, on the
+                  // UI thread, turns the update manager off and swaps the enable/disable menu
                   // items, just as the disable command does. The setting is only persisted by the
                   // Settings.Default.Save() call on closing.
-                  Settings.Default.IsUpdateManagerEnabled = false;
-                  disableUpdaterToolStripMenuItem.Visible = false;
-                  enableUpdaterToolStripMenuItem.Visible = true;
+                  e.Result = true;
               }
           }
           else
           {
               if (!WorkspaceManager.Windows.CheckSoftwareVersioneOnline((bool)e.Argument))
               {
-                  Settings.Default.IsUpdateManagerEnabled = false;
-                  disableUpdaterToolStripMenuItem.Visible = false;
-                  enableUpdaterToolStripMenuItem.Visible = true;
+                  e.Result = true;
               }
           }
 
+      }
+
+      /// <summary>
+      /// Apply the outcome of the version check on the UI thread.
+      /// </summary>
+      private void backgroundWorkerUpdater_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+      {
+          if (e.Error == null && !e.Cancelled && e.Result is bool && (bool)e.Result)
+          {
+              Settings.Default.IsUpdateManagerEnabled = false;
+              disableUpdaterToolStripMenuItem.Visible = false;
+              enableUpdaterToolStripMenuItem.Visible = true;
+          }
       }
 
       private void unitTestBatchBuildToolStripMenuItem_Click(object sender, EventArgs e)
