@@ -38,9 +38,8 @@ namespace Seal.Rtu {
         public string Label {
             get {
                 if (_label == null) {
-                    // Needs an object reference; class-level conditions have no object, so reading
-                    // Label on them throws.
-                    if (_object.Label != _shortlabel) _label = string.Format("{0} {1}", _object.Label, _shortlabel);
+                    // Class-level conditions have no object reference, so they use "shortLabel key".
+                    if (_object != null && _object.Label != _shortlabel) _label = string.Format("{0} {1}", _object.Label, _shortlabel);
                     else _label = string.Format("{0} {1}", _shortlabel, _key);
                 }
                 return _label;
