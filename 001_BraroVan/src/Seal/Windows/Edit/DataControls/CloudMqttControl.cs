@@ -84,9 +84,8 @@ namespace Seal.Windows.Edit.DataControls
                 checkBoxMqttQos1.Enabled = true;
 
                 groupBoxMqttClient.Enabled = _document.AdminSettings.Cloud.IsMQTTClientEnabled;
-                // Values are loaded only for an enabled client; otherwise the designer defaults
-                // stay, and writeData later saves them.
-                if (_document.AdminSettings.Cloud.IsMQTTClientEnabled)
+                // Values are loaded whether or not the client is enabled, because writeData
+                // saves them in both cases.
                 {
                     checkBoxMqttCloudbox.Checked = _document.AdminSettings.Cloud.Platform == CloudPlatform.CLOUDBOX;
                     checkBoxMqttClean.Checked = _document.AdminSettings.Cloud.IsMQTTClientCleanEnabled;
