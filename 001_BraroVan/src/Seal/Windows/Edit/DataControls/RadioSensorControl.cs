@@ -263,6 +263,11 @@ namespace Seal.Windows.Edit.DataControls
                     labelCntDecimalPlaces.Enabled = _sensor.IsUTEnabled;
                     numericUpDownCntDecimalPlaces.Enabled = _sensor.IsUTEnabled;
 
+                    // Assigning a different value here raises ValueChanged, which runs
+                    // updateDecimals and updateCounterRange, so the pulse weight and threshold
+                    // controls filled below already carry the new decimals.
+                    numericUpDownCntDecimalPlaces.Value = decimals;
+
                     // The stored weight is value * 10^decimals * 10000. For example,
                     // SelectedWeight 25000 with 1 decimal reads as 25000 / 10 / 10000 = 0.25. The
                     // value is clamped into the control's current range rather than letting Value
@@ -291,11 +296,6 @@ namespace Seal.Windows.Edit.DataControls
                     numericUpDownDeltaThreshold.Enabled = false;
                     labelDeltaThreshold.Enabled = false;
                     labelDeltaThresholdUnit.Enabled = false;
-
-                    // Assigning a different value here raises ValueChanged, which runs
-                    // updateDecimals and updateCounterRange on the pulse weight and threshold
-                    // controls filled above.
-                    numericUpDownCntDecimalPlaces.Value = decimals;
 
                     padding = groupBoxTemperatureAlert.Margin;
                     
@@ -333,17 +333,6 @@ namespace Seal.Windows.Edit.DataControls
                 }
                 else if (_sensor.IsVisibleAIN)
                 {
-                    // These are assigned without clamping or dividing by 10^decimals, unlike the
-                    // counter branch. NumericUpDown.Value throws ArgumentOutOfRangeException for a
-                    // value outside Minimum..Maximum.
-                    numericUpDownInputP1.Value = _sensor.SelectedInputP1;
-                    numericUpDownScaledP1.Value = _sensor.SelectedScaledP1;
-                    numericUpDownInputP2.Value = _sensor.SelectedInputP2;
-                    numericUpDownScaledP2.Value = _sensor.SelectedScaledP2;
-                    numericUpDownMaxThreshold.Value = _sensor.MaxThreshold;
-                    numericUpDownMinThreshold.Value = _sensor.MinThreshold;
-                    numericUpDownDeltaThreshold.Value = _sensor.DeltaThreshold;
-
                     if (_sensor.IsUTEnabled)
                     {
                         int decimals = _sensor.SelectedDecimals;
@@ -354,6 +343,18 @@ namespace Seal.Windows.Edit.DataControls
                         numericUpDownAinDecimalPlaces.Enabled = true;
                         numericUpDownAinDecimalPlaces.Value = decimals;
                     }
+
+                    // Decimals are set first so the values below land in the rescaled controls.
+                    // Scaled values and thresholds are divided by 10^decimals like the counter
+                    // branch, and every value is clamped into the control range.
+                    decimal iTod = (decimal)Math.Pow(10, _sensor.SelectedDecimals);
+                    setClampedValue(numericUpDownInputP1, _sensor.SelectedInputP1);
+                    setClampedValue(numericUpDownScaledP1, (decimal)_sensor.SelectedScaledP1 / iTod);
+                    setClampedValue(numericUpDownInputP2, _sensor.SelectedInputP2);
+                    setClampedValue(numericUpDownScaledP2, (decimal)_sensor.SelectedScaledP2 / iTod);
+                    setClampedValue(numericUpDownMaxThreshold, (decimal)_sensor.MaxThreshold / iTod);
+                    setClampedValue(numericUpDownMinThreshold, (decimal)_sensor.MinThreshold / iTod);
+                    setClampedValue(numericUpDownDeltaThreshold, (decimal)_sensor.DeltaThreshold / iTod);
                     groupBoxPulseWeight.Visible = false;
 
                     Padding padding = groupBoxTemperatureAlert.Margin;
@@ -426,6 +427,7 @@ namespace Seal.Windows.Edit.DataControls
                         // truncates. 21.5 is stored as 215.
                         _sensor.TemperatureOff = (int)(numericUpDownTemperatureOff.Value * 10);
                         _sensor.TemperatureOn = (int)(numericUpDownTemperatureOn.Value * 10);
+                        _sensor.TemperatureStartConditionIndex = comboBoxTemperatureStartCondition.SelectedIndex;
                     }
 
                     if (_sensor.IsVisibleCNT)
@@ -547,6 +549,13 @@ namespace Seal.Windows.Edit.DataControls
                 writeVariablesUnits(_sensor.Rtu.GetPointVariable("IN0"), decimals, unit);
                 writeVariablesUnits(_sensor.Rtu.GetPointVariable("VAR"), decimals, unit);
             }
+        }
+
+        private void setClampedValue(NumericUpDown ctrl, decimal value)
+        {
+            if (value > ctrl.Maximum) ctrl.Value = ctrl.Maximum;
+            else if (value < ctrl.Minimum) ctrl.Value = ctrl.Minimum;
+            else ctrl.Value = value;
         }
 
         private void writeVariablesUnits(VariableReference variable, int decimals, string unit)
