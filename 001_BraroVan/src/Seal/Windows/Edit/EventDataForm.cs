@@ -172,8 +172,10 @@ namespace Seal.Windows.Edit
         /// </summary>
         void profiles_UpdateEvent(object sender, EventArgs e)
         {
+            object selected = comboBoxNotificationProfile.SelectedItem;
             comboBoxNotificationProfile.Items.Clear();
             _document.AdminSettings.PopulateProfilesComboBox(comboBoxNotificationProfile);
+            comboBoxNotificationProfile.SelectedItem = selected;
         }
 
         void readData()
@@ -321,6 +323,13 @@ namespace Seal.Windows.Edit
             }
 
             for (int i = 0; i < _operatorGroups.Count; i++) readOperator(i);
+
+            if (_data.Params.ContainsValue("EV.CTRL.START.STATE"))
+            {
+                _startOperatorIdx = _data.Params.GetValueS32("EV.CTRL.START.STATE");
+                Label[] startLabels = new Label[] { labelFilterType1, labelFilterType2, labelFilterType3, labelFilterType4, labelFilterType5, labelFilterType6 };
+                if (_startOperatorIdx >= 0 && _startOperatorIdx < startLabels.Length) startLabels[_startOperatorIdx].Text = Resources.EventControlStartState;
+            }
 
             // Restored only after every operator is read, because an index is accepted only when
             // that operator's enable box is already checked. Out-of-range indexes and indexes of
