@@ -626,7 +626,7 @@ namespace Seal.Windows.Edit
                 if (triggerPeriod != 0 && (1440 % triggerPeriod) != 0)
                 {
                     MessageBox.Show(Properties.Resources.ReportDayError, _document.ProjectName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    triggerPeriod -= 1440 % triggerPeriod;
+                    while ((1440 % triggerPeriod) != 0) triggerPeriod -= 1440 % triggerPeriod;
                     numericUpDownDataTriggerTime.Value = triggerPeriod;
                 }
             }
@@ -770,9 +770,9 @@ namespace Seal.Windows.Edit
             }
             else
             {
-                // Turning events off clears both sources, so updateEventLog disables the log
-                // channels.
-                checkBoxEventDiagnostic.Checked = false;
+                // Turning events off clears both sources, except diagnostic while the web server
+                // is enabled, so updateEventLog disables the log channels when both are clear.
+                if (!_document.IsWebServerEnabled) checkBoxEventDiagnostic.Checked = false;
                 checkBoxEventInfo.Checked = false;
                 checkBoxEventReportEmail.Enabled = false;
                 checkBoxEventReportFtp.Enabled = false;
