@@ -149,11 +149,13 @@ namespace Seal.Windows.Edit
                 // consumed by then, so updateDataType runs and sets the error mark and the decimal
                 // places.
                 comboBoxDataType.SelectedItem = _selectedDataType;
-                if (comboBoxDataType.SelectedItem == null)
+                if (!comboBoxDataType.Items.Contains(_selectedDataType))
                 {
                     // F32 is not offered for this function, so the flag is cleared and the user's
                     // next pick is handled.
                     _ignoreTypeChange = false;
+                    _selectedDataType = null;
+                    comboBoxDataType.SelectedIndex = -1;
                     errorProviderValidate.SetError(comboBoxDataType, Properties.Resources.SelectTypeError);
                 }
                 else
