@@ -57,10 +57,11 @@ namespace Seal.Windows.Edit
             textBoxLabel.Text = _data.Label;
             this.Text = _data.ShortDescription;
             _document.Variables.PopulateProcessFunctionDataTypeCombo(comboBoxDataType, _data.Function);
-            _selectedDataType = _document.Variables.GetDataType("F32");
-            // Setting the index fires comboBoxDataType_SelectedIndexChanged; with
-            // _ignoreTypeChange false, that handler replaces _selectedDataType with the first
-            // listed type.
+            _selectedDataType = _document.Variables.GetDataType(_data.Params.GetValue("PROCESS.PRM.TYPE"));
+            // Setting the index fires comboBoxDataType_SelectedIndexChanged; with a stored type
+            // _ignoreTypeChange is set, so that handler skips the event and keeps the stored type.
+            // Without one, the handler takes the first listed type.
+            _ignoreTypeChange = _selectedDataType != null;
             comboBoxDataType.SelectedIndex = 0;
 
             //Read the variables
