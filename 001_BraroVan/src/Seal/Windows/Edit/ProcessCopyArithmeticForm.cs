@@ -168,11 +168,12 @@ namespace Seal.Windows.Edit
             if (_selectedDataType != null)
             {
                 comboBoxDataType.SelectedItem = _selectedDataType;
-                // The stored type is not among the combo items. Here the error is shown, and the
-                // flag is cleared because no selection event will consume it.
+                // The stored type is not among the combo items. Here the error is shown, the type
+                // is dropped, and the flag is cleared because no selection event will consume it.
                 if (comboBoxDataType.SelectedItem == null)
                 {
                     _ignoreTypeChange = false;
+                    _selectedDataType = null;
                     errorProviderValidate.SetError(comboBoxDataType, Resources.SelectTypeError);
                 }
                 else if (_selectedDataType.IsFloating)
@@ -512,7 +513,7 @@ namespace Seal.Windows.Edit
             {
                 currentText.Text = newLabel;
             }
-            else
+            else if (_data != null)
             {
                 currentText.Text = _data.Label;
             }
