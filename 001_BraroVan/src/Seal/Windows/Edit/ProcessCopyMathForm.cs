@@ -32,10 +32,10 @@ namespace Seal.Windows.Edit
        bool _functionOperator;
        int _selectedOperatorIndex = -1;
        /// <summary>
-       /// The first operator SelectedIndexChanged only clears this flag and is not applied.
-       /// _selectedOperatorIndex stays -1 until a later change.
+       /// When set, the next operator SelectedIndexChanged only clears this flag and is not applied.
+       /// _selectedOperatorIndex holds the stored operator, or -1, until the operator is changed.
        /// </summary>
-       bool _ignoreOperatorChange = true;
+       bool _ignoreOperatorChange = false;
 
         public ProcessCopyMathForm(ProjectDocument doc, BlockProcessControlData data)
         {
@@ -141,6 +141,9 @@ namespace Seal.Windows.Edit
             // Value outside ±999999999 throws, and each assignment redraws the preview.
             if (_data.Params.ContainsValue("PROCESS.PRM.VAL", 0)) numericUpDownOffset.Value = _data.Params.GetValueDecimal("PROCESS.PRM.VAL", 0);
             if (_data.Params.ContainsValue("PROCESS.PRM.VAL", 1)) numericUpDownWeight.Value = _data.Params.GetValueDecimal("PROCESS.PRM.VAL", 1);
+            // The stored operator is loaded, so writeData keeps it unless the user changes it.
+            if (_data.Params.ContainsValue("PROCESS.PRM.OPT")) _selectedOperatorIndex = _data.Params.GetValueS32("PROCESS.PRM.OPT");
+            if (_selectedOperatorIndex >= 0 && _selectedOperatorIndex < comboBoxOperator.Items.Count) comboBoxOperator.SelectedIndex = _selectedOperatorIndex;
 
             updateFunctiondescription();
            
@@ -234,7 +237,7 @@ namespace Seal.Windows.Edit
             // Runs before the values are written, so an unsigned type never stores a negative
             // offset or gain.
             checkParams();
-            // Holds -1 when the operator was never changed through the combo.
+            // Holds -1 when no operator was stored or chosen through the combo.
             _data.Params.SetValueS32("PROCESS.PRM.OPT", _selectedOperatorIndex);
             _data.Params.SetValueDecimal("PROCESS.PRM.VAL", 0, numericUpDownOffset.Value);
             _data.Params.SetValueDecimal("PROCESS.PRM.VAL", 1, numericUpDownWeight.Value);
