@@ -371,9 +371,23 @@ namespace Seal.Windows.Edit
                         errorProviderValidate.SetError(comboBoxDataType, Resources.SelectTypeError);
                     }
                 }
-                else
+                else if (_variable3 == null && _variable4 == null)
                 {
                     errorProviderValidate.SetError(comboBoxDataType, Resources.SelectTypeError);
+                }
+                else
+                {
+                    errorProviderValidate.SetError(comboBoxDataType, null);
+                }
+                if (_variable3 != null)
+                {
+                    if (_variable3.ValueDecimalPlaces > maxPlaces) maxPlaces = _variable3.ValueDecimalPlaces;
+                    if (!_variable3.DataType.IsConvertibleTo(_selectedDataType)) errorProviderValidate.SetError(comboBoxDataType, Resources.SelectTypeError);
+                }
+                if (_variable4 != null)
+                {
+                    if (_variable4.ValueDecimalPlaces > maxPlaces) maxPlaces = _variable4.ValueDecimalPlaces;
+                    if (!_variable4.DataType.IsConvertibleTo(_selectedDataType)) errorProviderValidate.SetError(comboBoxDataType, Resources.SelectTypeError);
                 }
                 if (_selectedDataType.IsFloating) numericUpDownOffset.DecimalPlaces = 5;
                 else numericUpDownOffset.DecimalPlaces = maxPlaces;
