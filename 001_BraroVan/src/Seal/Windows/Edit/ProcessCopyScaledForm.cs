@@ -85,7 +85,7 @@ namespace Seal.Windows.Edit
             {
                 if (decimalPlaces < _variable2.ValueDecimalPlaces) decimalPlaces = _variable2.ValueDecimalPlaces;
 
-                if (_selectedDataType == null) _selectedDataType = _variable2.DataType;
+                if (_selectedDataType == null) { if (_variable1 == null) _selectedDataType = _variable2.DataType; }
                 else if (_selectedDataType != _variable2.DataType && !_variable2.DataType.IsConvertibleTo(_selectedDataType))
                 {
                     if (_selectedDataType.IsConvertibleTo(_variable2.DataType)) _selectedDataType = _variable2.DataType;
@@ -107,6 +107,7 @@ namespace Seal.Windows.Edit
                 if (comboBoxDataType.SelectedItem == null)
                 {
                     _ignoreTypeChange = false;
+                    _selectedDataType = null;
                     errorProviderValidate.SetError(comboBoxDataType, Properties.Resources.SelectTypeError);
 
                 }
