@@ -86,7 +86,8 @@ namespace Seal.Windows.Edit
             else comboBoxStartCondition.SelectedIndex = 3;
 
             _document.Variables.PopulateProcessFunctionDataTypeCombo(this.comboBoxDataType, _data.Function);
-            _selectedDataType = _document.Variables.GetPointType("F32");
+            if (_data.Params.ContainsValue("PROCESS.PRM.TYPE")) _selectedDataType = _document.Variables.GetPointType(_data.Params.GetValue("PROCESS.PRM.TYPE") as string);
+            else _selectedDataType = _document.Variables.GetPointType("F32");
             // This raises SelectedIndexChanged, which the _ignoreTypeChange guard consumes. Any
             // later change then updates _selectedDataType from the list.
             comboBoxDataType.SelectedIndex = 0; //default data type
