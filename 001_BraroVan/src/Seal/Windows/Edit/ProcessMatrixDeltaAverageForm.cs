@@ -101,8 +101,13 @@ namespace Seal.Windows.Edit {
             }
 
             _document.Variables.PopulateProcessFunctionDataTypeCombo(comboBoxDataType, _data.Function);
-            // The type always starts as F32, whatever is stored under PROCESS.PRM.TYPE.
-            _selectedDataType = _document.Variables.GetPointType("F32");
+            // The type is read from PROCESS.PRM.TYPE, and starts as F32 when none is stored.
+            if (_data.Params.ContainsValue("PROCESS.PRM.TYPE")) {
+                _selectedDataType = _document.Variables.GetPointType(_data.Params.GetValue("PROCESS.PRM.TYPE"));
+            }
+            else {
+                _selectedDataType = _document.Variables.GetPointType("F32");
+            }
             comboBoxDataType.SelectedIndex = 0;
 
             //Read of input overide
