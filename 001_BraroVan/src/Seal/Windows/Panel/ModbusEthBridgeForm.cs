@@ -81,7 +81,7 @@ namespace Seal.Windows.Panel
             if ((validateForm()))
             {
                 // A valid but empty label makes Apply do nothing, and the form stays open.
-                if ((textBoxLabel.Text != null) && (textBoxLabel.Text != string.Empty))
+                if ((textBoxLabel.Text != null) && (textBoxLabel.Text != string.Empty) && (_channel != null))
                 {
                     //Modify item.
                     WorkspaceManager.Windows.SaveContext(string.Format(Resources.FormatCaptionEditConfiguration, _channel.Label)); //Save context for undo.
