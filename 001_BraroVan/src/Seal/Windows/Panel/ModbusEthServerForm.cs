@@ -68,7 +68,8 @@ namespace Seal.Windows.Panel
         {
             // An empty label leaves the dialog open and shows no error mark, because validateForm
             // only checks XML safety.
-            if ((validateForm()) && (this.textBoxLabel.Text != null) && (this.textBoxLabel.Text != string.Empty))
+            if ((validateForm()) && (this.textBoxLabel.Text != null) && (this.textBoxLabel.Text != string.Empty)
+                && (this._channel.TcpIpServerReference != null))
             {
                 // Runs before any field is written, so the saved context holds the old label and
                 // values.
