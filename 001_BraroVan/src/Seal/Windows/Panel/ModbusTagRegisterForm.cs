@@ -263,8 +263,9 @@ namespace Seal.Windows.Panel
                 }
 
                 // Index 0 of the filter list counts as no filter. A filter is attached only when
-                // both combos are past their first entry; otherwise the tag leaves its old filter.
-                if (comboBoxDataType.SelectedIndex > 0 && comboBoxFilter.SelectedIndex > 0)
+                // a data type is chosen and the filter combo is past its first entry; otherwise
+                // the tag leaves its old filter.
+                if (comboBoxDataType.SelectedIndex >= 0 && comboBoxFilter.SelectedIndex > 0)
                 {
                     // The same filter only refreshes its tags. A different one loses the tag
                     // before the new one gains it.
