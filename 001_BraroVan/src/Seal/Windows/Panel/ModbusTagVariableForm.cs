@@ -31,9 +31,9 @@ namespace Seal.Windows.Panel
 
             buttonApply.Enabled = false;
 
-            // Only a tag with a variable reference is loaded; otherwise every field keeps its
+            // Only an existing tag is loaded; otherwise every field keeps its
             // designer default and Apply stays disabled until a label is entered.
-            if (_tag != null && _tag.VariableReference != null)
+            if (_tag != null)
             {
                 if (_tag.Label != null && !_tag.IsNew)
                 {
@@ -60,7 +60,7 @@ namespace Seal.Windows.Panel
                 checkBoxBitCommands.Checked = _tag.IsBitCommandEnabled;
                 checkBoxOptimalMap.Checked = _tag.IsOptimalMap;
 
-                if (_tag.VariableReference.DataType != null)
+                if (_tag.VariableReference != null && _tag.VariableReference.DataType != null)
                 {
                     enableBitCommands(_tag.VariableReference.DataType);
 
