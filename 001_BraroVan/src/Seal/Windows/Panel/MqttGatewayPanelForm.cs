@@ -406,10 +406,10 @@ namespace Seal.Windows.Panel
 
         private void buttonApply_Click(object sender, EventArgs e)
         {
-            if (_document != null)
+            if (_document != null && _document.AdminSettings != null && _document.AdminSettings.Cloud != null)
             {
                 // SaveContext runs before writeData, so it happens before any variable is
-                // modified. With no document the dialog just closes.
+                // modified. With no document or cloud settings the dialog just closes.
                 Workspace.WorkspaceManager.Windows.SaveContext(string.Format(Seal.Properties.Resources.FormatCaptionEditConfiguration, _document.AdminSettings.Cloud.Data.Label));
 
                 writeData();
