@@ -61,7 +61,8 @@ namespace Seal.Windows.Panel
         private void buttonApply_Click(object sender, EventArgs e)
         {
             // For CLOUDBOX, Apply closes the dialog without validating or saving anything.
-            if (_document.AdminSettings.Cloud.Platform != CloudPlatform.CLOUDBOX)
+            if (_document != null && _document.AdminSettings != null && _document.AdminSettings.Cloud != null
+                && _document.AdminSettings.Cloud.Platform != CloudPlatform.CLOUDBOX)
             {
                 if (validateForm()) 
                 {
