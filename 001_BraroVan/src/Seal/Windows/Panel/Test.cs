@@ -595,7 +595,7 @@ namespace Seal.Windows.Panel
                     if (val < _bar.Minimum) _bar.Value = _bar.Minimum;
                     else if (val > _bar.Maximum) _bar.Value = _bar.Maximum;
                     else _bar.Value = val;
-                    _ctrl1.Text = val.ToString() + "/7";
+                    _ctrl1.Text = _bar.Value.ToString() + "/7";
                     // Same rounding as elsewhere. For example, 4149 becomes 41, which is shown as
                     // 4.1.
                     decimal dval = ((decimal)((vbat + 50) / 100) / 10);
