@@ -173,6 +173,11 @@ namespace Seal.Windows.Panel
 			// 
 			this.numericUpDownPartial.DecimalPlaces = 5;
 			this.numericUpDownPartial.Location = new System.Drawing.Point(120, 52);
+			this.numericUpDownPartial.Maximum = new decimal(new int[] {
+			999999999,
+			0,
+			0,
+			0});
 			this.numericUpDownPartial.Name = "numericUpDownPartial";
 			this.numericUpDownPartial.Size = new System.Drawing.Size(120, 20);
 			this.numericUpDownPartial.TabIndex = 188;
