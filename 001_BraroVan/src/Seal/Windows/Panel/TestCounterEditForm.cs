@@ -87,14 +87,15 @@ namespace Seal.Windows.Panel
 		}
 
 		/// <summary>
-		/// Example: 90061 s gives 1 day, 1 h, 1 min, 1 s. The days spinner allows at most 366, so a
-		/// count of 367 days (31708800 s) or more throws.
+		/// Example: 90061 s gives 1 day, 1 h, 1 min, 1 s. The days spinner allows at most 366, and
+		/// is raised to fit a larger count.
 		/// </summary>
 		private void setWorktimeValue(UInt32 count)
 		{
 			numericUpDownWorkSeconds.Value = (count % 60);
 			numericUpDownWorkMinutes.Value = ((count / 60) % 60);
 			numericUpDownWorkHours.Value = ((count / 3600) % 24);
+			if ((count / 86400) > numericUpDownWorkDays.Maximum) numericUpDownWorkDays.Maximum = (count / 86400);
 			numericUpDownWorkDays.Value = (count / 86400);
 		}
 
@@ -105,7 +106,7 @@ namespace Seal.Windows.Panel
 			UInt32 minutes = (UInt32)numericUpDownWorkMinutes.Value;
 			UInt32 seconds = (UInt32)numericUpDownWorkSeconds.Value;
 
-			// The largest result is 31708799, which fits in UInt32.
+			// With the default days limit the largest result is 31708799, which fits in UInt32.
 			return (days * 86400) + (hours * 3600) + (minutes * 60) + seconds;
 		}
 
