@@ -405,9 +405,9 @@ namespace Seal.Windows.Panel
                     else
                     {
                         RtuModbusRequest reg2 = _target.DebugWrapper.GetModbusRequest("GSM.DBM");
-                        if (reg != null)
+                        if (reg2 != null)
                         {
-                            _monitors.Add(new TestOldGsmMonitor(reg, progressBarGsmLevel, labelGsmLevelValue, labelGsmDbmValue));
+                            _monitors.Add(new TestOldGsmMonitor(reg2, progressBarGsmLevel, labelGsmLevelValue, labelGsmDbmValue));
                         }
                     }
                 }
@@ -672,7 +672,7 @@ namespace Seal.Windows.Panel
                 reg = _target.DebugWrapper.GetModbusRequest("DIN", idx, "VALUE.M");
                 if (reg != null && WorkspaceManager.SerialComm.SendReadRequest(reg))
                 {
-                    int regdecimal = (int)reg.GetRegU32(idx);
+                    int regdecimal = (int)reg.GetRegU32(0);
                     if (regdecimal != 0)
                     {
                         cntDecimal = regdecimal;
