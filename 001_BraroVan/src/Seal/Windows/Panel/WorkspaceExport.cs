@@ -85,6 +85,16 @@ namespace BraroVan
 
         private void backgroundWorkerExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.labelStatus.Text = "Error";
+                this.exportProgressBar.Style = ProgressBarStyle.Blocks;
+                this.exportProgressBar.Value = 0;
+                this.buttonClose.Enabled = true;
+                this.buttonSelect.Enabled = true;
+                MessageBox.Show(e.Error.Message, labelFileSelected.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             this.labelStatus.Text = "Done";
             MessageBox.Show("Workspace backup executed.");
             this.exportProgressBar.Style = ProgressBarStyle.Blocks;
