@@ -105,6 +105,13 @@ namespace Seal.Windows.Panel
         {
             // Clears rows from an earlier selection so the two listings never mix.
             dataGrid.Rows.Clear();
+            if (e.Error != null)
+            {
+                _selected = false;
+                updateForm(true);
+                MessageBox.Show(e.Error.Message, labelZipPath.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             foreach (string folder in Directory.GetDirectories(WorkspaceManager.DefaultTemporaryPath))
             {
                 int index = dataGrid.Rows.Add();
@@ -169,6 +176,7 @@ namespace Seal.Windows.Panel
                     projects.Add(row);
                 }
                 ProcessWorker.RunWorkerAsync(projects);
+                _selected = false;
             }
             else MessageBox.Show("No valid file selected.");
         }
@@ -207,7 +215,8 @@ namespace Seal.Windows.Panel
 
         private void ProcessWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            MessageBox.Show("Import Process done.");
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "Import Process", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else MessageBox.Show("Import Process done.");
             // For example, "3 done, 1 skipped of 4 total".
             updateForm(true, string.Format("{0} done, {1} skipped of {2} total", _done, _skipped, _total));
         }
@@ -262,7 +271,7 @@ namespace Seal.Windows.Panel
                         _skipped++;
                         break;
                 }
-                row.Cells[2].Value = status; //status
+                dataGrid.Invoke((MethodInvoker)delegate { row.Cells[2].Value = status; }); //status
             }
             //delete the temporary folder
             Directory.Delete(WorkspaceManager.DefaultTemporaryPath, true);
