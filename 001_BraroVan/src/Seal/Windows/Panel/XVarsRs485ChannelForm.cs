@@ -58,7 +58,7 @@ namespace Seal.Windows.Panel
             if (_channel != null)
             {
                 // A channel without a label counts as a new configuration. Apply starts disabled
-                // and only a labelled channel enables it here, and Cancel is disabled for a new
+                // and any given channel enables it here, and Cancel is disabled for a new
                 // one.
                 if (_channel.Label != null)
                 {
@@ -69,6 +69,7 @@ namespace Seal.Windows.Panel
                 {
                     this.Text = Properties.Resources.NewConfiguration;
                     buttonCancel.Enabled = false;
+                    buttonApply.Enabled = true;
                 }
 
                 // Populate parity
