@@ -158,7 +158,7 @@ namespace Seal.Windows.Panel {
                         _tag.IsVariableSubscribeEnabled = checkBoxMqttSubscribe.Checked;
                         _tag.IsVariableApplicatioNamespace = checkBoxMqttApplicationNamespace.Checked;
                         _tag.IsVariableMasterTopic = checkBoxMqttMasterTopic.Checked;
-                        _tag.VariableReference.IsGetSetSuffix = checkBoxMqttGetSetSuffix.Checked;
+                        _tag.IsVariableGetSetSuffix = checkBoxMqttGetSetSuffix.Checked;
                     }
                     
                     if (_document.ExtendedVariables.OPTION_RETAIN) 
