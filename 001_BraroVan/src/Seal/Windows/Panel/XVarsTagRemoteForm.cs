@@ -327,7 +327,7 @@ namespace Seal.Windows.Panel
                     _tag.IsVariableSubscribeEnabled = checkBoxMqttSubscribe.Checked;
                     _tag.IsVariableApplicatioNamespace = checkBoxMqttApplicationNamespace.Checked;
                     _tag.IsVariableMasterTopic = checkBoxMqttMasterTopic.Checked;
-                    _tag.VariableReference.IsGetSetSuffix = checkBoxMqttGetSetSuffix.Checked;
+                    _tag.IsVariableGetSetSuffix = checkBoxMqttGetSetSuffix.Checked;
                 }
                 _tag.ValueLabel = DataHelper.SafeXMLString(textBoxLabel.Text);
                 _tag.IsVariableInitialized = checkBoxInitValue.Checked;
@@ -380,7 +380,7 @@ namespace Seal.Windows.Panel
                 // Filter index 0 counts as no filter. The filter's tag lists are kept in step: the
                 // same instance only refreshes, a new one takes the tag from the old, and no
                 // filter removes it.
-                if (_document.ExtendedVariables.OPTION_FLT && comboBoxDataType.SelectedIndex > 0 && comboBoxFilter.SelectedIndex > 0)
+                if (_document.ExtendedVariables.OPTION_FLT && comboBoxDataType.SelectedIndex != -1 && comboBoxFilter.SelectedIndex > 0)
                 {
                     XVarInputFilter selectedFilter = (XVarInputFilter)comboBoxFilter.SelectedItem;
                     if (_tag.SelectedFilter != null)
@@ -637,11 +637,11 @@ namespace Seal.Windows.Panel
                     // Otherwise the current mode stays.
                     if (request.IsPollingWrite)
                     {
-                        comboBoxMasterControlMode.SelectedItem = ModbusControlMode.PollingWrite;
+                        comboBoxMasterControlMode.SelectedItem = _document.ExtendedVariables.GetModbusControlModeComboItem(ModbusControlMode.PollingWrite);
                     }
                     else if (request.IsDefaultWrite)
                     {
-                        comboBoxMasterControlMode.SelectedItem = ModbusControlMode.Write;
+                        comboBoxMasterControlMode.SelectedItem = _document.ExtendedVariables.GetModbusControlModeComboItem(ModbusControlMode.Write);
                     }
                 }
             }
