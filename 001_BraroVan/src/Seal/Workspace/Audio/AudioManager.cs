@@ -261,14 +261,14 @@ namespace Seal.Workspace.Audio
         public void Remove()
         {
             // Cancellation is turned off at construction, so CancelAsync is never reached. A
-            // running batch keeps going after the field is nulled.
+            // running batch keeps going and the field stays set until a later Remove.
             if (_bw != null)
             {
                 //Cancel background worker
                 if (_bw.WorkerSupportsCancellation && _bw.IsBusy) _bw.CancelAsync();
                 // Once this is null, a completion handler that fires later would throw when it
                 // detaches from _bw.
-                _bw = null;
+                if (!_bw.IsBusy) _bw = null;
             }
 
             if (_editPackage != null)
