@@ -394,18 +394,17 @@ namespace Seal.Workspace.Audio
                 // low byte.
                 if (iChunk < len) val += (uint)chunk[iChunk++] << 8;
 
-                // Offsets the value by 32768 and keeps 12 bits. For example 0x0000 gives 0x800 and
-                // 0xFFFF gives 0x17FF >> 4 = 0x17FF. Only unsigned 0x0000–0xFFFF are valid inputs;
-                // a carry can reach bit 12.
-                val = (val + 32768) >> 4;
+                // Offsets the value by 32768, wraps it to 16 bits and keeps the top 12 bits. For
+                // example 0x0000 gives 0x800 and 0xFFFF gives 0x7FFF >> 4 = 0x7FF. Only unsigned
+                // 0x0000–0xFFFF are valid inputs.
+                val = ((val + 32768) & 0xFFFF) >> 4;
                 destData[offs++] = (byte)(val & 0xff);
-                // destData has the full block length, so skipped header bytes stay zero and are
-                // written out. Every output therefore has the same size as its input block.
+                // destData has the full block length; only the converted bytes are written out.
                 if (offs < len) destData[offs++] = (byte)((val >> 8) & 0xff);
 
             }
 
-            w.Write(destData);
+            w.Write(destData, 0, offs);
         }
 
     }
