@@ -35,7 +35,7 @@ namespace Seal.Workspace.DratefenDevices
                 if (list != null && list[0] != null)
                 {
                     XmlAttribute att = ((XmlElement)list[0]).Attributes["Generated"];
-                    LogHelper.Message.AddItem(LogLevel.INFO, LogFacility.CONFIG, string.Format("Dratefen Devices Model {0}", att.Value));
+                    if (att != null) LogHelper.Message.AddItem(LogLevel.INFO, LogFacility.CONFIG, string.Format("Dratefen Devices Model {0}", att.Value));
                 }
 
                 list = xmlDoc.GetElementsByTagName("DEVICE");
