@@ -74,6 +74,7 @@ namespace Seal.Workspace.DratefenDevices
                 }
 
                 list = xmlElem.GetElementsByTagName("PARITY");
+                if (list != null && list.Count > 0) _parities.Clear();
                 if (list != null)
                 {
                     foreach (XmlNode node in list)
@@ -100,6 +101,7 @@ namespace Seal.Workspace.DratefenDevices
                 }
 
                 list = xmlElem.GetElementsByTagName("STOPBIT");
+                if (list != null && list.Count > 0) _stopbits.Clear();
                 if (list != null)
                 {
                     foreach (XmlNode node in list)
