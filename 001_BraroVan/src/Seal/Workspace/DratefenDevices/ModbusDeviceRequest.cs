@@ -139,9 +139,9 @@ namespace Seal.Workspace.DratefenDevices
         /// </summary>
         public bool OwnAddress(ModbusEntityTable table, int addr, int qty)
         {
-            // The lower test uses addr + qty < start, so a range ending exactly at the start still
-            // counts. For example, with a request at 100, addr 98 and qty 2 returns true.
-            if (table != this.RequestEntityTable || addr >= this.RequestAddress + this.RequestQuantity || addr + qty < this.RequestAddress) return false;
+            // The lower test uses addr + qty <= start, so a range ending exactly at the start does not
+            // count. For example, with a request at 100, addr 98 and qty 2 returns false.
+            if (table != this.RequestEntityTable || addr >= this.RequestAddress + this.RequestQuantity || addr + qty <= this.RequestAddress) return false;
             else return true;
         }
 
