@@ -27,9 +27,9 @@ namespace Seal.Workspace.PhoneOperators
                 XmlNodeList list = xmlDoc.GetElementsByTagName("GSM");
                 if (list != null && list[0] != null)
                 {
-                    // A GSM element without a Generated attribute makes att null and throws here.
+                    // A GSM element without a Generated attribute makes att null, and nothing is logged.
                     XmlAttribute att = ((XmlElement)list[0]).Attributes["Generated"];
-                    LogHelper.Message.AddItem(LogLevel.INFO, LogFacility.CONFIG, string.Format("Phone Operators Model {0}", att.Value));
+                    if (att != null) LogHelper.Message.AddItem(LogLevel.INFO, LogFacility.CONFIG, string.Format("Phone Operators Model {0}", att.Value));
                  }
 
                 list = xmlDoc.GetElementsByTagName("COUNTRY");
