@@ -167,7 +167,7 @@ namespace Seal.Workspace.Radio
 
         // Properties
 
-        public int Code { get { return _preset != null ? _preset.Code : 7; } }
+        public int Code { get { return _preset != null ? _preset.Code : -1; } }
         public string Name { get { return _name; } }
         public string Label { get { return _label; } }
         public string Description { get { return _description; } }
