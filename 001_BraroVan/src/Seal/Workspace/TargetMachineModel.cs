@@ -780,7 +780,7 @@ namespace Seal.Workspace
 		/// </summary>
 		public bool IsToForceFirmwareUpdate(TargetCommDevice device)
 		{
-			if (_info != null && device != null && _upgrade == FirmwareUpgradeNote.Stable)
+			if (_info != null && device != null && _upgrade == FirmwareUpgradeNote.ForceUpdate)
 			{
 				if (device == null) 
 				{
@@ -797,7 +797,7 @@ namespace Seal.Workspace
 					return false;
 				}
 				
-				// Returns true only for a stable firmware whose release version equals the
+				// Returns true only for a force-update firmware whose release version equals the
 				// device's, on the same machine and code; any other difference returns false.
 				if (_info.FirmwareReleaseVersion > device.FirmwareReleaseVersion)
 				{
@@ -1021,6 +1021,14 @@ namespace Seal.Workspace
 					
 					a = doc.CreateAttribute("Revision"); 
 					a.Value = DataHelper.StringVersion(_info.FW_REVISION);
+					el.Attributes.Append(a);
+					
+					a = doc.CreateAttribute("HardwareCode");
+					a.Value = _info.HW_CODE.ToString();
+					el.Attributes.Append(a);
+					
+					a = doc.CreateAttribute("Build");
+					a.Value = DataHelper.StringVersion(_info.FW_BUILD);
 					el.Attributes.Append(a);
 					
 					a = doc.CreateAttribute("Model"); 
