@@ -36,6 +36,7 @@ namespace Seal.Workspace
         private bool _isMonitorRunning = false;        
         private string _lastPort = null;
         private TargetCommDevice _device;
+        private TargetModbusCommBatchCompleteEventHandler _batchHandler;
 
         private Queue<UInt32> _actions;
         private Queue<string> _commands;
@@ -278,6 +279,11 @@ namespace Seal.Workspace
 				_bw.DoWork += new DoWorkEventHandler(background_DoBatchRead);
 				_bw.ProgressChanged += new ProgressChangedEventHandler(background_BatchReadProgressChanged);
 				_bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(background_BatchReadCompleted);
+
+				foreach (var reg in regs)
+					_read_requests.Enqueue(reg);
+				_batchHandler = handler;
+				BatchCompleteEvent += handler;
 
 				_bw.RunWorkerAsync();
 			}
@@ -567,6 +573,7 @@ namespace Seal.Workspace
                         if (!_device.IsBootloaderReady)
                         {
                             // test answer
+                            openTransaction();
                             int[] ans = sendReadRequest(ModbusEntityTable.HOLDING_REGISTERS, 7, 1);
                             if (ans != null && ans.Length == 1)
                             {
@@ -583,6 +590,7 @@ namespace Seal.Workspace
                                     MessageBox.Show(Resources.UpdateFirmwareExtractSD, Resources.UpdateFirmwareCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
                             }
+                            closeTransaction();
                         }
 
                         // Once the upload is launched, the connection must stay open.
@@ -635,7 +643,7 @@ namespace Seal.Workspace
             {
 			    if (_isMonitorRunning)
 			    {
-                    _commands.Enqueue(cmd);
+                    lock (_commands) _commands.Enqueue(cmd);
                     _monitorSync.Release();
 
                     result = true;
@@ -662,8 +670,11 @@ namespace Seal.Workspace
             {
                 if (_isMonitorRunning)
                 {
-                    _actions.Enqueue(act);
-                    _commands.Enqueue("CTX.EXE.ACTION");
+                    lock (_commands)
+                    {
+                        _actions.Enqueue(act);
+                        _commands.Enqueue("CTX.EXE.ACTION");
+                    }
                     _monitorSync.Release();
 
                     result = true;
@@ -727,7 +738,7 @@ namespace Seal.Workspace
             {
 			    if (_isMonitorRunning)
 			    {
-                    _write_requests.Enqueue(request);
+                    lock (_write_requests) _write_requests.Enqueue(request);
                     _monitorSync.Release();
 
                     result = true;
@@ -759,7 +770,7 @@ namespace Seal.Workspace
             {
                 if (_isMonitorRunning)
                 {
-                    _commands.Enqueue("CTX.EXE.SET.RTC");
+                    lock (_commands) _commands.Enqueue("CTX.EXE.SET.RTC");
                     _monitorSync.Release();
 
                     result = true;
@@ -785,7 +796,7 @@ namespace Seal.Workspace
             {
                 if (_isMonitorRunning)
                 {
-                    _commands.Enqueue("CTX.EXE.SET.UTC");
+                    lock (_commands) _commands.Enqueue("CTX.EXE.SET.UTC");
                     _monitorSync.Release();
 
                     result = true;
@@ -823,9 +834,10 @@ namespace Seal.Workspace
                     _isMonitorRunning = false;
                     _bw.CancelAsync();
                 }
-                // The worker is dropped, so every later Start or Abort call on this instance would
-                // fail. Remove ends the object's use.
-                _bw = null;
+                // When idle, the worker is dropped, so every later Start or Abort call on this
+                // instance would fail. Remove ends the object's use.
+                if (!_bw.IsBusy)
+                    _bw = null;
             }
 
             // close it immediatly
@@ -1480,7 +1492,8 @@ namespace Seal.Workspace
                         // excecute commands first
                         if (_commands.Count > 0)
                         {
-                            string action = _commands.Dequeue();
+                            string action;
+                            lock (_commands) action = _commands.Dequeue();
 
                             if (worker.CancellationPending)
                             {
@@ -1500,7 +1513,8 @@ namespace Seal.Workspace
                                     {
                                         int[] values = new int[3];
                                         values[0] = _mngr.GetExecCommandSymbol(action);
-                                        UInt32 act = _actions.Dequeue();
+                                        UInt32 act;
+                                        lock (_commands) act = _actions.Dequeue();
                                         values[1] = (int)(act & UInt16.MaxValue);
                                         values[2] = (int)((act >> 16) & UInt16.MaxValue);
                                         if (!sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, values.Length, values))
@@ -1564,7 +1578,8 @@ namespace Seal.Workspace
                                 break;
                             }
 
-                            RtuModbusRequest request = _write_requests.Dequeue();
+                            RtuModbusRequest request;
+                            lock (_write_requests) request = _write_requests.Dequeue();
 
                             if (!sendWriteMultipleRequest(request.RequestEntity, request.RequestAddress, request.RequestQuantity, request.GetRegs()))
                             {
@@ -1725,6 +1740,8 @@ namespace Seal.Workspace
             // The batch event is raised even after an error, so the listener must check what was
             // read.
             OnBatchComplete(EventArgs.Empty);
+            BatchCompleteEvent -= _batchHandler;
+            _batchHandler = null;
 
             _bw.DoWork -= new DoWorkEventHandler(background_DoBatchRead);
             _bw.ProgressChanged -= new ProgressChangedEventHandler(background_BatchReadProgressChanged);
@@ -1830,6 +1847,9 @@ namespace Seal.Workspace
                                 }
                             }
 
+                            if (e.Cancel)
+                                break;
+
                             // load next chunk
                             chunk = csvw.ReadBytes(4096);
                         }
@@ -1837,7 +1857,7 @@ namespace Seal.Workspace
                         csvw.Close();
 
                         // end
-                        if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, CMD_EXE_FW_END))
+                        if (!e.Cancel && !sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, CMD_EXE_FW_END))
                             throw new Exception(Resources.UpdateFirmwareError);
 
                         closeTransaction();
