@@ -1063,6 +1063,7 @@ namespace Seal.Workspace
         {
             // The context wrapper is kept in _elementCtx and is not added to _elements, so it
             // takes no part in tag generation, BuildClean or GetUnassignedElementWrapper.
+            if (_model == null) return;
             RtuClass cls = _model.GetClass("CTX");
             if (cls != null && cls.Objects != null && cls.Objects.Count == 1)
             {
