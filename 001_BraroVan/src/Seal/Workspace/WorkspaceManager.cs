@@ -943,7 +943,7 @@ namespace Seal.Workspace
             {
                 try
                 {
-                    _converter.Add((ITargetConversionRule)Activator.CreateInstance(Type.GetType(classname), inversion, intarget, outversion, outkey, outtarget));
+                    _converter.Add((ITargetConversionRule)Activator.CreateInstance(Type.GetType(classname, true), inversion, intarget, outversion, outkey, outtarget));
                 }
                 catch (TypeLoadException tle)
                 {
