@@ -64,9 +64,18 @@ namespace Seal.Workspace.X509
                 }
                 else
                 {
-                    // The stored path is cleared only on a 32-bit process, and only after the
-                    // stored path itself has already failed.
-                    Settings.Default.OpenSSLPath = null;
+                    //W32
+                    if (_exec.TestInstall(EXE_W32_FOLDER, EXE_FILE_NAME))
+                    {
+                        IsInstalled = true;
+                        Settings.Default.OpenSSLPath = _exec.ExecPath;
+                    }
+                    else
+                    {
+                        // The stored path is cleared only on a 32-bit process, and only after the
+                        // stored path itself has already failed.
+                        Settings.Default.OpenSSLPath = null;
+                    }
                 }
             }
         }
