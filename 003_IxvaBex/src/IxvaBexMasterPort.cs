@@ -305,7 +305,7 @@ namespace IxvaBex
             clearTxBuffer();
 
             _requestFun = (byte)Types.FunctionCodes.READ_HOLDING_REGISTERS;
-            txBufferAdd(1);
+            txBufferAdd(_requestAdu);
             txBufferAdd(_requestFun);
             txBufferAdd((byte)((_requestAddr >> 8)&0xFF));
             txBufferAdd((byte)((_requestAddr)&0xFF));
@@ -336,7 +336,7 @@ namespace IxvaBex
             clearTxBuffer();
 
             _requestFun = (byte)Types.FunctionCodes.READ_INPUT_REGISTERS;
-            txBufferAdd(1);
+            txBufferAdd(_requestAdu);
             txBufferAdd(_requestFun);
             txBufferAdd((byte)((_requestAddr >> 8) & 0xFF));
             txBufferAdd((byte)((_requestAddr) & 0xFF));
@@ -367,7 +367,7 @@ namespace IxvaBex
             clearTxBuffer();
 
             _requestFun = (byte)Types.FunctionCodes.WRITE_SINGLE_REGISTER;
-            txBufferAdd(1);
+            txBufferAdd(_requestAdu);
             txBufferAdd(_requestFun);
             txBufferAdd((byte)((_requestAddr >> 8) & 0xFF));
             txBufferAdd((byte)((_requestAddr) & 0xFF));
@@ -399,7 +399,7 @@ namespace IxvaBex
             clearTxBuffer();
 
             _requestFun = (byte)Types.FunctionCodes.WRITE_MULTIPLE_REGISTERS;
-            txBufferAdd(1);
+            txBufferAdd(_requestAdu);
             txBufferAdd(_requestFun);
             txBufferAdd((byte)((_requestAddr >> 8) & 0xFF));
             txBufferAdd((byte)((_requestAddr) & 0xFF));
@@ -432,7 +432,7 @@ namespace IxvaBex
             clearTxBuffer();
 
             _requestFun = (byte)Types.FunctionCodes.READ_FILE_RECORD;
-            txBufferAdd(1);
+            txBufferAdd(_requestAdu);
             txBufferAdd(_requestFun);
             txBufferAdd(7);
             txBufferAdd(6);
@@ -590,6 +590,21 @@ namespace IxvaBex
                     }
                     
                     b_aes_in = IxvaBexMasterPort.AesEncryption.Decrypt(buf,_aes_key,iv1);
+                    // wait for the rest of the response if it is not complete yet
+                    while (b_aes_in[0] > b_aes_in.Length)
+                    {
+                        Thread.Sleep(10);
+                        ir++;
+                        cnt = _serialPort.BytesToRead;
+                        if (ir >= 100)
+                            return false;
+                        if (cnt > 0 && ((buf.Length + cnt) % 16) == 0)
+                        {
+                            Array.Resize(ref buf, buf.Length + cnt);
+                            _serialPort.Read(buf, buf.Length - cnt, cnt);
+                            b_aes_in = IxvaBexMasterPort.AesEncryption.Decrypt(buf,_aes_key,iv1);
+                        }
+                    }
                     // copy buffer without padding length and aes headers
                     for (i=0;i<b_aes_in[0]-1;i++)
                     {
