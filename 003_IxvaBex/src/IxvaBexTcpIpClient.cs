@@ -262,11 +262,21 @@ namespace IxvaBex
             }
             else
             {
+                SocketException lastError = null;
                 foreach (IPAddress ipa in Dns.GetHostEntry(server).AddressList)
                 {
                     IPEndPoint ipe = new IPEndPoint(ipa , port);
                     Socket _socket = new Socket(ipe.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
-                    _socket.Connect(ipe);
+                    try
+                    {
+                        _socket.Connect(ipe);
+                    }
+                    catch (SocketException se)
+                    {
+                        _socket.Close();
+                        lastError = se;
+                        continue;
+                    }
                     if (_socket.Connected)
                     {
                         retval = true;
@@ -277,6 +287,10 @@ namespace IxvaBex
                         _clientSocket = _socket;
                         break;
                     }
+                }
+                if (!retval && lastError != null)
+                {
+                    throw lastError;
                 }
             }
             return retval;
@@ -433,9 +447,7 @@ namespace IxvaBex
             // Six bytes follow: unit id, function code, and two 16-bit fields.
             txBufferAdd(6);						//Lenght of Bytes following
             _requestFun = IxvaBexMsgFrm.READ_HOLDING_REGS;
-            // The unit byte is always 1 here. The adu argument is kept only for comparison with
-            // the reply.
-            txBufferAdd(1);						//Unit Id
+            txBufferAdd(_requestAdu);						//Unit Id
             txBufferAdd(_requestFun);								//Read Holding Registers
             txBufferAdd((byte)((_requestAddr >> 8) & 0xff));		//Address Hi
             txBufferAdd((byte)(_requestAddr & 0xff));			    //Address Lo
@@ -484,7 +496,7 @@ namespace IxvaBex
             txBufferAdd(0);
             txBufferAdd(6);						//Lenght of Bytes following
             _requestFun = IxvaBexMsgFrm.READ_INPUT_REGS;
-            txBufferAdd(1);						//Slave Adu
+            txBufferAdd(_requestAdu);						//Slave Adu
             txBufferAdd(_requestFun);
             txBufferAdd((byte)((_requestAddr >> 8) & 0xff));		//Address Hi
             txBufferAdd((byte)(_requestAddr & 0xff));			    //Address Lo
@@ -529,7 +541,7 @@ namespace IxvaBex
             txBufferAdd(0);
             txBufferAdd(6);						//Lenght of Bytes following
             _requestFun = IxvaBexMsgFrm.WRITE_SINGLE_REG;
-            txBufferAdd(1);						//Slave Adu
+            txBufferAdd(_requestAdu);						//Slave Adu
             txBufferAdd(_requestFun);
             txBufferAdd((byte)((_requestAddr >> 8) & 0xff));		//Address Hi
             txBufferAdd((byte)(_requestAddr & 0xff));			    //Address Lo
@@ -579,7 +591,7 @@ namespace IxvaBex
             // byte count (1) and the data; for 3 registers that is 7 + 6 = 13.
             txBufferAdd((byte)(7 + (_requestQuantity * 2)));	//Lenght of Bytes following
             _requestFun = IxvaBexMsgFrm.WRITE_MULTIPLE_REGS;
-            txBufferAdd(1);						//Slave Adu
+            txBufferAdd(_requestAdu);						//Slave Adu
             txBufferAdd(_requestFun);								
             txBufferAdd((byte)((_requestAddr >> 8) & 0xff));		//Address Hi
             txBufferAdd((byte)(_requestAddr & 0xff));			    //Address Lo
@@ -621,7 +633,7 @@ namespace IxvaBex
             // Ten bytes follow: unit, function, byte count, and one 7-byte sub-request.
             txBufferAdd(10);					                    //Length
             _requestFun = IxvaBexMsgFrm.READ_FILE_RECORDS;
-            txBufferAdd(1);						                    //Unit Id(Slave Id)
+            txBufferAdd(_requestAdu);						                    //Unit Id(Slave Id)
             txBufferAdd(_requestFun);										
             txBufferAdd(7);						                    //Next Bytes Length
             txBufferAdd(6);						                    //Ref Type must be 06h
@@ -756,18 +768,17 @@ namespace IxvaBex
                     qty = -1;
                     rxsize = -1;	// Do not wait response, Port Closed
                 }
-                if (qty == -1)
+                if (qty <= 7)
                 {
                     return false;
                 }
-                // Replies of 7 bytes or fewer are treated as success without being parsed; only
-                // the cursor reset above stays in effect.
+                // Replies of 7 bytes or fewer carry no function code and are rejected above.
                 if (qty > 7)
                 {
                     _rxWriteIdx = qty;
 
                     int recvTid = rxBufferGetReg();
-                    if (recvTid != _requestTid) return false;
+                    if (recvTid != (_requestTid & 0xffff)) return false;
                     int recvPid = rxBufferGetReg();
                     int recvQty = rxBufferGetReg();
                     // The MBAP length counts everything after its own field, so a 29-byte reply
@@ -796,6 +807,7 @@ namespace IxvaBex
                         {
                             LogHelper.Message.AddInfo("Response OK",false);
                         }
+                        _requestBusy = false;
                         switch (_responseFunction)
                         {
                             case IxvaBexMsgFrm.WRITE_SINGLE_COIL:

@@ -58,6 +58,36 @@ namespace Embedded.Tests
                 ushort reg = 0;
                 client.ResponseGetRegister(ref reg);
                 Assert.Equal(258, reg);
+                Assert.False(client.IsBusy());                      // the reply ends the request
+            }
+            finally
+            {
+                client.Close();
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void TcpClientRequestFailsWhenTheServerClosesWithoutReply()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var server = new Thread(() =>
+            {
+                try
+                {
+                    using (var s = listener.AcceptSocket())
+                        ReadFull(s, new byte[12], 12);     // takes the request, answers nothing
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }) { IsBackground = true };
+            server.Start();
+            var client = new IxvaBexTcpIpClient();
+            try
+            {
+                Assert.True(client.Open("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+                Assert.False(client.RequestReadHoldingRegisters(1, 10, 3));
             }
             finally
             {
