@@ -1352,13 +1352,12 @@ namespace IxvaBex
             {
                 byte[] octets = new byte[8];
 
-                // The loop copies only three registers, so octets 6 and 7 stay zero and only the
-                // low 48 bits of the result can be set, even though four registers are required.
+                // The loop copies all four registers, so all eight octets of the result are set.
                 if (BitConverter.IsLittleEndian)
                 {
                     int idx = 0;
                     int ridx = 0;
-                    for (int cnt = 0; cnt < 3; cnt++)
+                    for (int cnt = 0; cnt < 4; cnt++)
                     {
                         if (ridx < regs.Length)
                         {
@@ -1374,7 +1373,7 @@ namespace IxvaBex
                     // BitConverter reads the same number that the little-endian branch produces.
                     int idx = 7;
                     int ridx = 0;
-                    for (int cnt = 0; cnt < 3; cnt++)
+                    for (int cnt = 0; cnt < 4; cnt++)
                     {
                         if (ridx < regs.Length)
                         {
