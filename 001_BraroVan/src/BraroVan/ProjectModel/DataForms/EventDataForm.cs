@@ -124,8 +124,10 @@ namespace BraroVan.ProjectModel.DataForms {
         
     #region Event handlers
     private void profiles_UpdateEvent(object sender, EventArgs e) {
+      object selected = comboBoxNotificationProfile.SelectedItem;
       comboBoxNotificationProfile.Items.Clear();
       _project.AdminModel.PopulateProfilesComboBox(comboBoxNotificationProfile);
+      comboBoxNotificationProfile.SelectedItem = selected;
     }
     #endregion
 

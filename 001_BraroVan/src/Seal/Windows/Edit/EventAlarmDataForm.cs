@@ -43,8 +43,10 @@ namespace Seal.Windows.Edit
 
       void profiles_UpdateEvent(object sender, EventArgs e)
       {
+         object selected = comboBoxNotificationProfile.SelectedItem;
          comboBoxNotificationProfile.Items.Clear();
          _document.AdminSettings.PopulateProfilesComboBox(comboBoxNotificationProfile);
+         comboBoxNotificationProfile.SelectedItem = selected;
       }
 
       void readData()
