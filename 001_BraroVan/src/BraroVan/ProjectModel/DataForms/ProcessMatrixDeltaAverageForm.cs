@@ -54,7 +54,8 @@ namespace BraroVan.ProjectModel.DataForms
       textBoxLabel.Text = _data.Label;
       Text = _data.Label + " " + _data.ShortDescription;
       _data.Function.PopulateInterfacesCombo(comboBoxDataType);
-      _selectedDataType = _project.PointModel.GetPointType("F32");
+      if (_data.Params.ContainsValue("PROCESS.PRM.TYPE")) _selectedDataType = _project.PointModel.GetPointType(_data.Params.GetValue("PROCESS.PRM.TYPE"));
+      else _selectedDataType = _project.PointModel.GetPointType("F32");
       comboBoxDataType.SelectedIndex = 0;
       // The inputs spinner is set to the output count, and its ValueChanged handler then makes the
       // input count equal to it as well.
@@ -99,8 +100,8 @@ namespace BraroVan.ProjectModel.DataForms
 
       groupBoxValue.Enabled = !_inputUndef;
 
-      // The type is always looked up as "F32" here, so this branch holds whenever that type
-      // exists. The else branch runs only if the lookup returns null.
+      // The type comes from PROCESS.PRM.TYPE, or "F32" when none is stored. The else branch runs
+      // only if the lookup returns null.
       if (_selectedDataType is PointDataType)
       { // Variable Type is stored, and now selected!
         comboBoxDataType.SelectedItem = _selectedDataType;
