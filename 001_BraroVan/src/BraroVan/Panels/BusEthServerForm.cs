@@ -75,7 +75,7 @@ namespace BraroVan.Panels{
 		private void buttonApply_Click(object sender, EventArgs e){
 			if(validateForm() == true) {
 				// With an empty label, Apply does nothing and shows no error.
-				if(textBoxLabel.Text != null && textBoxLabel.Text != string.Empty) {
+				if(textBoxLabel.Text != null && textBoxLabel.Text != string.Empty && _channel.TcpIpServerReference != null) {
 					// set project as modified
 					_project.IsModified = true;
 					
