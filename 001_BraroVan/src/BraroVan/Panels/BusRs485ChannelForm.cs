@@ -14,7 +14,7 @@ namespace BraroVan.Panels {
 		private BusMasterChannel _channel = null;
 		
 		/// <summary>
-		/// Apply is enabled only for a channel that has a label. A null channel leaves every
+		/// Apply is enabled for any given channel. A null channel leaves every
 		/// control at its designer value with Apply disabled.
 		/// </summary>
 		public BusRs485ChannelForm(ProjectManager project, BusMasterChannel channel) {
@@ -37,6 +37,7 @@ namespace BraroVan.Panels {
 				else {
 					Text = Properties.Resources.NewConfiguration;
 					buttonCancel.Enabled = false;
+					buttonApply.Enabled = true;
 				}
 				
 				// update parity combo box
