@@ -626,11 +626,9 @@ namespace Seal.Windows.Edit
                 checkBoxMqttQos1.Enabled = true;
 
                 checkBoxEnableMqtt.Checked = _document.AdminSettings.Cloud.IsMQTTClientEnabled;
-                // When MQTT is stored as disabled, the fields keep their designer values. This
-                // means a later enable starts from defaults, not from the old values. Port,
-                // keep-alive and publish delay are assigned directly and must fit their controls'
-                // ranges.
-                if (_document.AdminSettings.Cloud.IsMQTTClientEnabled)
+                // The fields are loaded whether or not MQTT is enabled, because writeData saves
+                // them in both cases. Port, keep-alive and publish delay are assigned directly and
+                // must fit their controls' ranges.
                 {
                     checkBoxMqttCloudbox.Checked = _document.AdminSettings.Cloud.Platform == CloudPlatform.CLOUDBOX;
                     checkBoxMqttClean.Checked = _document.AdminSettings.Cloud.IsMQTTClientCleanEnabled;
