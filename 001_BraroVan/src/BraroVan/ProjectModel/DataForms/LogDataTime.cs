@@ -95,6 +95,7 @@ namespace BraroVan.ProjectModel.DataForms {
 
             if (radioButtonReportPeriod.Checked) {
                 _slots = Slots;
+                if (Mins > numericUpDownPeriodicOffsetSeconds.Maximum) numericUpDownPeriodicOffsetSeconds.Maximum = Mins;
                 numericUpDownPeriodicOffsetSeconds.Value = Offset;
                 if (Slot != 0) {
                     numericUpDownSlotMinutes.Value = Slot / 60;
