@@ -53,8 +53,8 @@ namespace BraroVan.PhoneOperatorModel
                 {
                     XmlElement xmlElement = xmlNodeList[0] as XmlElement;
                     XmlAttribute xmlAttribute = xmlElement.Attributes["Generated"];
-                    // Throws if the GSM element lacks a Generated attribute.
-                    _revision = "Build " + xmlAttribute.Value;
+                    // A GSM element without a Generated attribute leaves the revision unset.
+                    if (xmlAttribute != null) _revision = "Build " + xmlAttribute.Value;
 
                     _project.AddLog(ProjectLogLevel.Info, ProjectLogSender.Application, "GSM Model " + _revision);
                 }
