@@ -429,7 +429,7 @@ namespace Seal.Windows.Panel
 
         /// <summary>
         /// Returns whether closing may go on. Cancel returns false, No returns true without saving,
-        /// and Yes saves and returns true.
+        /// and Yes saves and returns true, or false if the save dialog is cancelled.
         /// </summary>
         public bool ConfirmExit()
         {
@@ -441,7 +441,7 @@ namespace Seal.Windows.Panel
                     //save
                     if (_document.IsNew || _document.SourceFilePath == null)
                     {
-                        saveProjectDocumentDialog();
+                        if (!saveProjectDocumentDialog()) return false;
                     }
                     else
                     {
