@@ -264,7 +264,7 @@ namespace BraroVan.Panels
                     if (usr.Name == profile.Name)
                     {
                         this.dataGridViewProfiles.Rows.Remove(dvr);
-                        return;
+                        break;
                     }
                 }
             }
