@@ -55,7 +55,8 @@ namespace BraroVan.ProjectModel.DataForms
             this._data.Function.PopulateInterfacesCombo(this.comboBoxDataType);
 
             // retreive the variable type
-            this._selectedDataType = this._project.PointModel.GetPointType("F32");
+            if (this._data.Params.ContainsValue("PROCESS.PRM.TYPE")) this._selectedDataType = this._project.PointModel.GetPointType(this._data.Params.GetValue("PROCESS.PRM.TYPE"));
+            else this._selectedDataType = this._project.PointModel.GetPointType("F32");
             // Setting the index raises SelectedIndexChanged, which clears _ignoreTypeChange and
             // returns without touching _selectedDataType.
             this.comboBoxDataType.SelectedIndex = 0;
