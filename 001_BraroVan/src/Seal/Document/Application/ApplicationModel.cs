@@ -338,8 +338,8 @@ namespace Seal.Document.Application
 
 		/// <summary>
 		/// Before the command leaves the lists, every quick-access slot and ring slot that refers
-		/// to it is cleared, so no slot keeps a removed command. The ring check indexes slots 0 and
-		/// 1 directly, so CreateRingCommand must have run first.
+		/// to it is cleared, so no slot keeps a removed command. The ring slots are checked only
+		/// once CreateRingCommand has made them.
 		/// </summary>
 		public void RemoveCommand(ControlCommand command)
 		{
@@ -359,13 +359,13 @@ namespace Seal.Document.Application
 						}
 					}
 				}
-				if (_ringCommand[0] == command)
+				if (_ringCommand.Count >= 2 && _ringCommand[0] == command)
 				{
 					// Goes through SetRingCommand so the stored ring parameter is cleared too, not
 					// just the in-memory slot.
 					SetRingCommand(0, null);
 				}
-				if (_ringCommand[1] == command)
+				if (_ringCommand.Count >= 2 && _ringCommand[1] == command)
 				{
 					SetRingCommand(1, null);
 				}
