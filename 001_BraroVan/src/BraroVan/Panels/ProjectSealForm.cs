@@ -67,19 +67,6 @@ namespace BraroVan.Panels
       
       _projectMngr.ElementOutlinerModel.PopulateTreeView(treeViewElementOutliner);
 
-      // Keys are the node type names passed to GetNodeCountByType. Max values here are the
-      // initial limits; UpdateResources reads the current ones from RtuModel.
-      Resources = new Dictionary<string, ResourceElement>
-      {
-        { "ElementEventControlCreator", new ResourceElement { Long = "EVENT CONTROLS", Short = "EC", Max = _projectMngr.RtuModel.MaxEventControls, Last = false } },
-        { "ElementProcessControlCreator", new ResourceElement { Long = "FUNCTIONS", Short = "FUNC", Max = _projectMngr.RtuModel.MaxProcessControls, Last = false} },
-        { "ElementEventMessageCreator", new ResourceElement { Long = "MESSAGES", Short = "MSG", Max = _projectMngr.RtuModel.MaxEventMessages, Last = false } },
-        { "ElementCalendarControlCreator", new ResourceElement { Long = "CALENDARS" , Short = "CAL", Max = _projectMngr.RtuModel.MaxRtcCalendars, Last = false } },
-        { "ElementTimerControlCreator", new ResourceElement { Long = "TIMERS", Short = "TMS", Max = _projectMngr.RtuModel.MaxRtcTimers, Last = false } },
-        { "ElementTriggerControlCreator", new ResourceElement { Long = "TRIGGERS", Short = "TRG", Max = _projectMngr.RtuModel.MaxRtcTriggers , Last = true } }
-      };
-
-      // Must run after Resources is built, since UpdateResources enumerates it.
       UpdateResources();
     }
 
@@ -267,6 +254,18 @@ namespace BraroVan.Panels
 
     private void UpdateResources()
     {
+      // Keys are the node type names passed to GetNodeCountByType. Max values are read from
+      // RtuModel on each update, so a later change of RTU model is reflected.
+      Resources = new Dictionary<string, ResourceElement>
+      {
+        { "ElementEventControlCreator", new ResourceElement { Long = "EVENT CONTROLS", Short = "EC", Max = _projectMngr.RtuModel.MaxEventControls, Last = false } },
+        { "ElementProcessControlCreator", new ResourceElement { Long = "FUNCTIONS", Short = "FUNC", Max = _projectMngr.RtuModel.MaxProcessControls, Last = false} },
+        { "ElementEventMessageCreator", new ResourceElement { Long = "MESSAGES", Short = "MSG", Max = _projectMngr.RtuModel.MaxEventMessages, Last = false } },
+        { "ElementCalendarControlCreator", new ResourceElement { Long = "CALENDARS" , Short = "CAL", Max = _projectMngr.RtuModel.MaxRtcCalendars, Last = false } },
+        { "ElementTimerControlCreator", new ResourceElement { Long = "TIMERS", Short = "TMS", Max = _projectMngr.RtuModel.MaxRtcTimers, Last = false } },
+        { "ElementTriggerControlCreator", new ResourceElement { Long = "TRIGGERS", Short = "TRG", Max = _projectMngr.RtuModel.MaxRtcTriggers , Last = true } }
+      };
+
       // Easy projects show no resource counts, so both texts are set to empty strings.
       if (_projectMngr.IsEasyProject)
       {
@@ -280,30 +279,15 @@ namespace BraroVan.Panels
         foreach (var key in Resources.Keys)
         {
           int used = _projectMngr.Graph.GetNodeCountByType(key);
-          int max = CurrentMax(key);
           // Entries flagged Last get no trailing ", ". With 3 used of 16 the entry reads "3/16 EC,
           // ", and the Last entry reads e.g. "0/8 TRG". The separators only come out right if the
           // Last entry is the one enumerated last.
-          usedStr += string.Format("{0}/{1} {2}" + ((Resources[key].Last) ? ("") : (", ")), used, max, Resources[key].Short);
+          usedStr += string.Format("{0}/{1} {2}" + ((Resources[key].Last) ? ("") : (", ")), used, Resources[key].Max, Resources[key].Short);
           // Each tooltip line reads e.g. "EVENT CONTROLS: 3 of 16 (EC)" followed by CRLF.
-          tooltipStr += string.Format("{2}: {0} of {1} ({3}) \r\n", used, max, Resources[key].Long, Resources[key].Short);
+          tooltipStr += string.Format("{2}: {0} of {1} ({3}) \r\n", used, Resources[key].Max, Resources[key].Long, Resources[key].Short);
         }
          
         _projectMngr.WindowManager.UpdateResourceBar(string.Format("RESOURCES: {0}        ", usedStr), tooltipStr + "\r\nResources Used by this program");
-      }
-    }
-
-    private int CurrentMax(string key)
-    {
-      switch (key)
-      {
-        case "ElementEventControlCreator": return _projectMngr.RtuModel.MaxEventControls;
-        case "ElementProcessControlCreator": return _projectMngr.RtuModel.MaxProcessControls;
-        case "ElementEventMessageCreator": return _projectMngr.RtuModel.MaxEventMessages;
-        case "ElementCalendarControlCreator": return _projectMngr.RtuModel.MaxRtcCalendars;
-        case "ElementTimerControlCreator": return _projectMngr.RtuModel.MaxRtcTimers;
-        case "ElementTriggerControlCreator": return _projectMngr.RtuModel.MaxRtcTriggers;
-        default: return Resources[key].Max;
       }
     }
 
