@@ -154,14 +154,13 @@ namespace IxvaBex
             else
                return true;
 		}
-		// Get RequestAddress - addr if the item request own the addr in table, -1 otherwise
+		// Get addr - RequestAddress if the item request own the addr in table, -1 otherwise
 		public int GetOffsetOfAddress(ModbusEntityTable table, int addr)
 		{
-			// The result is RequestAddress - addr, which is zero or negative for every owned
-			// address. For example, a tag at 10 asked for addr 12 returns -2, so a caller cannot
-			// tell a negative offset from the -1 "not owned" result.
+			// The result is addr - RequestAddress, which is zero or positive for every owned
+			// address. For example, a tag at 10 asked for addr 12 returns 2.
 			if( table == RequestEntity && addr >=RequestAddress && addr < RequestAddress+RequestQuantity)
-               return RequestAddress - addr;
+               return addr - RequestAddress;
             else
                return -1;
 		}
@@ -191,10 +190,10 @@ namespace IxvaBex
 		}
 		public int GetOffsetOfModiconEntityNumber(int modiconnum)
 		{
-			// As in GetOffsetOfAddress, an owned number gives zero or a negative value, so -1 is
-			// ambiguous.
+			// As in GetOffsetOfAddress, an owned number gives zero or a positive value, so -1
+			// means not owned.
 			if( modiconnum >= ModiconEntityNumber && modiconnum < ModiconEntityNumber+RequestQuantity)
-				return ModiconEntityNumber - modiconnum;
+				return modiconnum - ModiconEntityNumber;
 			else
 				return -1;
 		}
