@@ -3,14 +3,14 @@
 # program's end as /dev/ttyUSB<n> (so SerialPort.GetPortNames lists it; needs root to write in /dev)
 # and runs the RTU device stand-in (RtuDevice.exe, under Mono) on the other end. Ctrl-C stops both.
 #   stubs/RtuDevice/run.sh [n] [--model <rtu.model>] [--options 1|2]
-# n defaults to 0; the model defaults to the program's 001_BraroVan/models/rtu.model.
+# n defaults to 0; the model defaults to the program's BraroVan/models/rtu.model.
 set -e
 HERE=$(cd "$(dirname "$0")" && pwd)
 N=0
 if [[ "$1" =~ ^[0-9]+$ ]]; then N=$1; shift; fi
 EXE=$HERE/bin/Debug/net48/RtuDevice.exe
 [ -f "$EXE" ] || dotnet build "$HERE/RtuDevice.csproj" -v q -nologo
-MODEL=$HERE/../../001_BraroVan/models/rtu.model
+MODEL=$HERE/../../BraroVan/models/rtu.model
 PORT=/dev/ttyUSB$N
 DEV=/tmp/rtudevice$N
 [ -e "$PORT" ] && { echo "$PORT exists already" >&2; exit 1; }

@@ -23,7 +23,7 @@ namespace Embedded.Tests
 
         static string SourceDir([CallerFilePath] string here = "")
         {
-            return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(here))), "001_BraroVan", "src");
+            return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(here))), "BraroVan", "src");
         }
 
         [Fact]
