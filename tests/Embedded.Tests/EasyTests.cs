@@ -19,7 +19,7 @@ using Xunit;
 namespace Embedded.Tests
 {
     /// <summary>
-    /// The Easy wizard jobs (JOBS.md 23, 24) through MainForm, EasyMain, its section tree,
+    /// The Easy wizard jobs through MainForm, EasyMain, its section tree,
     /// EasyProject and EasyDocument, as the program joins them. Modal windows the program opens
     /// are answered by <see cref="Answer"/>.
     /// </summary>
@@ -47,7 +47,7 @@ namespace Embedded.Tests
         // ---------------------------------------------------------------- jobs
 
         [Fact]
-        public void Job23_EachTargetShowsItsSectionTreeAndEverySectionOpens()
+        public void EachTargetShowsItsSectionTreeAndEverySectionOpens()
         {
             foreach (TargetDevice target in Devices)
             {
@@ -69,7 +69,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job23_EditsSavedToSeasyComeBackOnLoad()
+        public void EditsSavedToSeasyComeBackOnLoad()
         {
             Start("ZGPRS2-1");
             Field<TextBox>(Tab("app"), "textBoxDeviceName").Text = "PUMP-STATION";
@@ -96,7 +96,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job23_ANewProjectTakesAModbusSerialSlaveWithARegister()
+        public void ANewProjectTakesAModbusSerialSlaveWithARegister()
         {
             Start("ZGPRS2-1");
             _pm.WindowManager.EasyMain.GoToTab("remoteio");
@@ -137,7 +137,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job20_DebugFlagsCheckedInTheDialogReachTheApplicationItem()
+        public void DebugFlagsCheckedInTheDialogReachTheApplicationItem()
         {
             Start("ZGPRS2-1");
             uint mask = 0;
@@ -156,7 +156,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job24_EasyBuildMakesTheGraphAndTheConfigurationAndConvertsToSeal()
+        public void EasyBuildMakesTheGraphAndTheConfigurationAndConvertsToSeal()
         {
             Start("ZGPRS2-1");
             DinAlarmWithAction(0);
@@ -175,7 +175,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job24_ZloggerBuildsACounterAlarm()
+        public void ZloggerBuildsACounterAlarm()
         {
             Start("ZLOGGER-1");                                           // no Ring Command section
             TModule counters = Tab("counters");
@@ -189,7 +189,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job23_TimerAndCalendarDescriptionsAppliedInTheirFormsAreSavedAndBuilt()
+        public void TimerAndCalendarDescriptionsAppliedInTheirFormsAreSavedAndBuilt()
         {
             Start("ZGPRS2-1");
             _pm.WindowManager.EasyMain.GoToTab("timers");
@@ -220,7 +220,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job03_ASeasyGivenOnTheCommandLineOpensInsteadOfTheDefaults()
+        public void ASeasyGivenOnTheCommandLineOpensInsteadOfTheDefaults()
         {
             Start("ZGPRS2-1");
             Field<TextBox>(Tab("app"), "textBoxDeviceName").Text = "PUMP-STATION";

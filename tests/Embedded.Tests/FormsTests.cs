@@ -18,8 +18,8 @@ using Xunit;
 namespace Embedded.Tests
 {
     /// <summary>
-    /// The block and settings editors, the user form, About and the workspace export (JOBS.md 8, 12,
-    /// 17, 25, 28), driven the way the program drives them: the main window is built, blocks are
+    /// The block and settings editors, the user form, About and the workspace export, driven the
+    /// way the program drives them: the main window is built, blocks are
     /// placed and linked in its graph, each editor is opened by its block (a modal dialog), edited
     /// and applied, then the project is saved and generated.
     /// </summary>

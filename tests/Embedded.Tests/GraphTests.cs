@@ -19,7 +19,7 @@ namespace Embedded.Tests
     public class GraphEditorCollection { }
 
     /// <summary>
-    /// The graph editor jobs (JOBS.md 1-8, 11, 13, 14, 26, 29) through MainForm, ProjectManager,
+    /// The graph editor jobs through MainForm, ProjectManager,
     /// the block factories and the graph viewer, as the program joins them. Modal dialogs the
     /// program opens are answered by <see cref="Answer"/>.
     /// </summary>
@@ -56,7 +56,7 @@ namespace Embedded.Tests
         // ---------------------------------------------------------------- jobs
 
         [Fact]
-        public void Job01_SelectorChoosesGraphModeAndTargetAndTheMainWindowFollows()
+        public void SelectorChoosesGraphModeAndTargetAndTheMainWindowFollows()
         {
             FieldInfo device = typeof(MainForm).Assembly.GetType("BraroVan.Easy.SectionsConfig").GetField("Device");
             object before = device.GetValue(null);
@@ -84,7 +84,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job02_NewProjectEmptiesTheGraphEvenWhenTheSaveDialogIsCancelled()
+        public void NewProjectEmptiesTheGraphEvenWhenTheSaveDialogIsCancelled()
         {
             Start();
             Place(SysPowDown, 50, 50);
@@ -99,7 +99,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job03_ASavedSealOpenedFromTheCommandLineHoldsTheSameBlocksAndLinks()
+        public void ASavedSealOpenedFromTheCommandLineHoldsTheSameBlocksAndLinks()
         {
             Start();
             GraphNode cnd = Place(SysPowDown, 50, 50), ec = Place(EventControl, 300, 50);
@@ -119,7 +119,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job04_SaveKeepsThePreviousFileAsABackup()
+        public void SaveKeepsThePreviousFileAsABackup()
         {
             Start();
             GraphNode ec = Place(EventControl, 100, 100);
@@ -140,7 +140,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job05_QuitAsksToSaveAChangedProjectAndCancelKeepsTheWindow()
+        public void QuitAsksToSaveAChangedProjectAndCancelKeepsTheWindow()
         {
             Start();
             Place(EventControl, 100, 100);
@@ -155,7 +155,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job06_UndoTakesBackAPlacedBlockAndRedoBringsItAgain()
+        public void UndoTakesBackAPlacedBlockAndRedoBringsItAgain()
         {
             Start();
             Place(SysPowDown, 50, 50);
@@ -170,7 +170,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job07_BlocksArePlacedLinkedMovedAndDeleted()
+        public void BlocksArePlacedLinkedMovedAndDeleted()
         {
             Start();
             ViewerGraphControl viewer = _pm.Graph.ViewerControl;
@@ -195,7 +195,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job11_ProjectSettingsChoosePublishingAProgramOnly()
+        public void ProjectSettingsChoosePublishingAProgramOnly()
         {
             Start();
             BuildableGraph();
@@ -219,7 +219,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job13_GenerateWritesTheOutDebugAndBuildArchive()
+        public void GenerateWritesTheOutDebugAndBuildArchive()
         {
             Start();
             BuildableGraph();
@@ -240,7 +240,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job14_TheOutputPanelShowsTheBuildErrorAndTheLogPanelTheProgramLog()
+        public void TheOutputPanelShowsTheBuildErrorAndTheLogPanelTheProgramLog()
         {
             Start();
             GraphNode cnd = Place(SysPowDown, 50, 50), ec = Place(EventControl, 300, 50);
@@ -259,7 +259,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job26_ProcessStarterHandsThePathToTheShell()
+        public void ProcessStarterHandsThePathToTheShell()
         {
             string marker = Path.Combine(_dir, "opened");
             string script = Path.Combine(_dir, "open.sh");
@@ -273,7 +273,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job29_AnUnhandledErrorWritesADump()
+        public void AnUnhandledErrorWritesADump()
         {
             ProjectManager.BOOTED = true;   // after start-up the handler returns instead of ending the process
             string dir = ProjectManager.GetSealDocuments();
@@ -468,7 +468,7 @@ namespace Embedded.Tests
         // ---------------------------------------------------------------- block editors
 
         [Fact]
-        public void Job08_TheEditorOfEveryBlockKindOpensAndItsEditReachesTheOut()
+        public void TheEditorOfEveryBlockKindOpensAndItsEditReachesTheOut()
         {
             Start();
             var channel = _pm.BusMasterModel.GetRs485Channel(0);   // a Modbus request gives the outliner its master-Modbus points
@@ -538,7 +538,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job08_ATriggerLinkedToAPointActionBuildsItsAction()
+        public void ATriggerLinkedToAPointActionBuildsItsAction()
         {
             Start();
             var channel = _pm.BusMasterModel.GetRs485Channel(0);
@@ -556,7 +556,7 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void Job08_ANegativeThresholdOfASignedIntegerBlockIsBuilt()
+        public void ANegativeThresholdOfASignedIntegerBlockIsBuilt()
         {
             Start();
             GraphNode pnt = null;

@@ -15,7 +15,7 @@ using Xunit;
 namespace Embedded.Tests
 {
     /// <summary>
-    /// Jobs 21, 22, 27: cloud FTP folders and upload, phonebook upload, update check. The FTP server
+    /// Cloud FTP folders and upload, phonebook upload, update check. The FTP server
     /// is Debian's pyftpdlib on 127.0.0.1, the update host is answered by a small HTTP proxy in the
     /// test; the program's menu handlers run on an STA thread while <see cref="Dialogs"/> answers the
     /// dialogs they open.
