@@ -476,8 +476,8 @@ namespace IxvaBex
             {
 				if(idx >= 0 && idx < _bufferSize -1)
 				{
-					_bufferWrite[idx++] = (int)(b[0] + (b[1]<<8));
-					_bufferWrite[idx] = (int)(b[2] + (b[3]<<8));
+					_bufferWrite[idx++] = b[0] + (b[1]<<8);
+					_bufferWrite[idx] = b[2] + (b[3]<<8);
 					IsChanged = true;
 					IsToUpdate = update;
 				}
@@ -486,8 +486,8 @@ namespace IxvaBex
             {
 				if(idx >= 0 && idx < _bufferSize -1)
 				{
-					_bufferWrite[idx++] = (int)(b[3] + (b[2]<<8));
-					_bufferWrite[idx] = (int)(b[1] + (b[0]<<8));
+					_bufferWrite[idx++] = b[3] + (b[2]<<8);
+					_bufferWrite[idx] = b[1] + (b[0]<<8);
 					IsChanged = true;
 					IsToUpdate = update;
 				}
@@ -507,8 +507,8 @@ namespace IxvaBex
             {
 				if(idx >= 0 && idx < _bufferSize -1)
 				{
-					_bufferWrite[idx++] = (int)(b[0] + (b[1]<<8));
-					_bufferWrite[idx] = (int)(b[2] + (b[3]<<8));
+					_bufferWrite[idx++] = b[0] + (b[1]<<8);
+					_bufferWrite[idx] = b[2] + (b[3]<<8);
 					IsChanged = true;
 					IsToUpdate = update;
 				}
@@ -517,8 +517,8 @@ namespace IxvaBex
             {
 				if(idx >= 0 && idx < _bufferSize -1)
 				{
-					_bufferWrite[idx++] = (int)(b[3] + (b[2]<<8));
-					_bufferWrite[idx] = (int)(b[1] + (b[0]<<8));
+					_bufferWrite[idx++] = b[3] + (b[2]<<8);
+					_bufferWrite[idx] = b[1] + (b[0]<<8);
 					IsChanged = true;
 					IsToUpdate = update;
 				}
@@ -544,10 +544,10 @@ namespace IxvaBex
 				// significant.
 				if(idx >= 0 && idx < _bufferSize -3)
 				{
-					_bufferWrite[idx++] = (int)(b[0] + (b[1]<<8));
-					_bufferWrite[idx++] = (int)(b[2] + (b[3]<<8));
-					_bufferWrite[idx++] = (int)(b[4] + (b[5]<<8));
-					_bufferWrite[idx] = (int)(b[6] + (b[7]<<8));
+					_bufferWrite[idx++] = b[0] + (b[1]<<8);
+					_bufferWrite[idx++] = b[2] + (b[3]<<8);
+					_bufferWrite[idx++] = b[4] + (b[5]<<8);
+					_bufferWrite[idx] = b[6] + (b[7]<<8);
 					IsChanged = true;
 					IsToUpdate = update;
 				}
@@ -556,10 +556,10 @@ namespace IxvaBex
             {
 				if(idx >= 0 && idx < _bufferSize -3)
 				{
-					_bufferWrite[idx++] = (int)(b[7] + (b[6]<<8));
-					_bufferWrite[idx++] = (int)(b[5] + (b[4]<<8));
-					_bufferWrite[idx++] = (int)(b[3] + (b[2]<<8));
-					_bufferWrite[idx] = (int)(b[1] + (b[0]<<8));
+					_bufferWrite[idx++] = b[7] + (b[6]<<8);
+					_bufferWrite[idx++] = b[5] + (b[4]<<8);
+					_bufferWrite[idx++] = b[3] + (b[2]<<8);
+					_bufferWrite[idx] = b[1] + (b[0]<<8);
 					IsChanged = true;
 					IsToUpdate = update;
 				}
@@ -579,10 +579,10 @@ namespace IxvaBex
             {
 				if(idx >= 0 && idx < _bufferSize -3)
 				{
-					_bufferWrite[idx++] = (int)(b[0] + (b[1]<<8));
-					_bufferWrite[idx++] = (int)(b[2] + (b[3]<<8));
-					_bufferWrite[idx++] = (int)(b[4] + (b[5]<<8));
-					_bufferWrite[idx] = (int)(b[6] + (b[7]<<8));
+					_bufferWrite[idx++] = b[0] + (b[1]<<8);
+					_bufferWrite[idx++] = b[2] + (b[3]<<8);
+					_bufferWrite[idx++] = b[4] + (b[5]<<8);
+					_bufferWrite[idx] = b[6] + (b[7]<<8);
 					IsChanged = true;
 					IsToUpdate = update;
 				}
@@ -591,10 +591,10 @@ namespace IxvaBex
             {
 				if(idx >= 0 && idx < _bufferSize -3)
 				{
-					_bufferWrite[idx++] = (int)(b[7] + (b[6]<<8));
-					_bufferWrite[idx++] = (int)(b[5] + (b[4]<<8));
-					_bufferWrite[idx++] = (int)(b[3] + (b[2]<<8));
-					_bufferWrite[idx] = (int)(b[1] + (b[0]<<8));
+					_bufferWrite[idx++] = b[7] + (b[6]<<8);
+					_bufferWrite[idx++] = b[5] + (b[4]<<8);
+					_bufferWrite[idx++] = b[3] + (b[2]<<8);
+					_bufferWrite[idx] = b[1] + (b[0]<<8);
 					IsChanged = true;
 					IsToUpdate = update;
 				}
