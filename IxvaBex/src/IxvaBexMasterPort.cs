@@ -24,13 +24,13 @@ namespace IxvaBex
         public byte[] _aes_new_key;
 
         // TX Buffer
-        private byte[] _txBuffer = new byte[256];
+        private byte[] _txBuffer = new byte[ModbusHelper.SER_ADU_SIZE];
         private ushort _txCRC;
         private int _txReadIdx;
         private int _txWriteIdx;
 
         // RX Buffer
-        private byte[] _rxBuffer = new byte[256];
+        private byte[] _rxBuffer = new byte[ModbusHelper.SER_ADU_SIZE];
         private ushort _rxCRC;
         private int _rxReadIdx;
         private int _rxReadDataIdx;
@@ -814,7 +814,7 @@ namespace IxvaBex
 
         private void rxBufferAdd(byte c)
         {
-            if (_rxWriteIdx < 256)
+            if (_rxWriteIdx < ModbusHelper.SER_ADU_SIZE)
             {
                 _rxBuffer[_rxWriteIdx++] = c;
                 _rxCRC = shiftCRC((ushort)(_rxCRC ^ c));
@@ -833,7 +833,7 @@ namespace IxvaBex
         private byte rxBufferGet()
         {
             byte c;
-            if (_rxReadIdx < 256)
+            if (_rxReadIdx < ModbusHelper.SER_ADU_SIZE)
             {
                 c = _rxBuffer[_rxReadIdx++];
                 _rxCRC = shiftCRC((ushort)(_rxCRC ^ c));
@@ -870,7 +870,7 @@ namespace IxvaBex
 
         private void txBufferAdd(byte c)
         {
-            if (_txWriteIdx < 256)
+            if (_txWriteIdx < ModbusHelper.SER_ADU_SIZE)
             {
                 _txBuffer[_txWriteIdx++] = c;
                 _txCRC = shiftCRC((ushort)(_txCRC ^ c));
@@ -884,7 +884,7 @@ namespace IxvaBex
         private byte txBufferGet()
         {
             byte c;
-            if (_txReadIdx < 256)
+            if (_txReadIdx < ModbusHelper.SER_ADU_SIZE)
             {
                 c = _txBuffer[_txReadIdx++];
             }
