@@ -131,14 +131,14 @@ namespace BraroVan.ProjectModel.DataForms
         /// </summary>
         private bool validateForm()
         {
-            bool error = true;
+            bool valid = true;
 
             // The IP address and subnet mask are checked only with DHCP off. Gateway and DNS are
             // always checked.
             if (!this.checkBoxDHCP.Checked && !DataHelper.IsValidIpAddress(this.textBoxIpAddress.Text))
             {
                 this.errorProviderValidate.SetError(this.textBoxIpAddress, Resources.InvalidIpAddress);
-                error = false;
+                valid = false;
             }
             else
             {
@@ -148,7 +148,7 @@ namespace BraroVan.ProjectModel.DataForms
             if (!this.checkBoxDHCP.Checked && !DataHelper.IsValidIpAddress(this.textBoxSubnetMask.Text))
             {
                 this.errorProviderValidate.SetError(this.textBoxSubnetMask, Resources.InvalidIpAddress);
-                error = false;
+                valid = false;
             }
             else
             {
@@ -158,7 +158,7 @@ namespace BraroVan.ProjectModel.DataForms
             if (!DataHelper.IsValidIpAddress(this.textBoxGatewayAddress.Text))
             {
                 this.errorProviderValidate.SetError(this.textBoxGatewayAddress, Resources.InvalidIpAddress);
-                error = false;
+                valid = false;
             }
             else
             {
@@ -167,7 +167,7 @@ namespace BraroVan.ProjectModel.DataForms
             if (!DataHelper.IsValidIpAddress(this.textBoxDnsAddress.Text))
             {
                 this.errorProviderValidate.SetError(this.textBoxDnsAddress, Resources.InvalidIpAddress);
-                error = false;
+                valid = false;
             }
             else
             {
@@ -178,7 +178,7 @@ namespace BraroVan.ProjectModel.DataForms
             if (this.checkBoxNtpClient.Checked && !DataHelper.IsValidIpAddress(this.textBoxNtpAddress1.Text))
             {
                 this.errorProviderValidate.SetError(this.textBoxNtpAddress1, Resources.InvalidIpAddress);
-                error = false;
+                valid = false;
             }
             else
             {
@@ -188,7 +188,7 @@ namespace BraroVan.ProjectModel.DataForms
             if (this.checkBoxNtpClient.Checked && !DataHelper.IsValidIpAddress(this.textBoxNtpAddress2.Text))
             {
                 this.errorProviderValidate.SetError(this.textBoxNtpAddress2, Resources.InvalidIpAddress);
-                error = false;
+                valid = false;
             }
             else
             {
@@ -202,7 +202,7 @@ namespace BraroVan.ProjectModel.DataForms
                  || !DataHelper.IsSafeXMLString(this.textBoxServerPass.Text)))
             {
                 this.errorProviderValidate.SetError(this.textBoxServerPass, Resources.StringXmlSafeError);
-                error = false;
+                valid = false;
             }
             else
             {
@@ -215,14 +215,14 @@ namespace BraroVan.ProjectModel.DataForms
                  || !DataHelper.IsSafeXMLString(this.textBoxServerUser.Text)))
             {
                 this.errorProviderValidate.SetError(this.textBoxServerUser, Resources.StringXmlSafeError);
-                error = false;
+                valid = false;
             }
             else
             {
                 this.errorProviderValidate.SetError(this.textBoxServerUser, string.Empty);
             }
 
-            return error;
+            return valid;
         }
 
         private void writeData()
