@@ -49,7 +49,7 @@ namespace BraroVan.ProjectModel.DataForms
     private void readData()
     {
       int  decimalPlaces = 0;
-      string non_equal_value_units = null;
+      string unit = null;
 
       textBoxLabel.Text = _data.Label;
       Text = _data.Label + " " + _data.ShortDescription;
@@ -87,9 +87,9 @@ namespace BraroVan.ProjectModel.DataForms
             // differ, the threshold falls back to the default unit label.
             if (variable.ValueUnit != null && variable.ValueUnit != String.Empty)
             {
-              if (non_equal_value_units == null)
-                non_equal_value_units = variable.ValueUnit;
-              else if (non_equal_value_units != variable.ValueUnit)
+              if (unit == null)
+                unit = variable.ValueUnit;
+              else if (unit != variable.ValueUnit)
                 _inputUnitError = true;
             }
           }
@@ -128,7 +128,7 @@ namespace BraroVan.ProjectModel.DataForms
       if (_inputUnitError)
         labelUnitThreshold.Text = Properties.Resources.DefaultUnit;
       else
-        labelUnitThreshold.Text = non_equal_value_units;
+        labelUnitThreshold.Text = unit;
     }
     #endregion
 
