@@ -42,8 +42,8 @@ namespace BraroVan.ProjectModel.DataForms
             // parameters.
             _loading = true;
             var shelfConfigDinData = (ShelfConfigDinData) _Data;
-            var bValue0 = shelfConfigDinData.Params.GetValueBoolean("DIN.DELTA.ENABLE");
-            var bValue = shelfConfigDinData.Params.GetValueBoolean("DIN.WORK.ENABLE");
+            var deltaEnabled = shelfConfigDinData.Params.GetValueBoolean("DIN.DELTA.ENABLE");
+            var workEnabled = shelfConfigDinData.Params.GetValueBoolean("DIN.WORK.ENABLE");
 
             _dataLOG = _ProjectManager.GetData("CFG.LOG");
             _logEnabled = _dataLOG.Params.GetValueBoolean("LOG.FLG.ENABLE");
@@ -59,14 +59,14 @@ namespace BraroVan.ProjectModel.DataForms
                 labelLogReport.Text = Resources.WarningEnableDataLogger;
                 // With logging off the alert is shown as None whatever is stored, and the
                 // condition buttons are locked.
-                bValue0 = false;
+                deltaEnabled = false;
                 radioButtonDeltaNone.Enabled = false;
                 radioButtonDeltaLesser.Enabled = false;
                 radioButtonDeltaGreater.Enabled = false;
                 radioButtonDeltaLeak.Enabled = false;
             }
 
-            if (bValue0)
+            if (deltaEnabled)
             {
                 numericUpDownDeltaThreshold.Value = shelfConfigDinData.Params.GetValueS32("DIN.DELTA.THRESHOLD") /
                     (decimal)Math.Pow(10.0, shelfConfigDinData.Params.GetValueS32("DIN.CFG.UT.DIGITS"));
@@ -92,9 +92,9 @@ namespace BraroVan.ProjectModel.DataForms
             // If the key is absent the checkbox keeps its designer default, which is checked.
             if (shelfConfigDinData.Params.ContainsValue("DIN.DELTA.CONDITION"))
             {
-                var iValue = shelfConfigDinData.Params.GetValueS32("DIN.DELTA.CONDITION");
+                var condition = shelfConfigDinData.Params.GetValueS32("DIN.DELTA.CONDITION");
                 // Only 1 counts as checked; WriteData stores 1 or 4.
-                checkBoxDeltaCondition.Checked = iValue == 1;
+                checkBoxDeltaCondition.Checked = condition == 1;
             }
 
             _loading = false;
@@ -105,28 +105,28 @@ namespace BraroVan.ProjectModel.DataForms
             if (_logEnabled)
             {
                 var dataLOG = _dataLOG;
-                var num1 = dataLOG.Params.GetValueU32("RTC.TRG.SLOT.TIME");
-                var num2 = dataLOG.Params.GetValueU32("RTC.TRG.SLOTS");
+                var slotSeconds = dataLOG.Params.GetValueU32("RTC.TRG.SLOT.TIME");
+                var slots = dataLOG.Params.GetValueU32("RTC.TRG.SLOTS");
                 // Integer division truncates to whole minutes, e.g. 900 gives 15 and anything
                 // under 60 gives 0, which is reported as ERROR.
-                var num3 = num1 / 60U;
+                var slotMinutes = slotSeconds / 60U;
                 // Leak control reports the whole window: 15 minutes with 4 slots gives 60 minutes.
-                var num4 = num3 * num2;
+                var windowMinutes = slotMinutes * slots;
                 if (radioButtonDeltaLeak.Checked)
                 {
-                    if (num4 == 0U)
+                    if (windowMinutes == 0U)
                         labelLogReport.Text = Resources.DeltaSamplingTime + " ERROR";
-                    else if (num4 == 1U)
+                    else if (windowMinutes == 1U)
                         labelLogReport.Text = Resources.DeltaSamplingTime + " 1 minute";
                     else
-                        labelLogReport.Text = Resources.DeltaSamplingTime + num4 + " minutes ";
+                        labelLogReport.Text = Resources.DeltaSamplingTime + windowMinutes + " minutes ";
                 }
-                else if (num3 == 0U)
+                else if (slotMinutes == 0U)
                     labelLogReport.Text = Resources.DeltaSamplingTime + " ERROR";
-                else if (num3 == 1U)
+                else if (slotMinutes == 1U)
                     labelLogReport.Text = Resources.DeltaSamplingTime + " 1 minute";
                 else
-                    labelLogReport.Text = Resources.DeltaSamplingTime + num3 + " minutes";
+                    labelLogReport.Text = Resources.DeltaSamplingTime + slotMinutes + " minutes";
             }
         }
 
@@ -137,13 +137,13 @@ namespace BraroVan.ProjectModel.DataForms
             if (_loading) return;
 
             var shelfConfigDinData = (ShelfConfigDinData) _Data;
-            var bValue1 = shelfConfigDinData.Params.GetValueBoolean("DIN.DELTA.ENABLE");
-                var bValue2 = shelfConfigDinData.Params.GetValueBoolean("DIN.WORK.ENABLE");
+            var deltaEnabled = shelfConfigDinData.Params.GetValueBoolean("DIN.DELTA.ENABLE");
+                var workEnabled = shelfConfigDinData.Params.GetValueBoolean("DIN.WORK.ENABLE");
 
-            var iValue = shelfConfigDinData.Params.GetValueS32("DIN.CFG.UT.DIGITS");
+            var decimals = shelfConfigDinData.Params.GetValueS32("DIN.CFG.UT.DIGITS");
             // Scale factor for the stored threshold: with 2 digits the factor is 100, so 12 in the
             // box is stored as 1200.
-            var num1 = (decimal)Math.Pow(10.0, iValue);
+            var scale = (decimal)Math.Pow(10.0, decimals);
 
             // Logging state is read again here, since it may have changed since ReadData.
             _dataLOG = _ProjectManager.GetData("CFG.LOG");
@@ -161,7 +161,7 @@ namespace BraroVan.ProjectModel.DataForms
                 shelfConfigDinData.Params.SetValueBoolean("DIN.DELTA.ENABLE", true);
                 // The scaled value is capped at the int maximum before converting the decimal to int.
                 shelfConfigDinData.Params.SetValueS32("DIN.DELTA.THRESHOLD",
-                    (int)Math.Min(numericUpDownDeltaThreshold.Value * num1, int.MaxValue));
+                    (int)Math.Min(numericUpDownDeltaThreshold.Value * scale, int.MaxValue));
                 if (radioButtonDeltaLesser.Checked)
                 {
                     shelfConfigDinData.Params.SetValueBoolean("DIN.FLG.DELTA", true);
@@ -181,14 +181,14 @@ namespace BraroVan.ProjectModel.DataForms
 
             // DIN.CNT.CONDITION keeps 3 if it was 3; any other value, or no value, is written as
             // 0.
-            var flag2 = false;
+            var counterStartCondition = false;
             if (shelfConfigDinData.Params.ContainsValue("DIN.CNT.CONDITION"))
             {
-                var iValue2 = shelfConfigDinData.Params.GetValueS32("DIN.CNT.CONDITION");
-                flag2 = iValue2 == 3;
+                var condition = shelfConfigDinData.Params.GetValueS32("DIN.CNT.CONDITION");
+                counterStartCondition = condition == 3;
             }
 
-            if (flag2)
+            if (counterStartCondition)
                 shelfConfigDinData.Params.SetValueS32("DIN.CNT.CONDITION", 3);
             else
                 shelfConfigDinData.Params.SetValueS32("DIN.CNT.CONDITION", 0);
