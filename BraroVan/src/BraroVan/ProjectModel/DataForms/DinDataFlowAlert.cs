@@ -104,9 +104,8 @@ namespace BraroVan.ProjectModel.DataForms
         {
             if (_logEnabled)
             {
-                var dataLOG = _dataLOG;
-                var slotSeconds = dataLOG.Params.GetValueU32("RTC.TRG.SLOT.TIME");
-                var slots = dataLOG.Params.GetValueU32("RTC.TRG.SLOTS");
+                var slotSeconds = _dataLOG.Params.GetValueU32("RTC.TRG.SLOT.TIME");
+                var slots = _dataLOG.Params.GetValueU32("RTC.TRG.SLOTS");
                 // Integer division truncates to whole minutes, e.g. 900 gives 15 and anything
                 // under 60 gives 0, which is reported as ERROR.
                 var slotMinutes = slotSeconds / 60U;
