@@ -443,7 +443,7 @@ namespace BraroVan.ProjectModel.DataForms
             // Leak is checked.
             updateLogSampleTime();
 
-            int decimals = (int)_data.Params.GetValueS32("DIN.CFG.UT.DIGITS");
+            int decimals = _data.Params.GetValueS32("DIN.CFG.UT.DIGITS");
 
             // Setting this fires numericUpDownDecimalPlaces_ValueChanged, which reshapes the
             // weight and threshold boxes. That must happen before the scaled values below are
