@@ -96,7 +96,7 @@ namespace BraroVan.ProjectModel.DataForms
             // Adding half the divisor rounds to the nearest unit instead of truncating, so 7.5
             // becomes 8.
             unit = unit + 5000; // For rounding
-            unit = unit / 10000;
+            unit = unit / SEAL.WEIGHT_MUL;
 
             return (int)unit;
         }
@@ -108,7 +108,7 @@ namespace BraroVan.ProjectModel.DataForms
         /// </summary>
         private int unitToCounter(int unit, int m)
         {
-            long v = (long)unit * 10000;
+            long v = (long)unit * SEAL.WEIGHT_MUL;
 
             // Adding m / 2 rounds to the nearest pulse. m must not be zero here.
             v = v + m / 2; // For rounding
@@ -186,7 +186,7 @@ namespace BraroVan.ProjectModel.DataForms
                 // value cannot fall outside the bounds being swapped.
                 ctrl.Value = 1;
 
-                maximum = 999999999 / (decimal)Math.Pow(10, decimals);
+                maximum = SEAL.MAX_CNT_VALUE / (decimal)Math.Pow(10, decimals);
                 minimum = 0 / (decimal)Math.Pow(10, decimals);
                 increment = 1 / (decimal)Math.Pow(10, decimals);
 
@@ -233,17 +233,17 @@ namespace BraroVan.ProjectModel.DataForms
             decimal p = (decimal)Math.Pow(10, decimals);
             // m is the stored multiplier. Example: weight 0.5 at 0 decimals gives m = 5000, or
             // half a unit per pulse.
-            int m = (int)(numericUpDownPulseWeight.Value * p * 10000);
+            int m = (int)(numericUpDownPulseWeight.Value * p * SEAL.WEIGHT_MUL);
 
             // Weight above one unit per pulse: the unit total reaches 999999999 before the pulse
             // count does. The upper pulse limit drops, and the message is prefixed "OVR.".
-            if (m > 10000)
+            if (m > SEAL.WEIGHT_MUL)
             {
                 int min = 1;
                 // Example: m 20000 gives a maximum of 500000000 pulses.
-                int max = unitToCounter(999999999, m);
+                int max = unitToCounter(SEAL.MAX_CNT_VALUE, m);
 
-                if (max < 999999999)
+                if (max < SEAL.MAX_CNT_VALUE)
                 {
                     labelCounterRangeMessage.Text = "OVR. " + min.ToString() + "-" + max.ToString();
                 }
@@ -252,10 +252,10 @@ namespace BraroVan.ProjectModel.DataForms
                     labelCounterRangeMessage.Text = min.ToString() + "-" + max.ToString();
                 }
             }
-            else if (m < 10000)
+            else if (m < SEAL.WEIGHT_MUL)
             {
                 int min = unitToCounter(1, m);
-                int max = 999999999;
+                int max = SEAL.MAX_CNT_VALUE;
 
                 if (min > 1)
                 {
@@ -269,7 +269,7 @@ namespace BraroVan.ProjectModel.DataForms
             else
             {
                 int min = 1;
-                int max = 999999999;
+                int max = SEAL.MAX_CNT_VALUE;
 
                 labelCounterRangeMessage.Text = min.ToString() + "-" + max.ToString();
             }
@@ -458,7 +458,7 @@ namespace BraroVan.ProjectModel.DataForms
             {
                 // Inverse of the write: the stored 25000 at 0 decimals shows as 2.5. It is
                 // clamped, because an out-of-range Value is rejected by NumericUpDown.
-                v = _data.Params.GetValueS32("DIN.VALUE.M") / p / 10000;
+                v = _data.Params.GetValueS32("DIN.VALUE.M") / p / SEAL.WEIGHT_MUL;
 
                 if (v > numericUpDownPulseWeight.Maximum)
                 {
@@ -568,7 +568,7 @@ namespace BraroVan.ProjectModel.DataForms
 
             // Weight is stored as an int times 10000 × 10^decimals. The cast truncates. Example:
             // 2.5 at 0 decimals is stored as 25000.
-            _data.Params.SetValueS32("DIN.VALUE.M", (int)(numericUpDownPulseWeight.Value * 10000 * p));
+            _data.Params.SetValueS32("DIN.VALUE.M", (int)(numericUpDownPulseWeight.Value * SEAL.WEIGHT_MUL * p));
 
             _data.Params.SetValueS32("DIN.THRESHOLD", 0, (int)(numericUpDownTotalThreshold.Value * p));
             _data.Params.SetValueS32("DIN.THRESHOLD", 1, (int)(numericUpDownPartialThreshold.Value * p));

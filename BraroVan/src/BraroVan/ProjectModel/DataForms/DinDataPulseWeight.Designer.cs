@@ -250,7 +250,7 @@ namespace BraroVan.ProjectModel.DataForms {
             decimal n;
 
             if (dataItem.Params.ContainsValue("DIN.VALUE.M")) {
-                n = (decimal)dataItem.Params.GetValueS32("DIN.VALUE.M") / d / 10000;
+                n = (decimal)dataItem.Params.GetValueS32("DIN.VALUE.M") / d / SEAL.WEIGHT_MUL;
                 if (n > numericUpDownPulseWeight.Maximum) {
                     numericUpDownPulseWeight.Value = numericUpDownPulseWeight.Maximum;
                 } else if (n < numericUpDownPulseWeight.Minimum) {
@@ -280,7 +280,7 @@ namespace BraroVan.ProjectModel.DataForms {
             dataItem.Params.SetValueU32("DIN.CFG.UT.DIGITS", (uint)numericUpDownDecimalPlaces.Value);
             int decimalPlaces = (int)numericUpDownDecimalPlaces.Value;
             decimal m = (decimal)Math.Pow(10, decimalPlaces);
-            dataItem.Params.SetValueS32("DIN.VALUE.M", (int)(numericUpDownPulseWeight.Value * 10000 * m));
+            dataItem.Params.SetValueS32("DIN.VALUE.M", (int)(numericUpDownPulseWeight.Value * SEAL.WEIGHT_MUL * m));
             if (checkBoxEnableUT.Checked) {
                 if ((textBoxUnit.Text != null) && (textBoxUnit.Text != string.Empty)) {
                     writeUnits(decimalPlaces, textBoxUnit.Text, dataItem);
@@ -356,19 +356,19 @@ namespace BraroVan.ProjectModel.DataForms {
         private void updateCounterRange() {
             int decimalPlaces = (int)numericUpDownDecimalPlaces.Value;
             decimal d = (decimal)Math.Pow(10, decimalPlaces);
-            int m = (int)(numericUpDownPulseWeight.Value * d * 10000);
+            int m = (int)(numericUpDownPulseWeight.Value * d * SEAL.WEIGHT_MUL);
             int low, high;
-            if (m > 10000) {
+            if (m > SEAL.WEIGHT_MUL) {
                 low = 1;
-                high = unitToCounter(999999999, m);
-                if (high < 999999999) {
+                high = unitToCounter(SEAL.MAX_CNT_VALUE, m);
+                if (high < SEAL.MAX_CNT_VALUE) {
                     labelCounterRangeMessage.Text = "OVR. " + low.ToString() + "-" + high.ToString();
                 } else {
                     labelCounterRangeMessage.Text = low.ToString() + "-" + high.ToString();
                 }
-            } else if (m < 10000) {
+            } else if (m < SEAL.WEIGHT_MUL) {
                 low = unitToCounter(1, m);
-                high = 999999999;
+                high = SEAL.MAX_CNT_VALUE;
                 if (low > 1) {
                     labelCounterRangeMessage.Text = "UND. " + low.ToString() + "-" + high.ToString();
                 } else {
@@ -376,7 +376,7 @@ namespace BraroVan.ProjectModel.DataForms {
                 }
             } else {
                 low = 1;
-                high = 999999999;
+                high = SEAL.MAX_CNT_VALUE;
                 labelCounterRangeMessage.Text = low.ToString() + "-" + high.ToString();
             }
         }
