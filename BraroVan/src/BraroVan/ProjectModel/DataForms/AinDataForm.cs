@@ -96,8 +96,8 @@ namespace BraroVan.ProjectModel.DataForms
 		{
 			// The stored range is a signed 16-bit count of the smallest step. With 2 decimals the
 			// limits are +/-327.67, and with 3 decimals they are +/-32.767.
-			decimal max = new decimal(32767) / (decimal)Math.Pow(10.0, decimals);
-			decimal min = new decimal(-32767) / (decimal)Math.Pow(10.0, decimals);
+			decimal max = new decimal(SEAL.MAX_ADC_VALUE) / (decimal)Math.Pow(10.0, decimals);
+			decimal min = new decimal(SEAL.MIN_ADC_VALUE) / (decimal)Math.Pow(10.0, decimals);
 			// The scaled points and the hysteresis are kept non-negative, while the thresholds may
 			// go negative.
 			updateNumericUpDownDecimals(numericUpDownScaledP1, decimals, max, 0);

@@ -969,8 +969,8 @@ namespace BraroVan.ProjectModel.DataForms
 
         private void updateDecimals(int decimals)
         {
-            decimal nMax = (decimal)32767 / (decimal)Math.Pow(10, (double)decimals);
-            decimal nMin = (decimal)(-32767) / (decimal)Math.Pow(10, (double)decimals);
+            decimal nMax = (decimal)SEAL.MAX_ADC_VALUE / (decimal)Math.Pow(10, (double)decimals);
+            decimal nMin = (decimal)SEAL.MIN_ADC_VALUE / (decimal)Math.Pow(10, (double)decimals);
 
             updateNumericUpDownDecimals(this.numericUpDownScaledP1, decimals, nMax, nMin);
             updateNumericUpDownDecimals(this.numericUpDownScaledP2, decimals, nMax, nMin);
