@@ -40,21 +40,21 @@ namespace BraroVan.ProjectModel.Data
 			this._longDescription = longdesc;
 			this._refs = new ProjectDataReferenceList();
 			this._params = new ProjectDataParamList();
-			this._params.AddBuild("EV.CTRL.ID", (string)null);
-			this._params.AddBuild("LABEL.ID", (string)null);
-			this._params.AddBuild("NOTIFY.FLAGS", (string)null);
-			this._params.AddConfig("INFO1", (string)null);
-			this._params.AddConfig("INFO2", (string)null);
-			this._params.AddConfig("IN.PADS", (string)null);
-			this._params.AddConfig("OUT.PADS", (string)null);
-			this._params.AddConfig("RUN.GROUP", (string)null);
-			this._params.AddConfig("EV.CTRL.FLG.ACK", (string)null);
-			this._params.AddConfig("EV.CTRL.EASY", (string)null);
-			this._params.AddConfig("EV.CTRL.TIME", (string)null);
-			this._params.AddConfig("EV.CTRL.CND.IDX", 0, (string)null);
-			this._params.AddConfig("EV.CTRL.CND.IDX", 1, (string)null);
-			this._params.AddConfig("EV.CTRL.CND.IDX", 2, (string)null);
-			this._params.AddConfig("EV.CTRL.CND.IDX", 3, (string)null);
+			this._params.AddBuild("EV.CTRL.ID", null);
+			this._params.AddBuild("LABEL.ID", null);
+			this._params.AddBuild("NOTIFY.FLAGS", null);
+			this._params.AddConfig("INFO1", null);
+			this._params.AddConfig("INFO2", null);
+			this._params.AddConfig("IN.PADS", null);
+			this._params.AddConfig("OUT.PADS", null);
+			this._params.AddConfig("RUN.GROUP", null);
+			this._params.AddConfig("EV.CTRL.FLG.ACK", null);
+			this._params.AddConfig("EV.CTRL.EASY", null);
+			this._params.AddConfig("EV.CTRL.TIME", null);
+			this._params.AddConfig("EV.CTRL.CND.IDX", 0, null);
+			this._params.AddConfig("EV.CTRL.CND.IDX", 1, null);
+			this._params.AddConfig("EV.CTRL.CND.IDX", 2, null);
+			this._params.AddConfig("EV.CTRL.CND.IDX", 3, null);
 			this._params.AddConfig("EV.CTRL.FLG.0.ENABLE", "F");
 			this._params.AddConfig("EV.CTRL.FLG.1.ENABLE", "F");
 			this._params.AddConfig("EV.CTRL.FLG.2.ENABLE", "F");
@@ -72,8 +72,8 @@ namespace BraroVan.ProjectModel.Data
 			int ndx = 0;
 
 			// RESET
-			this._params.AddConfig("FAST.FLGS", ndx, (string)null);
-			this._params.AddBuild("FAST.ACTION", ndx, (string)null);
+			this._params.AddConfig("FAST.FLGS", ndx, null);
+			this._params.AddBuild("FAST.ACTION", ndx, null);
 			// The command index ndx must match the FAST.FLGS/FAST.ACTION slot just added, so the
 			// param entries are created before the command that reads and writes them.
 			cmd = this._node.Graph.Project.ApplicationModel.AllocCommand("RESET", this, "FAST.FLGS", "FAST.ACTION", ndx);
@@ -81,15 +81,15 @@ namespace BraroVan.ProjectModel.Data
 			ndx++;
 
 			// ENABLE
-			this._params.AddConfig("FAST.FLGS", ndx, (string)null);
-			this._params.AddBuild("FAST.ACTION", ndx, (string)null);
+			this._params.AddConfig("FAST.FLGS", ndx, null);
+			this._params.AddBuild("FAST.ACTION", ndx, null);
 			cmd = this._node.Graph.Project.ApplicationModel.AllocCommand("ENABLE", this, "FAST.FLGS", "FAST.ACTION", ndx);
 			this._commands.Add(cmd);
 			ndx++;
 
 			// DISABLE
-			this._params.AddConfig("FAST.FLGS", ndx, (string)null);
-			this._params.AddBuild("FAST.ACTION", ndx, (string)null);
+			this._params.AddConfig("FAST.FLGS", ndx, null);
+			this._params.AddBuild("FAST.ACTION", ndx, null);
 			cmd = this._node.Graph.Project.ApplicationModel.AllocCommand("DISABLE", this, "FAST.FLGS", "FAST.ACTION", ndx);
 			this._commands.Add(cmd);
 			ndx++;
@@ -410,7 +410,7 @@ namespace BraroVan.ProjectModel.Data
 				{
 					this._buildError = true;
 					// params
-					this._params.SetValue("EV.CTRL.ID", (string)null);
+					this._params.SetValue("EV.CTRL.ID", null);
 					build.AddErrorMessage(this._node.Label + " Assign Overflow", this._node.Name);
 
 					if (this._commands != null && this._commands.Count == 3)
