@@ -69,7 +69,7 @@ namespace BraroVan.ProjectModel.Data
             _params.AddConfig("FAST.FLGS", j, null);
             _params.AddBuild("FAST.ACTION", j, null);
             ApplicationCommand cmd = _item.Model.Project.ApplicationModel.AllocCommand("ENABLE",
-                (IProjectData)this, "FAST.FLGS", "FAST.ACTION", j);
+                this, "FAST.FLGS", "FAST.ACTION", j);
             // The command code is fixed here; only its fast assignment changes later, in Update.
             cmd.SetCode(_item.Model.Project.RtuModel.ActionHelper.GetMasterModbusEnableAction(true));
             _commands.Add(cmd);
@@ -77,7 +77,7 @@ namespace BraroVan.ProjectModel.Data
             _params.AddConfig("FAST.FLGS", j, null);
             _params.AddBuild("FAST.ACTION", j, null);
             cmd = _item.Model.Project.ApplicationModel.AllocCommand("DISABLE",
-                (IProjectData)this, "FAST.FLGS", "FAST.ACTION", j);
+                this, "FAST.FLGS", "FAST.ACTION", j);
             cmd.SetCode(_item.Model.Project.RtuModel.ActionHelper.GetMasterModbusEnableAction(false));
             _commands.Add(cmd);
             j++;
