@@ -1163,10 +1163,10 @@ namespace BraroVan.ProjectModel.Data
                         int[] wrd = new int[2];
                         // The 32-bit value is split into two 16-bit words. The first is written to
                         // the lower word index and reported as LSW.
-                        ModbusHelper.SetRegDouble( (uint) msk, wrd );
+                        ModbusHelper.SetRegDouble( msk, wrd );
                         build.GenerateTag( this, "reg.prm", id, ".w", 0, DataHelper.ParamU16Hex( (uint) wrd[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 1, DataHelper.ParamU16Hex( (uint) wrd[1] ) );
-                        ModbusHelper.SetRegDouble( (uint) flg, wrd );
+                        ModbusHelper.SetRegDouble( flg, wrd );
                         build.GenerateTag( this, "reg.prm", id, ".w", 2, DataHelper.ParamU16Hex( (uint) wrd[0] ) );
                         build.GenerateTag( this, "reg.prm", id, ".w", 3, DataHelper.ParamU16Hex( (uint) wrd[1] ) );
 
