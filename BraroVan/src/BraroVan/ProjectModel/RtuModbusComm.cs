@@ -702,7 +702,7 @@ namespace BraroVan.ProjectModel
                     if (sendWriteMultipleRegisterRequest(item.RequestAddress, item.Quantity, item.GetRegs()) == true)
                     {
                         count++;
-                        worker.ReportProgress((int)(count * 100 + regsCount / 2) / regsCount, DownloadProgressFormState.Running);
+                        worker.ReportProgress((count * 100 + regsCount / 2) / regsCount, DownloadProgressFormState.Running);
                     }
                     else
                     {
@@ -718,7 +718,7 @@ namespace BraroVan.ProjectModel
                     int seconds = 15;
                     for (int i = 0; i <= seconds; i++)
                     {
-                        worker.ReportProgress((int)(i * 100 + seconds / 2) / seconds, DownloadProgressFormState.ErasingLogs);
+                        worker.ReportProgress((i * 100 + seconds / 2) / seconds, DownloadProgressFormState.ErasingLogs);
                         Thread.Sleep(1000);
                     }
                 }
@@ -869,7 +869,7 @@ namespace BraroVan.ProjectModel
                             {
                                 reg.SetRegs(ref regs);
                                 count++;
-                                worker.ReportProgress((int)(count * 100 + regsCount / 2) / regsCount, reg);
+                                worker.ReportProgress((count * 100 + regsCount / 2) / regsCount, reg);
                             }
                             else
                             {
@@ -944,7 +944,7 @@ namespace BraroVan.ProjectModel
                         {
                             reg.SetRegs(ref regs);
                             count++;
-                            worker.ReportProgress((int)(count * 100 + regsCount / 2) / regsCount, reg);
+                            worker.ReportProgress((count * 100 + regsCount / 2) / regsCount, reg);
                         }
                         else
                         {
@@ -1047,7 +1047,7 @@ namespace BraroVan.ProjectModel
                                 {
                                     noffset += 128;
                                     offset += 128;
-                                    worker.ReportProgress(2 + (int)((offset * 98 + divide / 2) / divide));
+                                    worker.ReportProgress(2 + (offset * 98 + divide / 2) / divide);
                                     retry = 1;
                                     w = true;
                                 }
