@@ -596,8 +596,7 @@ namespace BraroVan.ProjectModel.Admins
         {
             if (_profiles != null && _profiles.ContainsKey(name))
             {
-                UserProfile prf = _profiles[name];
-                return prf;
+                return _profiles[name];
             }
             return null;
         }
@@ -605,8 +604,7 @@ namespace BraroVan.ProjectModel.Admins
         {
             if (_groups != null && _groups.ContainsKey(name))
             {
-                UserGroup grp = _groups[name];
-                return grp;
+                return _groups[name];
             }
             return null;
 
@@ -615,8 +613,7 @@ namespace BraroVan.ProjectModel.Admins
         {
             if (_users != null && _users.ContainsKey(name))
             {
-                User usr = _users[name];
-                return usr;
+                return _users[name];
             }
             return null;
         }
