@@ -209,8 +209,7 @@ namespace BraroVan.ProjectModel.Points
                 PointDataType type = GetPointType(typlabel);
                 if (type != null)
                 {
-                  PointVariable point = new PointVariable(this, name, label, description, true, true, vlabel, vunit, type, valtyp, logtyp);
-                  return point;
+                  return new PointVariable(this, name, label, description, true, true, vlabel, vunit, type, valtyp, logtyp);
                 }
             }
             return null;
@@ -223,8 +222,7 @@ namespace BraroVan.ProjectModel.Points
                 PointDataType type = GetPointType(typlabel);
                 if (type != null)
                 {
-                  PointVariable point = new PointVariable(this, name, label, description, true, true, vlabel, vunit, type, valtyp, logtyp, parent);
-                  return point;
+                  return new PointVariable(this, name, label, description, true, true, vlabel, vunit, type, valtyp, logtyp, parent);
                 }
             }
             return null;
@@ -238,8 +236,7 @@ namespace BraroVan.ProjectModel.Points
         {
             if ((_vars != null) && (!_vars.ContainsKey(name)))
             {
-                PointVariable point = new PointVariable(this, name, label, description, false, false, null, null, null, PointValueTypeId.Scalar, PointLogTypeId.Sample);
-                return point;
+                return new PointVariable(this, name, label, description, false, false, null, null, null, PointValueTypeId.Scalar, PointLogTypeId.Sample);
             }
             else
             {
