@@ -389,8 +389,7 @@ namespace BraroVan.ProjectModel.Blocks
             // A null name makes ContainsKey throw ArgumentNullException. An unknown name returns
             // null. The same holds for the other Get methods below.
             if((_padCapTypes!=null)&&(_padCapTypes.ContainsKey(name))) {
-                PadCapabilities tPadCap=_padCapTypes[name];
-                return(tPadCap);
+                return(_padCapTypes[name]);
             }
             else {
                 return(null);
@@ -404,8 +403,7 @@ namespace BraroVan.ProjectModel.Blocks
         public PadType GetPadType(string name)
         {
             if((_padTypes!=null)&&(_padTypes.ContainsKey(name))) {
-                PadType tPadType=_padTypes[name];
-                return(tPadType);
+                return(_padTypes[name]);
             }
             else {
                 return(null);
@@ -419,8 +417,7 @@ namespace BraroVan.ProjectModel.Blocks
         public Element GetElementType(string name)
         {
             if((_elementTypes!=null)&&(_elementTypes.ContainsKey(name))) {
-                Element tElement=_elementTypes[name];
-                return(tElement);
+                return(_elementTypes[name]);
             }
             else {
                 return(null);
@@ -434,8 +431,7 @@ namespace BraroVan.ProjectModel.Blocks
         public ElementGroup GetElementGroup(string name)
         {
             if((_elementGroups!=null)&&(_elementGroups.ContainsKey(name))) {
-                ElementGroup tGrp=_elementGroups[name];
-                return(tGrp);
+                return(_elementGroups[name]);
             }
             else {
                 return(null);
@@ -469,8 +465,7 @@ namespace BraroVan.ProjectModel.Blocks
             // _rootGroup is set in the constructor and never reassigned here.
             if(_rootGroup!=null)
             {
-                Element[] tElmArray=_rootGroup.GetElementTypes();
-                return(tElmArray);
+                return(_rootGroup.GetElementTypes());
             }
             else {
                 return(null);
