@@ -82,8 +82,8 @@ namespace BraroVan.Easy.elements
 
                 // Tag on the panel holds the same integer as the dictionary key, which OnClick
                 // uses to find the slot.
-                Schedules.Add((int)(i * 2), new Schedule() { ID = (int)(i * 2), H = (int)i, M = 0, Tag = pS1 });
-                Schedules.Add((int)(i * 2 + 1), new Schedule() { ID = (int)(i * 2 + 1), H = (int)i, M = 30, Tag = pS2 });
+                Schedules.Add(i * 2, new Schedule() { ID = i * 2, H = i, M = 0, Tag = pS1 });
+                Schedules.Add(i * 2 + 1, new Schedule() { ID = i * 2 + 1, H = i, M = 30, Tag = pS2 });
 
                 Label lS = new Label()
                 {
