@@ -79,8 +79,8 @@ namespace BraroVan.Easy.Tabs
                 // Any failure while reading either timeout is swallowed, so both spinners keep
                 // their previous values. The designer defaults are 120.0 s for the blackout time
                 // and 60.0 s for power back.
-                numericUpDownBlackoutTime.Value = (decimal)XMLHelper.LoadDecAttribute(network, "LASTS-TIMEOUT", numericUpDownBlackoutTime);
-                numericUpDownPowerBack.Value = (decimal)XMLHelper.LoadDecAttribute(network, "BACK-TIMEOUT", numericUpDownPowerBack);
+                numericUpDownBlackoutTime.Value = XMLHelper.LoadDecAttribute(network, "LASTS-TIMEOUT", numericUpDownBlackoutTime);
+                numericUpDownPowerBack.Value = XMLHelper.LoadDecAttribute(network, "BACK-TIMEOUT", numericUpDownPowerBack);
             }
             catch { }
 
