@@ -425,7 +425,7 @@ namespace BraroVan.Easy.Tabs
 			RTUTimer RTMT ; 
 			foreach ( int k in Document.Timers.Keys ) 
 			{
-				RTMT = (RTUTimer) Document.Timers[k] ;
+				RTMT = Document.Timers[k] ;
 				if ( RTMT.Enabled == true )
 				{
 					// Add to the chain if enabled 
@@ -454,7 +454,7 @@ namespace BraroVan.Easy.Tabs
 			RTUTimer RTMC ; 
 			foreach ( int k in Document.Calendars.Keys ) 
 			{
-				RTMC = (RTUTimer) Document.Calendars[k] ;
+				RTMC = Document.Calendars[k] ;
 				if ( RTMC.Enabled == true )
 				{
 					// Add to the chain if enabled 
