@@ -22,9 +22,7 @@ namespace BraroVan.Easy.Tabs
         /// </summary>
         public int MemoryUsed()
         {
-            int required = 0;
-            
-            return required;
+            return 0;
         }
 
         public void AppendChain(EASYBuilderStep Step)

@@ -37,9 +37,7 @@ namespace BraroVan.Easy.Tabs
 
         public int MemoryUsed()
         {
-            int required = 0;
-
-            return required;
+            return 0;
         }
 
         public bool searchText(string searchedText)
