@@ -52,8 +52,8 @@ namespace BraroVan.Easy.Builder
                 wm.BindToGraph(graph);
                 // Each alarm chain takes a 200 unit vertical band, so eventIdx 3 puts the variable
                 // block at y=430 and the condition block 70 below it, at y=500.
-                moveBlock(bvar, 30, 30 + 200 * (Doc.eventIdx - 1));
-                moveBlock(bcnd, 30, 30 + 200 * (Doc.eventIdx - 1) + 70);
+                moveBlock(bvar, 30, ON_ROW_YOFFSET + DISTANCE * (Doc.eventIdx - 1));
+                moveBlock(bcnd, 30, ON_ROW_YOFFSET + DISTANCE * (Doc.eventIdx - 1) + 70);
             }
 
             return ret;

@@ -74,13 +74,13 @@ namespace BraroVan.Easy.Builder
                 {
                     // Each chain uses a 200-unit row: for eventIdx 2, the on action goes to (600,
                     // 430) and the off action to (600, 500).
-                    moveBlock(ACT, 600, 30 + 200 * Doc.eventIdx);
+                    moveBlock(ACT, 600, ON_ROW_YOFFSET + DISTANCE * Doc.eventIdx);
                 }
                 if (ACTOFF != null)
                 {
-                    moveBlock(ACTOFF, 600, 100 + 200 * Doc.eventIdx);
+                    moveBlock(ACTOFF, 600, OFF_ROW_YOFFSET + DISTANCE * Doc.eventIdx);
                 }
-                moveBlock(timeBlock, 30, 30 + 200 * Doc.eventIdx);
+                moveBlock(timeBlock, 30, ON_ROW_YOFFSET + DISTANCE * Doc.eventIdx);
 
                 // Advances the row so the next chain is placed below this one.
                 Doc.eventIdx++;
