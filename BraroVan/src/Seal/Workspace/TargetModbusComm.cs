@@ -214,11 +214,11 @@ namespace Seal.Workspace
                 {
                     // ERASE is preferred over an erase through RESET.CONFIG. A model defining
                     // neither symbol uploads with no erase.
-                    if (_mngr.GetExecCommandSymbol("CTX.EXE.ERASE") != (int)0)
+                    if (_mngr.GetExecCommandSymbol("CTX.EXE.ERASE") != 0)
                     {
                         _eraseMode = 2;
                     }
-                    else if (_mngr.GetExecCommandSymbol("CTX.EXE.RESET.CONFIG") != (int)0)
+                    else if (_mngr.GetExecCommandSymbol("CTX.EXE.RESET.CONFIG") != 0)
                     {
                         _eraseMode = 1;
                     }
@@ -584,7 +584,7 @@ namespace Seal.Workspace
 
                                 if (extracted == 0x40)
                                 {
-                                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.SD.UNMOUNT")))
+                                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.SD.UNMOUNT")))
                                         throw new Exception(Resources.TargetCommError);
 
                                     MessageBox.Show(Resources.UpdateFirmwareExtractSD, Resources.UpdateFirmwareCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -652,7 +652,7 @@ namespace Seal.Workspace
                 {
                     if (openTransaction())
                     {
-                        result = sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol(cmd));
+                        result = sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol(cmd));
                         closeTransaction();
                     }
                 }
@@ -689,7 +689,7 @@ namespace Seal.Workspace
                         // 0x00020003 gives values 3 and 2.
                         values[1] = (int)(act & UInt16.MaxValue);
                         values[2] = (int)((act>>16) & UInt16.MaxValue);
-                        result = sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, values.Length, values);
+                        result = sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, values.Length, values);
                         closeTransaction();
                     }
                 }
@@ -787,7 +787,7 @@ namespace Seal.Workspace
                         // a whole register.
                         values[3] = _syncRtc.Day + (_syncRtc.Hour << 8);
                         values[4] = _syncRtc.Minute + (_syncRtc.Second << 8);
-                        result = sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, values.Length, values);
+                        result = sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, values.Length, values);
                         closeTransaction();
                     }
                 }
@@ -812,7 +812,7 @@ namespace Seal.Workspace
                         values[2] = utc.Month;
                         values[3] = utc.Day + (utc.Hour << 8);
                         values[4] = utc.Minute + (utc.Second << 8);
-                        result = sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, values.Length, values);
+                        result = sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, values.Length, values);
                         closeTransaction();
                     }
                 }
@@ -1120,7 +1120,7 @@ namespace Seal.Workspace
             // The frame is 67 registers: the write command, two address words, then 64 data words
             // (128 bytes).
             var values = new int[67];
-            values[0] = (int)CMD_EXE_FW_WRITE;
+            values[0] = CMD_EXE_FW_WRITE;
             byte[] bytes = BitConverter.GetBytes(addr);
             // The byte address is split into two 16-bit words, low word first, using little-endian
             // BitConverter bytes. For example, 0x00012345 gives values[1]=0x2345 and
@@ -1145,7 +1145,7 @@ namespace Seal.Workspace
 
             if (_localModbusPort != null)
             {
-                if (_localModbusPort.RequestWriteMultipleRegisters(_localDeviceAdu, (int)(REQ_EXE_ADDR), values.Length, ref values))
+                if (_localModbusPort.RequestWriteMultipleRegisters(_localDeviceAdu, REQ_EXE_ADDR, values.Length, ref values))
                     return true;
             }
 
@@ -1199,7 +1199,7 @@ namespace Seal.Workspace
 
                 // A 500 ms pause brackets the reset command, giving the device time before the
                 // next frame.
-                if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET.CONFIG")))
+                if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET.CONFIG")))
                     throw new Exception(Resources.TargetSetupUploadError);
                 
                 // reset config 
@@ -1207,7 +1207,7 @@ namespace Seal.Workspace
 
                 if (_eraseMode == 1)
                 {
-                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.ERASE.LOG")))
+                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.ERASE.LOG")))
                         throw new Exception(Resources.TargetSetupUploadError);
 
                     // After the log erase this waits 30 × 500 ms, 15 s in all, while the bar moves
@@ -1246,15 +1246,15 @@ namespace Seal.Workspace
                 if (!e.Cancel)
                 {
                     // write exec commands
-                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.SAVE.CONFIG")))
+                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.SAVE.CONFIG")))
                         throw new Exception(Resources.TargetSetupUploadError);
 
                     if (_eraseMode == 2)
                     {
-                        if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.ERASE")))
+                        if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.ERASE")))
                             throw new Exception(Resources.TargetSetupUploadError);
                     }
-                    else if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET")))
+                    else if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET")))
                         throw new Exception(Resources.TargetSetupUploadError);
                 }
 
@@ -1328,12 +1328,12 @@ namespace Seal.Workspace
                     worker.ReportProgress(25);
 
                     // save config
-                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.SAVE.CONFIG")))
+                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.SAVE.CONFIG")))
                         throw new Exception(Resources.TargetSetupUploadError);
                     worker.ReportProgress(50);
 
                     // reset configuraiton
-                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET")))
+                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET")))
                         throw new Exception(Resources.TargetSetupUploadError);
                     worker.ReportProgress(75);
                     closeTransaction();
@@ -1376,12 +1376,12 @@ namespace Seal.Workspace
                     worker.ReportProgress(25);
 
                     // save config
-                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.SAVE.CONFIG")))
+                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.SAVE.CONFIG")))
                         throw new Exception(Resources.TargetSetupUploadError);
                     worker.ReportProgress(50);
 
                     // reset configuraiton
-                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET")))
+                    if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET")))
                         throw new Exception(Resources.TargetSetupUploadError);
                     worker.ReportProgress(75);
                     closeTransaction();
@@ -1517,7 +1517,7 @@ namespace Seal.Workspace
                                         lock (_commands) act = _actions.Dequeue();
                                         values[1] = (int)(act & UInt16.MaxValue);
                                         values[2] = (int)((act >> 16) & UInt16.MaxValue);
-                                        if (!sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, values.Length, values))
+                                        if (!sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, values.Length, values))
                                         {
                                             _waitForNew = false;
                                             throw new Exception(Resources.TargetCommSendingError);
@@ -1536,7 +1536,7 @@ namespace Seal.Workspace
                                     // gives 0x0E05 and 0x071E.
                                     values[3] = _syncRtc.Day + (_syncRtc.Hour << 8);
                                     values[4] = _syncRtc.Minute + (_syncRtc.Second << 8);
-                                    if( !sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, values.Length, values))
+                                    if( !sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, values.Length, values))
                                     {
                                         _waitForNew = false;
                                         throw new Exception(Resources.TargetCommSendingError);
@@ -1551,7 +1551,7 @@ namespace Seal.Workspace
                                     values[2] = utc.Month;
                                     values[3] = utc.Day + (utc.Hour << 8);
                                     values[4] = utc.Minute + (utc.Second << 8);
-                                    if( !sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, values.Length, values))
+                                    if( !sendWriteMultipleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, values.Length, values))
                                     { 
                                         _waitForNew = false;
                                         throw new Exception(Resources.TargetCommSendingError);
@@ -1559,7 +1559,7 @@ namespace Seal.Workspace
                                 }
                                 else 
                                 { 
-                                    if( !sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol(action)) )
+                                    if( !sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol(action)) )
                                     {
                                         _waitForNew = false;
                                         throw new Exception(Resources.TargetCommSendingError);
@@ -1783,12 +1783,12 @@ namespace Seal.Workspace
 
                         // RESET.CONFIG is only sent when a target is selected. The firmware start
                         // command (0xFB00) is always sent after it.
-                        if (WorkspaceManager.CurrentWorkspace.SelectedTargetWrapper != null && !sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET.CONFIG")))
+                        if (WorkspaceManager.CurrentWorkspace.SelectedTargetWrapper != null && !sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, _mngr.GetExecCommandSymbol("CTX.EXE.RESET.CONFIG")))
                             throw new Exception(Resources.UpdateFirmwareError);
 
                         // start
                         System.Threading.Thread.Sleep(500);
-                        if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, CMD_EXE_FW_START))
+                        if (!sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, CMD_EXE_FW_START))
                             throw new Exception(Resources.UpdateFirmwareError);
 
                         System.Threading.Thread.Sleep(500);
@@ -1857,7 +1857,7 @@ namespace Seal.Workspace
                         csvw.Close();
 
                         // end
-                        if (!e.Cancel && !sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, (int)REQ_EXE_ADDR, CMD_EXE_FW_END))
+                        if (!e.Cancel && !sendWriteSingleRequest(ModbusEntityTable.HOLDING_REGISTERS, REQ_EXE_ADDR, CMD_EXE_FW_END))
                             throw new Exception(Resources.UpdateFirmwareError);
 
                         closeTransaction();

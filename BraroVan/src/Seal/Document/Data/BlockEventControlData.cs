@@ -849,7 +849,7 @@ namespace Seal.Document.Data
                     // Each assigned wrapper index owns one bit of the alarm mask, so index 3 gives
                     // 1 << 3 = 0x8. The shift is done on a 32-bit int, so only indexes 0 to 31 map
                     // to distinct bits.
-                    return (uint) (((int) 1) << this._wrapper.Index);
+                    return (uint) (1 << this._wrapper.Index);
                 }
                 return 0;
             }

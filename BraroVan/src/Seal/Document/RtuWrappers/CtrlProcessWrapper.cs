@@ -106,7 +106,7 @@ namespace Seal.Document.RtuWrappers
                 }
                 
                 // FLAGS is written as a single byte.
-                build.GenerateTag(data, GetTag("FLAGS"), DataHelper.ParamU8Hex((uint)flags));
+                build.GenerateTag(data, GetTag("FLAGS"), DataHelper.ParamU8Hex(flags));
                     
                 switch(function.FunctionKeyCode)
                 {

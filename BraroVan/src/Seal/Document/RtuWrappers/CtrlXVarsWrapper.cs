@@ -512,8 +512,8 @@ namespace Seal.Document.RtuWrappers
 				{
 					build.GenerateTag( data, this.GetTag ( "RS485", idx, "BAUD" ), DataHelper.ParamU8( 0 ) );
 				}
-				build.GenerateTag( data, this.GetTag ( "RS485", idx, "TIMEOUT" ), DataHelper.ParamU16( (uint)channel.BusRequestTimeout ) );
-				build.GenerateTag( data, this.GetTag ( "RS485", idx, "DELAY" ),   DataHelper.ParamU16( (uint)channel.BusDelay ) );
+				build.GenerateTag( data, this.GetTag ( "RS485", idx, "TIMEOUT" ), DataHelper.ParamU16( channel.BusRequestTimeout ) );
+				build.GenerateTag( data, this.GetTag ( "RS485", idx, "DELAY" ),   DataHelper.ParamU16( channel.BusDelay ) );
 
 				if( _option_SLAVE )
 				{
@@ -544,7 +544,7 @@ namespace Seal.Document.RtuWrappers
 					if( _version > 3 )
 					{
 						build.GenerateTag( data, this.GetTag ( "TCP", idx, "FLAGS" ), DataHelper.ParamU16( 0 ) );
-						build.GenerateTag( data, this.GetTag ( "TCP", idx, "PORT"  ), DataHelper.ParamU16( (uint)channel.BusEthPort ) );
+						build.GenerateTag( data, this.GetTag ( "TCP", idx, "PORT"  ), DataHelper.ParamU16( channel.BusEthPort ) );
 						if( channel.SelectedServerName != null )
 						{
 							build.GenerateQuotedTag( data, this.GetTag ( "TCP", idx, "SRV.NAME"  ), channel.SelectedServerName );
@@ -553,7 +553,7 @@ namespace Seal.Document.RtuWrappers
 					else
 					{
 						build.GenerateTag( data, this.GetTag ( "TCP", idx, "FLAGS" ), DataHelper.ParamU16( 0 ) );
-						build.GenerateTag( data, this.GetTag ( "TCP", idx, "PORT"  ), DataHelper.ParamU16( (uint)channel.BusEthPort ) );
+						build.GenerateTag( data, this.GetTag ( "TCP", idx, "PORT"  ), DataHelper.ParamU16( channel.BusEthPort ) );
 						build.GenerateQuotedTag( data, this.GetTag ( "TCP", idx, "IP.ADDR"  ), DataHelper.ParamIpAddress( channel.SelectedServerName ) );
 					}
 				}

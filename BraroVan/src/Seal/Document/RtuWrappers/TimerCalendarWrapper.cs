@@ -382,7 +382,7 @@ namespace Seal.Document.RtuWrappers
             build.GenerateTag(data, GetTag("FLAGS"), DataHelper.ParamU8Hex(0));
             build.GenerateTag(data, GetTag("FORMAT"), DataHelper.ParamU8Hex(0));
             build.GenerateTag(data, GetTag("FUN"), DataHelper.ParamU8Hex(filter.SelectedFunctionCode));
-            build.GenerateTag(data, GetTag("DATA.TYPE"), DataHelper.ParamU8Hex((uint)filter.SelectedTypeCode));
+            build.GenerateTag(data, GetTag("DATA.TYPE"), DataHelper.ParamU8Hex(filter.SelectedTypeCode));
 
             if (filter.SelectedType.IsUnsigned)
             {
@@ -453,7 +453,7 @@ namespace Seal.Document.RtuWrappers
             build.GenerateTag(data, GetTag("FLAGS"), DataHelper.ParamU8Hex(0));
             build.GenerateTag(data, GetTag("FORMAT"), DataHelper.ParamU8Hex(0));
             build.GenerateTag(data, GetTag("FUN"), DataHelper.ParamU8Hex(filter.SelectedFunctionCode));
-            build.GenerateTag(data, GetTag("DATA.TYPE"), DataHelper.ParamU8Hex((uint)filter.SelectedTypeCode));
+            build.GenerateTag(data, GetTag("DATA.TYPE"), DataHelper.ParamU8Hex(filter.SelectedTypeCode));
 
             int[] regs = new int[2];
             ModbusHelper.SetRegF32((float)filter.SelectedParam1, regs);
@@ -480,7 +480,7 @@ namespace Seal.Document.RtuWrappers
             build.GenerateTag(data, GetTag("FLAGS"), DataHelper.ParamU8Hex(0));
             build.GenerateTag(data, GetTag("FORMAT"), DataHelper.ParamU8Hex(0));
             build.GenerateTag(data, GetTag("FUN"), DataHelper.ParamU8Hex(filter.SelectedFunctionCode));
-            build.GenerateTag(data, GetTag("DATA.TYPE"), DataHelper.ParamU8Hex((uint)filter.SelectedTypeCode));
+            build.GenerateTag(data, GetTag("DATA.TYPE"), DataHelper.ParamU8Hex(filter.SelectedTypeCode));
             
             build.GenerateTag(data, _applicationWrapper.GetFilterMapTag(filter.Index, 0), DataHelper.ParamU16Hex(0));
             build.GenerateTag(data, _applicationWrapper.GetFilterMapTag(filter.Index, 1), DataHelper.ParamU16Hex(0));

@@ -552,14 +552,14 @@ namespace Seal.Windows.Edit
                 {
                     _data.RunGroup = runGroup;
                     _data.RunGroup.AddData(_data);
-                    _data.Params.SetValueS32("RUN.GROUP", (int)_data.RunGroup.Index);
+                    _data.Params.SetValueS32("RUN.GROUP", _data.RunGroup.Index);
                 }
                 else if (_data.RunGroup != runGroup)
                 {
                     _data.RunGroup.RemoveData(_data);
                     _data.RunGroup = runGroup;
                     _data.RunGroup.AddData(_data);
-                    _data.Params.SetValueS32("RUN.GROUP", (int)_data.RunGroup.Index);
+                    _data.Params.SetValueS32("RUN.GROUP", _data.RunGroup.Index);
                 }
             }
             else
@@ -573,7 +573,7 @@ namespace Seal.Windows.Edit
                     {
                         _data.RunGroup = runGroup;
                         _data.RunGroup.AddData(_data);
-                        _data.Params.SetValueS32("RUN.GROUP", (int)_data.RunGroup.Index);
+                        _data.Params.SetValueS32("RUN.GROUP", _data.RunGroup.Index);
                     }
                 }
             }

@@ -892,7 +892,7 @@ namespace Seal.Windows.Panel
             get
             {
                 // A multiplier of 1 means the raw count is already in units.
-                if (_multiplier != 1) return DataHelper.CounterToUnit((int)_last_value, (int)_multiplier);
+                if (_multiplier != 1) return DataHelper.CounterToUnit((int)_last_value, _multiplier);
                 return _last_value;
             }
         }
@@ -955,7 +955,7 @@ namespace Seal.Windows.Panel
                 // The first reading clears the undefined state, and it is never set again.
                 _last_value = _request.GetRegU32(0);
                 _undef = false;
-                if (_multiplier != 1) _ctrl.Text = DataHelper.ParamDecimalFixed(DataHelper.CounterToUnit((int)_last_value, (int)_multiplier), _decimalPlaces);
+                if (_multiplier != 1) _ctrl.Text = DataHelper.ParamDecimalFixed(DataHelper.CounterToUnit((int)_last_value, _multiplier), _decimalPlaces);
                 else _ctrl.Text = DataHelper.ParamDecimalFixed(_last_value, _decimalPlaces);
             }
         }

@@ -98,7 +98,7 @@ namespace Seal.Windows.Panel
 				// Setting Value outside Minimum..Maximum (1..123) throws, so an out-of-range
 				// stored count keeps the designer default of 123.
 				if (_channel.TcpIpServerReference.SelectedMaxRegisters >= numericUpDownMaxRegisters.Minimum && _channel.TcpIpServerReference.SelectedMaxRegisters <= numericUpDownMaxRegisters.Maximum)
-					numericUpDownMaxRegisters.Value = (decimal)_channel.TcpIpServerReference.SelectedMaxRegisters;
+					numericUpDownMaxRegisters.Value = _channel.TcpIpServerReference.SelectedMaxRegisters;
 			}
 		}
 
@@ -132,10 +132,10 @@ namespace Seal.Windows.Panel
 				_channel.IsNew = false;
 				_channel.IsEnabled = checkBoxEnable.Checked;
 				_channel.TcpIpServerReference.IsEnabled = checkBoxEnable.Checked;
-				_channel.TcpIpServerReference.SelectedUID = (decimal)numericUpDownUID.Value;
-				_channel.TcpIpServerReference.SelectedMaxRegisters = (decimal)numericUpDownMaxRegisters.Value;
+				_channel.TcpIpServerReference.SelectedUID = numericUpDownUID.Value;
+				_channel.TcpIpServerReference.SelectedMaxRegisters = numericUpDownMaxRegisters.Value;
 
-				_channel.SelectedPort = (decimal)numericUpDownPort.Value;
+				_channel.SelectedPort = numericUpDownPort.Value;
 				_channel.SelectedServerName = textBoxServerName.Text;
 
 				_channel.UpdateOutlinerTreeNode();
