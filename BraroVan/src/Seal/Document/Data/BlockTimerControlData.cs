@@ -190,8 +190,7 @@ namespace Seal.Document.Data
             if (_ordertopic == null) return 1;
             if (data.OrderTopic == null) return -1;
             
-            int result = _ordertopic.CompareTo(data.OrderTopic);
-            return result;
+            return _ordertopic.CompareTo(data.OrderTopic);
         }
         /*------------------------------------------------------------------------------*/
         public void Generate(ProjectBuild build, DataGeneratorPass pass)

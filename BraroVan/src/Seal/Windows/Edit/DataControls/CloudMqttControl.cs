@@ -32,8 +32,7 @@ namespace Seal.Windows.Edit.DataControls
 
         public TreeNode GetOutlinerTreeNode()
         {
-            var n = _outlinerNode;
-            return n;
+            return _outlinerNode;
         }
 
         void readData()
