@@ -1621,7 +1621,7 @@ namespace Seal.Windows.Edit
       this.numericUpDownCallCounter.TabIndex = 157;
       this.numericUpDownCallCounter.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
       this.numericUpDownCallCounter.Value = new decimal(new int[] {
-            100,
+            DEFAULT_MAX_CALLS,
             0,
             0,
             0});
@@ -1681,7 +1681,7 @@ namespace Seal.Windows.Edit
       this.numericUpDownSmsCounter.TabIndex = 6;
       this.numericUpDownSmsCounter.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
       this.numericUpDownSmsCounter.Value = new decimal(new int[] {
-            100,
+            DEFAULT_MAX_SMS,
             0,
             0,
             0});

@@ -308,7 +308,7 @@ namespace Seal.Windows.Edit
                 this.labelCallCounterUnit.Enabled = false;
                 this.numericUpDownCallCounter.Enabled = false;
                 // A disabled counter resets to its default: 100 for calls and SMS, 1000 for data.
-                this.numericUpDownCallCounter.Value = (decimal) 100.0;
+                this.numericUpDownCallCounter.Value = DEFAULT_MAX_CALLS;
             }
         }
 
@@ -323,7 +323,7 @@ namespace Seal.Windows.Edit
             {
                 this.labelSmsCounterUnit.Enabled = false;
                 this.numericUpDownSmsCounter.Enabled = false;
-                this.numericUpDownSmsCounter.Value = (decimal) 100.0;
+                this.numericUpDownSmsCounter.Value = DEFAULT_MAX_SMS;
             }
         }
 
@@ -338,7 +338,7 @@ namespace Seal.Windows.Edit
             {
                 this.labelDataCounterUnit.Enabled = false;
                 this.numericUpDownDataCounter.Enabled = false;
-                this.numericUpDownDataCounter.Value = 1000M;
+                this.numericUpDownDataCounter.Value = DEFAULT_MAX_DATA;
             }
         }
 
@@ -560,19 +560,19 @@ namespace Seal.Windows.Edit
                     this.comboBoxScanMode.Enabled = false;
                     if (this.radioButtonScanMode4G.Checked)
                     {
-                        this.comboBoxScanMode.SelectedIndex = 3;
+                        this.comboBoxScanMode.SelectedIndex = SCAN_MODE_ZLTE_4G_INDEX;
                     }
                     else if (this.radioButtonScanMode3G.Checked)
                     {
-                        this.comboBoxScanMode.SelectedIndex = 2;
+                        this.comboBoxScanMode.SelectedIndex = SCAN_MODE_ZLTE_3G_INDEX;
                     }
                     else if (this.radioButtonScanMode2G.Checked)
                     {
-                        this.comboBoxScanMode.SelectedIndex = 1;
+                        this.comboBoxScanMode.SelectedIndex = SCAN_MODE_ZLTE_2G_INDEX;
                     }
                     else
                     {
-                        this.comboBoxScanMode.SelectedIndex = 0;
+                        this.comboBoxScanMode.SelectedIndex = SCAN_MODE_AUTO_INDEX;
                     }
                 }
             }
