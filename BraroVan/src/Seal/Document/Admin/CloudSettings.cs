@@ -692,7 +692,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("CLOUD");
+      XmlNode element = ownerDocument.CreateElement("CLOUD");
       // Optional strings are written only when non-null, so a later read leaves the field as it
       // was. An empty string is written and read back as empty.
       if (this.ApplicationName != null)
@@ -906,7 +906,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("TRANSFER");
+      XmlNode element = ownerDocument.CreateElement("TRANSFER");
       XmlAttribute attribute1 = ownerDocument.CreateAttribute("MaxSize");
       attribute1.Value = DataHelper.ParamU32(this.TransferMaxSize);
       element.Attributes.Append(attribute1);
@@ -966,7 +966,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("SYSLOG_REMOTE");
+      XmlNode element = ownerDocument.CreateElement("SYSLOG_REMOTE");
       XmlAttribute attribute1 = ownerDocument.CreateAttribute("IsEnabled");
       attribute1.Value = DataHelper.ParamBoolean(this.IsSYSLOGClientEnabled);
       element.Attributes.Append(attribute1);
@@ -1056,7 +1056,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("DDNS");
+      XmlNode element = ownerDocument.CreateElement("DDNS");
       XmlAttribute attribute1 = ownerDocument.CreateAttribute("IsEnabled");
       attribute1.Value = DataHelper.ParamBoolean(this.IsDDNSClientEnabled);
       element.Attributes.Append(attribute1);
@@ -1170,7 +1170,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("SMTP_REMOTE");
+      XmlNode element = ownerDocument.CreateElement("SMTP_REMOTE");
       XmlAttribute attribute1 = ownerDocument.CreateAttribute("IsEnabled");
       attribute1.Value = DataHelper.ParamBoolean(this.IsSMTPClientRemoteEnabled);
       element.Attributes.Append(attribute1);
@@ -1262,7 +1262,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("SMTP_MOBILE");
+      XmlNode element = ownerDocument.CreateElement("SMTP_MOBILE");
       XmlAttribute attribute1 = ownerDocument.CreateAttribute("IsEnabled");
       attribute1.Value = DataHelper.ParamBoolean(this.IsSMTPClientMobileEnabled);
       element.Attributes.Append(attribute1);
@@ -1382,7 +1382,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("FTP");
+      XmlNode element = ownerDocument.CreateElement("FTP");
       XmlAttribute attribute1 = ownerDocument.CreateAttribute("IsEnabled");
       attribute1.Value = DataHelper.ParamBoolean(this.IsFTPClientEnabled);
       element.Attributes.Append(attribute1);
@@ -1594,7 +1594,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("HTTP");
+      XmlNode element = ownerDocument.CreateElement("HTTP");
       XmlAttribute attribute1 = ownerDocument.CreateAttribute("IsEnabled");
       attribute1.Value = DataHelper.ParamBoolean(this.IsHTTPClientEnabled);
       element.Attributes.Append(attribute1);
@@ -1802,7 +1802,7 @@ namespace Seal.Document.Admin
       if (xml == null)
         return;
       XmlDocument ownerDocument = xml.OwnerDocument;
-      XmlNode element = (XmlNode) ownerDocument.CreateElement("MQTT");
+      XmlNode element = ownerDocument.CreateElement("MQTT");
       XmlAttribute attribute1 = ownerDocument.CreateAttribute("IsEnabled");
       attribute1.Value = DataHelper.ParamBoolean(this.IsMQTTClientEnabled);
       element.Attributes.Append(attribute1);

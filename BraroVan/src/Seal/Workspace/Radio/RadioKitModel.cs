@@ -113,7 +113,7 @@ namespace Seal.Workspace.Radio
 	        {
 		        XmlDocument doc = xml.OwnerDocument;
 		        XmlElement sensor = doc.CreateElement("PRESET");
-		        XmlNode cur = (XmlNode) sensor;
+		        XmlNode cur = sensor;
 		        if (xml != null)
 		        {
 			        XmlAttribute attr;
@@ -293,7 +293,7 @@ namespace Seal.Workspace.Radio
 	        {
 		        XmlDocument doc = xml.OwnerDocument;
 		        XmlElement elem = doc.CreateElement("SENSOR");
-		        XmlNode cur = (XmlNode) elem;
+		        XmlNode cur = elem;
 
 		        XmlAttribute attr;
 		        attr = doc.CreateAttribute("IsEnabled"); attr.Value = DataHelper.ParamBoolean(_isEnabled); elem.Attributes.Append(attr);
