@@ -393,18 +393,18 @@ namespace Seal.Document.Application
         public int AddToFastCommandGridView(DataGridView gridview)
         {
             int e = gridview.Rows.Add();
-            gridview.Rows[e].Tag = (object)this;
+            gridview.Rows[e].Tag = this;
             gridview.Rows[e].Selected = false;
 
             // A slot of -1 shows as an empty cell.
             if (_fastIdx != -1)
             {
-                gridview.Rows[e].Cells[0].Value = (object)_fastIdx.ToString();       // fast idx
+                gridview.Rows[e].Cells[0].Value = _fastIdx.ToString();       // fast idx
                 gridview.Rows[e].Cells[0].ReadOnly = true;
             }
             else
             {
-                gridview.Rows[e].Cells[0].Value = (object)(string.Empty);
+                gridview.Rows[e].Cells[0].Value = string.Empty;
                 gridview.Rows[e].Cells[0].ReadOnly = true;
             }
 
@@ -412,11 +412,11 @@ namespace Seal.Document.Application
             {
                 if (_group != null && _group.Label != null)
                 {
-                    gridview.Rows[e].Cells[4].Value = (object)string.Format("{0} {1}", (object)_group.Label, (object)_label);   //label
+                    gridview.Rows[e].Cells[4].Value = string.Format("{0} {1}", (object)_group.Label, (object)_label);   //label
                 }
                 else
                 {
-                    gridview.Rows[e].Cells[4].Value = (object)_label;
+                    gridview.Rows[e].Cells[4].Value = _label;
                 }
             }
             else
@@ -428,32 +428,32 @@ namespace Seal.Document.Application
             {
                 gridview.Rows[e].DefaultCellStyle.BackColor = Color.Orange;
 
-                gridview.Rows[e].Cells[1].Value = (object)"-";                        // state "-" or "+"
-                gridview.Rows[e].Cells[2].Value = (object)"+";
+                gridview.Rows[e].Cells[1].Value = "-";                        // state "-" or "+"
+                gridview.Rows[e].Cells[2].Value = "+";
 
                 // The alias cell can be edited only when the RTU alias option is on.
                 if (_mngr.Rtu.OPTION_ALIAS)
                 {
-                    gridview.Rows[e].Cells[3].Value = (object)this.Alias;                 // alias
+                    gridview.Rows[e].Cells[3].Value = this.Alias;                 // alias
                     gridview.Rows[e].Cells[3].ReadOnly = false;
                 }
                 else
                 {
-                    gridview.Rows[e].Cells[3].Value = (object)(null);
+                    gridview.Rows[e].Cells[3].Value = null;
                     gridview.Rows[e].Cells[3].ReadOnly = true;
                 }
 
-                gridview.Rows[e].Cells[5].Value = (object)"Disable";
+                gridview.Rows[e].Cells[5].Value = "Disable";
             }
             else
             {
                 gridview.Rows[e].DefaultCellStyle.BackColor = Color.White;
 
-                gridview.Rows[e].Cells[1].Value = (object)(string.Empty);
-                gridview.Rows[e].Cells[2].Value = (object)(string.Empty);
-                gridview.Rows[e].Cells[3].Value = (object)(null);
+                gridview.Rows[e].Cells[1].Value = string.Empty;
+                gridview.Rows[e].Cells[2].Value = string.Empty;
+                gridview.Rows[e].Cells[3].Value = null;
                 gridview.Rows[e].Cells[3].ReadOnly = true;
-                gridview.Rows[e].Cells[5].Value = (object)"Enable";
+                gridview.Rows[e].Cells[5].Value = "Enable";
             }
 
             return e;
