@@ -159,7 +159,7 @@ namespace BraroVan.GraphModel
 					// elemento tipo nodi
 					XmlElement nodes = xmldoc.CreateElement("NODES");
 					// NODES is always written, even when there are no nodes.
-					XmlNode xmlnodes = nodes as XmlNode;
+					XmlNode xmlnodes = nodes;
 
 					// per ogni nodo...
 					foreach(GraphNode item in _nodes.Values)
@@ -181,7 +181,7 @@ namespace BraroVan.GraphModel
 					{
 						// elemento tipo links
 						XmlElement links = xmldoc.CreateElement("LINKS");
-						XmlNode xmllinks = links as XmlNode;
+						XmlNode xmllinks = links;
 
 						// per ogni link...
 						foreach (GraphLink item in _linklist)

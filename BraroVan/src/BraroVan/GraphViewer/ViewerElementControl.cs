@@ -146,7 +146,7 @@ namespace BraroVan.GraphViewer
 						    this, 
 						    p, 
 						    ((_gridWidth - 1) * _viewer.GraphGridSize),
-						    (int) (gy * _viewer.GraphGridSize)
+						    (gy * _viewer.GraphGridSize)
 					    );
 					    // The model pad keeps its control. GraphNodePad.IsEnabled and the
 					    // reference getters read this control, so it must be set before they are
@@ -171,7 +171,7 @@ namespace BraroVan.GraphViewer
 							this, 
 							p, 
 							0,
-							(int) (gy * _viewer.GraphGridSize)
+							(gy * _viewer.GraphGridSize)
 						);
 						p.ViewerControl = pad;
 						pad.MouseDown += padMouseDown;

@@ -1179,7 +1179,7 @@ namespace BraroVan.GraphViewer
             {
                 // The confirmation text uses the node at the other end of the link, and the title
                 // uses the selected element's label.
-                var data = _selectedPadControl.Pad.LinkReferenceNode as GraphNode;
+                var data = _selectedPadControl.Pad.LinkReferenceNode;
                 var result = MessageBox.Show(Resources.RemoveLinkTo + " " + data.Label + "?", _selectedElementControl.Node.Label, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (result == DialogResult.Yes)
                 {

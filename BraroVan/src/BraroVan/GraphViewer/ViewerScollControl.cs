@@ -68,8 +68,8 @@ namespace BraroVan.GraphViewer
             Point p = ctrl.Location;
             // Centre of the element minus half the usable width, with the vertical scrollbar
             // excluded. Example: X 1000, width 100, panel 617, bar 17 gives 1000 + 50 - 300 = 750.
-            x = (int)p.X + ctrl.Width / 2 - (Width - SystemInformation.VerticalScrollBarWidth) / 2;
-            y = (int)ctrl.Location.Y + ctrl.Height / 2 - (Height - SystemInformation.HorizontalScrollBarHeight) / 2;
+            x = p.X + ctrl.Width / 2 - (Width - SystemInformation.VerticalScrollBarWidth) / 2;
+            y = ctrl.Location.Y + ctrl.Height / 2 - (Height - SystemInformation.HorizontalScrollBarHeight) / 2;
             // Clamp to the scrollbar range so an element near an edge scrolls as far as possible
             // instead of being skipped.
             if (x < this.HorizontalScroll.Minimum) x = this.HorizontalScroll.Minimum;
