@@ -141,7 +141,7 @@ namespace BraroVan
             if (this.InvokeRequired)
             {
                 // This is a worker thread so delegate the task.
-                this.BeginInvoke(new StringParameterDelegate(this.UdpateStatusText), (object)Text);
+                this.BeginInvoke(new StringParameterDelegate(this.UdpateStatusText), Text);
             }
             else
             {

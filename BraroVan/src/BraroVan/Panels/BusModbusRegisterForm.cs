@@ -729,7 +729,7 @@ namespace BraroVan.Panels {
 
                 _tag.SelectedMasterControl = (ModbusControlMode)comboBoxMasterControl.SelectedItem;
                 _tag.SelectedTable = (ModbusRegisterTable)comboBoxRegisterTable.SelectedItem;
-                _tag.SelectedSampleTime = (decimal)numericUpDownSampleTime.Value;
+                _tag.SelectedSampleTime = numericUpDownSampleTime.Value;
 
                 _tag.IsMSBfirst = !checkBoxLSBfirst.Checked;
                 _tag.IsMSWfirst = checkBoxMSWfirst.Checked;
@@ -873,7 +873,7 @@ namespace BraroVan.Panels {
             // replaces the zero-address result set above. The selected table index must equal the
             // table that ModbusHelper derives from the address. Because of this, the address alone
             // decides which table is valid.
-            if( (int)this.comboBoxRegisterTable.SelectedIndex != (int)ModbusHelper.GetTableByAddress(addr) ) {
+            if( this.comboBoxRegisterTable.SelectedIndex != (int)ModbusHelper.GetTableByAddress(addr) ) {
                 errorProviderValidate.SetError(numericUpDownAddress, Resources.ModbusAddressError);
 
                 returnValue = false;

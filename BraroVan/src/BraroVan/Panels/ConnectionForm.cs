@@ -393,7 +393,7 @@ namespace BraroVan.Panels
         {
             if (_project.HelpFilePath != null)
             {
-                Control control = (Control)this;
+                Control control = this;
                 // Opens help topic id "1003" in the project's help file. If HelpFilePath is null,
                 // nothing happens.
                 Help.ShowHelp(control, _project.HelpFilePath, HelpNavigator.TopicId, "1003");

@@ -569,7 +569,7 @@ namespace BraroVan.Panels
             this.labelStateDOUT1.Text = "...";
 
             // Send Toggle DOUT 1
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetOutAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetOutAction(
                 BraroVan.RtuModel.RtuActionOutFunction.SET_STATE,
                 BraroVan.RtuModel.RtuActionOutState.TOGGLE,
                 BraroVan.RtuModel.RtuActionOutState.NONE,
@@ -586,7 +586,7 @@ namespace BraroVan.Panels
             this.labelStateDOUT2.Text = "...";
 
             // Send Toggle DOUT 2
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetOutAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetOutAction(
                 BraroVan.RtuModel.RtuActionOutFunction.SET_STATE,
                 BraroVan.RtuModel.RtuActionOutState.NONE,
                 BraroVan.RtuModel.RtuActionOutState.TOGGLE,
@@ -600,7 +600,7 @@ namespace BraroVan.Panels
         private void buttonResetWRK1_Click(object sender, EventArgs e)
         {
             // The last argument selects the input, 0 to 3 for DIN1 to DIN4.
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_WORKTIMER,
                 0,
                 0
@@ -611,7 +611,7 @@ namespace BraroVan.Panels
 
         private void buttonResetWRK2_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_WORKTIMER,
                 0,
                 1
@@ -622,7 +622,7 @@ namespace BraroVan.Panels
 
         private void buttonResetWRK3_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_WORKTIMER,
                 0,
                 2
@@ -633,7 +633,7 @@ namespace BraroVan.Panels
 
         private void buttonResetWRK4_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_WORKTIMER,
                 0,
                 3
@@ -646,7 +646,7 @@ namespace BraroVan.Panels
         {
             // Here the input index is the second argument and the third selects counter 0 of that
             // input, the reverse of the work-timer resets.
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_TOTALIZER,
                 0,
                 0 // Total 0
@@ -657,7 +657,7 @@ namespace BraroVan.Panels
 
         private void buttonResetTOT2_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_TOTALIZER,
                 1,
                 0 // Total 0
@@ -668,7 +668,7 @@ namespace BraroVan.Panels
 
         private void buttonResetTOT3_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_TOTALIZER,
                 2,
                 0 // Total 0
@@ -679,7 +679,7 @@ namespace BraroVan.Panels
 
         private void buttonResetTOT4_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_TOTALIZER,
                 3,
                 0 // Total 0
@@ -690,7 +690,7 @@ namespace BraroVan.Panels
 
         private void buttonResetCNT1_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_COUNTER,
                 0,
                 0 // Counter 0
@@ -701,7 +701,7 @@ namespace BraroVan.Panels
 
         private void buttonResetCNT2_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_COUNTER,
                 1,
                 0 // Counter 0
@@ -712,7 +712,7 @@ namespace BraroVan.Panels
 
         private void buttonResetCNT3_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_COUNTER,
                 2,
                 0 // Counter 0
@@ -723,7 +723,7 @@ namespace BraroVan.Panels
 
         private void buttonResetCNT4_Click(object sender, EventArgs e)
         {
-            uint ctxAction = (uint)_project.RtuModel.ActionHelper.GetInAction(
+            uint ctxAction = _project.RtuModel.ActionHelper.GetInAction(
                 BraroVan.RtuModel.RtuActionInFunction.RESET_COUNTER,
                 3,
                 0 // Counter 0

@@ -22,8 +22,8 @@ namespace BraroVan.PhoneOperatorModel
 
         #region Public Static Fields
 
-        public static PhoneOperatorCountry CustomCountry = new PhoneOperatorCountry((PhoneOperatorModelManager)null, "[Custom]");
-        public static PhoneOperator CustomOperator = new PhoneOperator((PhoneOperatorCountry)null, "[Custom]");
+        public static PhoneOperatorCountry CustomCountry = new PhoneOperatorCountry(null, "[Custom]");
+        public static PhoneOperator CustomOperator = new PhoneOperator(null, "[Custom]");
 
         #endregion
 
