@@ -424,8 +424,7 @@ namespace BraroVan.GraphModel
 				if (_pads.ContainsKey(name) == true)
 				{
 					// restituisci campo
-					GraphNodePad pad = _pads[name];
-					return pad;
+					return _pads[name];
 				}
 			}
 			return null;

@@ -147,8 +147,7 @@ namespace BraroVan.GraphModel
             {
                 if (_isLinked && (_inPad != null) && (_outPad != null))
                 {
-                    uint flags = _inPad.Capabilities.Flags & _outPad.Capabilities.Flags;
-                    return flags;
+                    return _inPad.Capabilities.Flags & _outPad.Capabilities.Flags;
                 }
 
                 return 0;

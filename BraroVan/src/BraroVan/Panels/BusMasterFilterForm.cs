@@ -125,9 +125,7 @@ namespace BraroVan.Panels
         #region Validation
         private bool validateForm()
         {
-            bool bRet = true;
-                       
-            return bRet;
+            return true;
         }
         #endregion
 

@@ -664,8 +664,7 @@ namespace BraroVan.RtuModel
                     if (idx < _register.Quantity/2)
                     {
                         long val = _register.GetRegDouble(idx);
-                        String ipadrstr = System.Net.IPAddress.Parse(val.ToString()).ToString();
-                        return ipadrstr;
+                        return System.Net.IPAddress.Parse(val.ToString()).ToString();
                     }
                     break;
                 case RtuTagTypeId.Timestamp:
@@ -680,8 +679,7 @@ namespace BraroVan.RtuModel
                     }
                     break;
                 case RtuTagTypeId.Lstring:
-                    string str = _register.GetRegLString();
-                     return str;
+                    return _register.GetRegLString();
                 // Reads four registers: the year, then the month in the low byte, then the hour in
                 // the high byte and the day in the low byte, then the minute in the high byte and
                 // the second in the low byte. Out-of-range fields return "ERROR" before the

@@ -433,8 +433,7 @@ namespace BraroVan.Workspace
                 {
                     // fileInfo stays null when the listing has no lines. Split then throws, the
                     // catch logs it, and the method returns { "" }.
-                    string[] directoryList = fileInfo.Split("|".ToCharArray());
-                    return directoryList;
+                    return fileInfo.Split("|".ToCharArray());
                 }
                 catch (Exception ex)
                 {
@@ -500,8 +499,7 @@ namespace BraroVan.Workspace
 
                 try
                 {
-                    string[] directoryList = fileInfo.Split("|".ToCharArray());
-                    return directoryList;
+                    return fileInfo.Split("|".ToCharArray());
                 }
                 catch (Exception ex)
                 {
