@@ -38,7 +38,7 @@ namespace BraroVan.RtuModel
         // Only the high byte of MACHINE_ID identifies the machine family; the low byte is ignored,
         // so 0x4E12 and 0x4E00 both pass.
         int machine_code = MACHINE_ID & 0xFF00;
-        return (machine_code == 0x4E00); 
+        return (machine_code == SEAL.MACHINE_ID); 
       }
     }       
     
@@ -46,14 +46,14 @@ namespace BraroVan.RtuModel
     {
       // FW_REVISION is major*100+minor, so 400 is version 4.00; the -1 left by the constructors
       // and Clear also counts as needing an upgrade.
-      get { return (FW_REVISION < 400); }
+      get { return (FW_REVISION < SEAL.FW_MIN_REV); }
     }
     
     public bool IsFirmwareSealCompatible
     {
       get 
       {
-        return ((MACHINE_ID & 0xFF00) == 0x4E00) && (FW_CODE == 0xA6E); 
+        return ((MACHINE_ID & 0xFF00) == SEAL.MACHINE_ID) && (FW_CODE == SEAL.FW_CODE); 
       }
     }
     
@@ -63,16 +63,16 @@ namespace BraroVan.RtuModel
       { 
         // Requires the manager passed to the first constructor; the seven-argument constructor
         // leaves _mngr null, so reading this on such an instance throws.
-        return ((MACHINE_ID & 0xFF00) == 0x4E00) && 
-               (FW_CODE == 0xA6E) &&
-               (FW_REVISION >= 400) && 
+        return ((MACHINE_ID & 0xFF00) == SEAL.MACHINE_ID) && 
+               (FW_CODE == SEAL.FW_CODE) &&
+               (FW_REVISION >= SEAL.FW_MIN_REV) && 
                (FW_MODEL == _mngr.FW_MODEL); 
       }
     }
     
     public bool IsBootloaderReady
     {
-      get { return BOOT_CODE >= 2503; }
+      get { return BOOT_CODE >= SEAL.FW_BOOT_READY; }
     }
          
     public RtuDeviceInfo(RtuModelManager mngr)
@@ -112,7 +112,7 @@ namespace BraroVan.RtuModel
     /// </summary>
     public bool ReadInfos(int[] values)
     {  
-      if(values != null && values.Length == 7 && (values[0] & 0xFF00) == 0x4E00 && values[1] == 0xA6E)
+      if(values != null && values.Length == 7 && (values[0] & 0xFF00) == SEAL.MACHINE_ID && values[1] == SEAL.FW_CODE)
       {
         MACHINE_ID  = values[0];
         FW_CODE     = values[1];
@@ -249,11 +249,11 @@ namespace BraroVan.RtuModel
     
     public string GetDescriptionLabel()
     {
-      if((MACHINE_ID & 0xFF00) == 0x4E00 && (FW_CODE == 0xA6E))
+      if((MACHINE_ID & 0xFF00) == SEAL.MACHINE_ID && (FW_CODE == SEAL.FW_CODE))
         {
           StringBuilder buffer = new StringBuilder();
           
-          if(FW_REVISION >= 400)
+          if(FW_REVISION >= SEAL.FW_MIN_REV)
           {
             // For revision 412 and build 20315 this gives major 4, minor 12, build 03.15, and the
             // label reads "Z-GPRS2 x04.12 C03.15 Boot n".
@@ -278,18 +278,18 @@ namespace BraroVan.RtuModel
                
             // The ten-thousands digit of FW_BUILD picks the build tier: 3 or more is a release
             // shown as "v" with no build, 2 is C, 1 is B, and below that A.
-            if(FW_BUILD >= 30000)
+            if(FW_BUILD >= SEAL.FW_BUILD_RELEASE)
             {
               buffer.Append(" v" + fw_major.ToString("D2") + "." + fw_minor.ToString("D2"));
             }
             else
-            if(FW_BUILD >= 20000)
+            if(FW_BUILD >= SEAL.FW_BUILD_RC)
             {
               buffer.Append(" x" + fw_major.ToString("D2") + "." + fw_minor.ToString("D2") + 
                             " C" + build_major.ToString("D2") + "." + build_minor.ToString("D2"));
             }
             else
-            if(FW_BUILD >= 10000)
+            if(FW_BUILD >= SEAL.FW_BUILD_BETA)
             {
               buffer.Append(" x" + fw_major.ToString("D2") + "." + fw_minor.ToString("D2") + 
                             " B" + build_major.ToString("D2") + "." + build_minor.ToString("D2"));
@@ -319,29 +319,29 @@ namespace BraroVan.RtuModel
     /// </summary>
     public string GetRevisionLabel()
     {
-      if((MACHINE_ID & 0xFF00) == 0x4E00 && (FW_CODE == 0xA6E))
+      if((MACHINE_ID & 0xFF00) == SEAL.MACHINE_ID && (FW_CODE == SEAL.FW_CODE))
       {
         StringBuilder buffer = new StringBuilder();
         
-        if(FW_REVISION >= 400)
+        if(FW_REVISION >= SEAL.FW_MIN_REV)
         {
           int fw_major = FW_REVISION / 100;
           int fw_minor = FW_REVISION % 100;
           int build_major = (FW_BUILD % 10000) / 100;
           int build_minor = (FW_BUILD % 10000) % 100;
           
-          if(FW_BUILD >= 30000)
+          if(FW_BUILD >= SEAL.FW_BUILD_RELEASE)
           {
             buffer.Append("v" + fw_major.ToString("D2") + "." + fw_minor.ToString("D2"));
           }
           else
-          if(FW_BUILD >= 20000)
+          if(FW_BUILD >= SEAL.FW_BUILD_RC)
           {
             buffer.Append("x" + fw_major.ToString("D2") + "." + fw_minor.ToString("D2") + 
                           " C" + build_major.ToString("D2") + "." + build_minor.ToString("D2"));
           }
           else
-          if(FW_BUILD >= 10000)
+          if(FW_BUILD >= SEAL.FW_BUILD_BETA)
           {
             buffer.Append("x" + fw_major.ToString("D2") + "." + fw_minor.ToString("D2") + 
                           " B" + build_major.ToString("D2") + "." + build_minor.ToString("D2"));

@@ -36,7 +36,7 @@ namespace BraroVan.RtuModel
         {
             get
             {
-                return ((MACHINE_ID & 0xFF00) == 0x4E00) ? true : false;
+                return ((MACHINE_ID & 0xFF00) == SEAL.MACHINE_ID) ? true : false;
             }
         }
 
@@ -44,22 +44,22 @@ namespace BraroVan.RtuModel
         {
             get
             {
-                return (((MACHINE_ID & 0xFF00) == 0x4E00) && (FW_CODE == 2670) && (FW_REVISION >= 400)) ? true : false;
+                return (((MACHINE_ID & 0xFF00) == SEAL.MACHINE_ID) && (FW_CODE == SEAL.FW_CODE) && (FW_REVISION >= SEAL.FW_MIN_REV)) ? true : false;
             }
         }
 
         public bool IsRtuModelCompatible(int model)
         {
-            return (((MACHINE_ID & 0xFF00) == 0x4E00) && (FW_CODE == 2670) && (FW_REVISION >= 400) && (FW_MODEL == model)) ? true : false;
+            return (((MACHINE_ID & 0xFF00) == SEAL.MACHINE_ID) && (FW_CODE == SEAL.FW_CODE) && (FW_REVISION >= SEAL.FW_MIN_REV) && (FW_MODEL == model)) ? true : false;
         }
 
         public string GetRevisionLabel()
         {
-            if (((MACHINE_ID & 0xFF00) == 0x4E00) && (FW_CODE == 2670))
+            if (((MACHINE_ID & 0xFF00) == SEAL.MACHINE_ID) && (FW_CODE == SEAL.FW_CODE))
             {
                 StringBuilder strBuilder = new StringBuilder();
 
-                if (FW_REVISION >= 400)
+                if (FW_REVISION >= SEAL.FW_MIN_REV)
                 {
                     // Example: FW_REVISION 432 with FW_BUILD 20517 gives "x04.32 C05.17".
                     int release =  FW_REVISION / 100;
@@ -72,15 +72,15 @@ namespace BraroVan.RtuModel
 
                     // A build of 30000 or more is shown as a plain release with no build suffix;
                     // below that the letter C, B or A follows the ten-thousands band.
-                    if (FW_BUILD >= 30000)
+                    if (FW_BUILD >= SEAL.FW_BUILD_RELEASE)
                     {
                         strBuilder.Append("v" + release.ToString("D2") + "." + revision.ToString("D2"));
                     }
-                    else if (FW_BUILD >= 20000)
+                    else if (FW_BUILD >= SEAL.FW_BUILD_RC)
                     {
                         strBuilder.Append("x" + release.ToString("D2") + "." + revision.ToString("D2") + " C" + builder.ToString("D2") + "." + changing.ToString("D2"));
                     }
-                    else if (FW_BUILD >= 10000)
+                    else if (FW_BUILD >= SEAL.FW_BUILD_BETA)
                     {
                         strBuilder.Append("x" + release.ToString("D2") + "." + revision.ToString("D2") + " B" + builder.ToString("D2") + "." + changing.ToString("D2"));
                     }
