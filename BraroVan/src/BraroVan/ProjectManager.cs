@@ -58,7 +58,7 @@ namespace BraroVan
 
         bool _isModified = false;
         bool _isNew = true;
-        int _documentVersion = 100;
+        int _documentVersion = SEAL.DOC_VER;
         string _releaseLabel;
 
         Guid _lastBuildGUID;
@@ -244,7 +244,7 @@ namespace BraroVan
             _documentCreationTime = DateTime.Now;
             _lastBuildGUID = new Guid();
             _nextBuildGUID = new Guid();
-            _documentVersion = 100;
+            _documentVersion = SEAL.DOC_VER;
 
             _settings = new ProjectSettings(this);
             _imagelist = imagelist;
@@ -1240,7 +1240,7 @@ namespace BraroVan
 
                     if (attribute != null && attribute.Value != null && int.TryParse(attribute.Value, out version))
                     {
-                        if (version < 100)
+                        if (version < SEAL.DOC_VER)
                         {
                             return 1;
                         }
@@ -1753,7 +1753,7 @@ namespace BraroVan
             _debugFilePath = null;
             _documentCreationTime = DateTime.Now;
             _lastBuildGUID = new Guid();
-            _documentVersion = 100;
+            _documentVersion = SEAL.DOC_VER;
 
             AddLog(ProjectLogLevel.Info, ProjectLogSender.Application, "New Project");
             _winMngr.SetProjectName(_documentName, _releaseLabel);
