@@ -51,16 +51,16 @@ namespace BraroVan.RtuModel
 
             // Bits 16 and 17 hold output 1's state, bits 18 and 19 output 2's, and bits 20 and 21
             // the program. Values other than 1 or 2 leave both bits clear.
-            if (s1 == 1)
+            if (s1 == (int)RtuActionFlagOutState.RESET)
                 code |= 0x00010000;
             else
-            if (s1 == 2)
+            if (s1 == (int)RtuActionFlagOutState.SET)
                 code |= 0x00020000;
 
-            if (s2 == 1)
+            if (s2 == (int)RtuActionFlagOutState.RESET)
                 code |= 0x00040000;
             else
-            if (s2 == 2)
+            if (s2 == (int)RtuActionFlagOutState.SET)
                 code |= 0x00080000;
 
             if (appstate == RtuActionFlagProgramState.PRG1)
@@ -259,13 +259,13 @@ namespace BraroVan.RtuModel
             uint code = 0x00000000;
             switch (iact)
             {
-                case 0: if (idx != -1) code = this.getRtcEnableCode((uint)idx, (uint)state); break;
-                case 1: if (idx != -1) code = this.getRtcActiveCode((uint)idx, (uint)state); break;
-                case 2: if (idx != -1) code = this.getRtcSetStateCode((uint)idx, (uint)state); break;
-                case 3: if( group != -1 && num != -1 ) code = this.getRtcTimerGroupStartByCounterCode((uint)group, (uint)num); break;
-                case 4: if (group != -1 && num != -1) code = this.getRtcTimerGroupStartByTimeCode((uint)group, (uint)num); break;
-                case 5: if (group != -1 ) code = this.getRtcTimerGroupRotateByCounterCode((uint)group); break;
-                case 6: if (group != -1 ) code = this.getRtcTimerGroupRotateByTimeCode((uint)group); break;
+                case (int)RtuActionRtcFunction.SET_ENABLE: if (idx != -1) code = this.getRtcEnableCode((uint)idx, (uint)state); break;
+                case (int)RtuActionRtcFunction.SET_ACTIVE: if (idx != -1) code = this.getRtcActiveCode((uint)idx, (uint)state); break;
+                case (int)RtuActionRtcFunction.SET_STATE: if (idx != -1) code = this.getRtcSetStateCode((uint)idx, (uint)state); break;
+                case (int)RtuActionRtcFunction.START_GROUP_BY_COUNT: if( group != -1 && num != -1 ) code = this.getRtcTimerGroupStartByCounterCode((uint)group, (uint)num); break;
+                case (int)RtuActionRtcFunction.START_GROUP_BY_TIME: if (group != -1 && num != -1) code = this.getRtcTimerGroupStartByTimeCode((uint)group, (uint)num); break;
+                case (int)RtuActionRtcFunction.ROTATE_GROUP_BY_COUNT: if (group != -1 ) code = this.getRtcTimerGroupRotateByCounterCode((uint)group); break;
+                case (int)RtuActionRtcFunction.ROTATE_GROUP_BY_TIME: if (group != -1 ) code = this.getRtcTimerGroupRotateByTimeCode((uint)group); break;
             }
             return code;
         }
@@ -276,7 +276,7 @@ namespace BraroVan.RtuModel
             uint code = 0x00000000;
             switch (iact)
             {
-                case 0:
+                case (int)RtuActionRtcFunction.SET_ENABLE:
                     if (idx != -1)
                     {
                         // Triggers share the RTC index space after the timers, so trigger 2 with 8
@@ -286,7 +286,7 @@ namespace BraroVan.RtuModel
                     }
                     break;
                 
-                case 1:
+                case (int)RtuActionRtcFunction.SET_ACTIVE:
                     if (idx != -1)
                     {
                         uint sidx = (uint)idx + _mngr.GetSymbolValueU32("GLO_RTC_TIMERS");
@@ -294,7 +294,7 @@ namespace BraroVan.RtuModel
                     }
                     break;
                 
-                case 2: 
+                case (int)RtuActionRtcFunction.SET_STATE: 
                     if (idx != -1)
                     {
                         uint sidx = (uint)idx + _mngr.GetSymbolValueU32("GLO_RTC_TIMERS");
@@ -311,7 +311,7 @@ namespace BraroVan.RtuModel
             uint code = 0x00000000;
             switch (iact)
             {
-                case 0:
+                case (int)RtuActionRtcFunction.SET_ENABLE:
                     if (idx != -1)
                     {
                         // Calendars follow both timers and triggers in the shared index space. The
@@ -321,7 +321,7 @@ namespace BraroVan.RtuModel
                     }
                     break;
                 
-                case 1:
+                case (int)RtuActionRtcFunction.SET_ACTIVE:
                     if (idx != -1)
                     {
                         uint sidx = (uint)idx + _mngr.GetSymbolValueU32("GLO_RTC_TIMERS") + _mngr.GetSymbolValueU32("GLO_RTC_TRIGGERS");
@@ -329,7 +329,7 @@ namespace BraroVan.RtuModel
                     }
                     break;
                 
-                case 2: if (idx != -1)
+                case (int)RtuActionRtcFunction.SET_STATE: if (idx != -1)
                     {
                         uint sidx = (uint)idx + _mngr.GetSymbolValueU32("GLO_RTC_TIMERS") + _mngr.GetSymbolValueU32("GLO_RTC_TRIGGERS");
                         code = this.getRtcSetStateCode(sidx, (uint)state);
@@ -582,12 +582,12 @@ namespace BraroVan.RtuModel
             uint code = 0x00000000;
             switch (iact)
             {
-                case 0: if (dst != -1 && bit != -1) code = this.getAppPointBifieldCode((uint)dst, (uint)bit, false); break;
-                case 1: if (dst != -1 && bit != -1) code = this.getAppPointBifieldCode((uint)dst, (uint)bit, true); break;
-                case 2: if (dst != -1) code = this.getAppPointCode((uint)dst, false); break;
-                case 3: if (dst != -1) code = this.getAppPointCode((uint)dst, true); break;
-                case 4: if( src != -1 && dst != -1 ) code = this.getAppPointLogicalCode((uint)dst,0); break;
-                case 5: if (src != -1 && dst != -1) code = this.getAppPointCopyCode((uint)src, (uint)dst); break;
+                case (int)RtuActionPointFunction.BIT_CLR: if (dst != -1 && bit != -1) code = this.getAppPointBifieldCode((uint)dst, (uint)bit, false); break;
+                case (int)RtuActionPointFunction.BIT_SET: if (dst != -1 && bit != -1) code = this.getAppPointBifieldCode((uint)dst, (uint)bit, true); break;
+                case (int)RtuActionPointFunction.DEC: if (dst != -1) code = this.getAppPointCode((uint)dst, false); break;
+                case (int)RtuActionPointFunction.INC: if (dst != -1) code = this.getAppPointCode((uint)dst, true); break;
+                case (int)RtuActionPointFunction.RES: if( src != -1 && dst != -1 ) code = this.getAppPointLogicalCode((uint)dst,0); break;
+                case (int)RtuActionPointFunction.COPY: if (src != -1 && dst != -1) code = this.getAppPointCopyCode((uint)src, (uint)dst); break;
             }
             return code;
         }
