@@ -211,6 +211,9 @@ namespace Seal.Windows.Edit
         {
             //ETH
             _document.AdminSettings.Eth.IsEnabled = checkBoxEnableETH.Checked;
+            // As readData loads the fields below only while Ethernet is on, they are stored only
+            // then; with Ethernet off the stored values are kept.
+            if (!checkBoxEnableETH.Checked) return;
             _document.AdminSettings.Eth.IsDHCPEnabled = checkBoxDHCP.Checked;
             _document.AdminSettings.Eth.ServerAddress = textBoxIpAddress.Text;
             _document.AdminSettings.Eth.SubnetMask = textBoxSubnetMask.Text;
