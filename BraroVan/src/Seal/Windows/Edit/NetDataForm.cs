@@ -165,7 +165,7 @@ namespace Seal.Windows.Edit
                 checkBoxWebServerSD.Checked = _document.AdminSettings.Net.IsWebSDEnabled;
 
             // With Ethernet disabled in the project, the address and server fields keep their
-            // designer defaults and are written back as such on Apply.
+            // designer defaults, and writeData leaves the stored values untouched.
             if (_document.AdminSettings.Net.IsEnabled)
             {
                 checkBoxDHCP.Checked = _document.AdminSettings.Net.IsDHCPEnabled;
@@ -349,8 +349,8 @@ namespace Seal.Windows.Edit
         }
 
         /// <summary>
-        /// Every field is written whether or not its control is enabled, so disabled controls store
-        /// whatever value they show.
+        /// With Ethernet on, every field is written whether or not its control is enabled, so
+        /// disabled controls store whatever value they show.
         /// </summary>
         void writeData()
         {
@@ -358,52 +358,61 @@ namespace Seal.Windows.Edit
             // This runs after validation, so a static address here has already passed
             // IsValidIpAddress.
             _document.AdminSettings.Net.IsPHYEnabled = checkIsPHYEnabled();
-            _document.AdminSettings.Net.IsDHCPEnabled = checkBoxDHCP.Checked;
-            _document.AdminSettings.Net.ServerAddress = textBoxIpAddress.Text;
-            _document.AdminSettings.Net.SubnetMask = textBoxSubnetMask.Text;
-            _document.AdminSettings.Net.GatewayAddress = textBoxGatewayAddress.Text;
-            _document.AdminSettings.Net.DnsAddress = textBoxDnsAddress.Text;
-
-            _document.AdminSettings.Net.IsDiscoveryEnabled = checkBoxSDDServer.Checked;
-            _document.AdminSettings.Net.IsWebServerEnabled = checkBoxWebServer.Checked;
-            _document.AdminSettings.Net.WebServerPort = numericUpDownWebPort.Value;
-            // This matches readData: with this option the SD website is always stored as enabled,
-            // whatever the box shows.
-            if (_document.Target.OPTION_WEB_SDCARD)
-                _document.AdminSettings.Net.IsWebSDEnabled = true;
-            else
-                _document.AdminSettings.Net.IsWebSDEnabled = checkBoxWebServerSD.Checked;
-            _document.AdminSettings.Net.IsModbusServerEnabled = checkBoxModbusServer.Checked;
-            // Turning the Modbus server off also clears the bridge flag. Turning the server back
-            // on later does not restore that flag.
-            if (_document.Target.OPTION_MODBUS_BRIDGE && !checkBoxModbusServer.Checked && _document.ExtendedVariables != null)
+            // As readData loads the fields below only while Ethernet is on, they are stored only
+            // then; with Ethernet off the stored values are kept.
+            if (checkBoxEnableETH.Checked)
             {
-                _document.ExtendedVariables.IsModbusBridgeEnabled = false;
+                _document.AdminSettings.Net.IsDHCPEnabled = checkBoxDHCP.Checked;
+                _document.AdminSettings.Net.ServerAddress = textBoxIpAddress.Text;
+                _document.AdminSettings.Net.SubnetMask = textBoxSubnetMask.Text;
+                _document.AdminSettings.Net.GatewayAddress = textBoxGatewayAddress.Text;
+                _document.AdminSettings.Net.DnsAddress = textBoxDnsAddress.Text;
+
+                _document.AdminSettings.Net.IsDiscoveryEnabled = checkBoxSDDServer.Checked;
+                _document.AdminSettings.Net.IsWebServerEnabled = checkBoxWebServer.Checked;
+                _document.AdminSettings.Net.WebServerPort = numericUpDownWebPort.Value;
+                // This matches readData: with this option the SD website is always stored as
+                // enabled, whatever the box shows.
+                if (_document.Target.OPTION_WEB_SDCARD)
+                    _document.AdminSettings.Net.IsWebSDEnabled = true;
+                else
+                    _document.AdminSettings.Net.IsWebSDEnabled = checkBoxWebServerSD.Checked;
+                _document.AdminSettings.Net.IsModbusServerEnabled = checkBoxModbusServer.Checked;
+                // Turning the Modbus server off also clears the bridge flag. Turning the server
+                // back on later does not restore that flag.
+                if (_document.Target.OPTION_MODBUS_BRIDGE && !checkBoxModbusServer.Checked && _document.ExtendedVariables != null)
+                {
+                    _document.ExtendedVariables.IsModbusBridgeEnabled = false;
+                }
+
+                _document.AdminSettings.Net.ModbusServerPort = numericUpDownModbusServerPort.Value;
+                _document.AdminSettings.Net.ModbusServerConnectionTimeout100ms = numericUpDownModbusServerConnectionTimeout.Value;
+                _document.AdminSettings.Net.ModbusServerSessionTimeout100ms = numericUpDownModbusServerSessionTimeout.Value;
+
+                _document.AdminSettings.Net.IsNTPClientEnabled = checkBoxNtpClient.Checked && (textBoxNtpAddress1.Text != null || textBoxNtpAddress2.Text != null);
+                _document.AdminSettings.Net.NTPServer1IpAddress = textBoxNtpAddress1.Text;
+                _document.AdminSettings.Net.NTPServer2IpAddress = textBoxNtpAddress2.Text;
+                _document.AdminSettings.Net.IsPingClientEnabled = checkBoxPingClient.Checked && (textBoxPingAddress1.Text != null || textBoxPingAddress2.Text != null);
+                _document.AdminSettings.Net.PingServer1IpAddress = textBoxPingAddress1.Text;
+                _document.AdminSettings.Net.PingServer2IpAddress = textBoxPingAddress2.Text;
+                _document.AdminSettings.Net.IsServerAuthEnabled = checkBoxServerAuth.Checked && (textBoxServerAuthUser.Text != null);
+                _document.AdminSettings.Net.ServerUser = textBoxServerAuthUser.Text;
+                _document.AdminSettings.Net.ServerPass = textBoxServerAuthPass.Text;
             }
 
-            _document.AdminSettings.Net.ModbusServerPort = numericUpDownModbusServerPort.Value;
-            _document.AdminSettings.Net.ModbusServerConnectionTimeout100ms = numericUpDownModbusServerConnectionTimeout.Value;
-            _document.AdminSettings.Net.ModbusServerSessionTimeout100ms = numericUpDownModbusServerSessionTimeout.Value;
-
-            _document.AdminSettings.Net.IsNTPClientEnabled = checkBoxNtpClient.Checked && (textBoxNtpAddress1.Text != null || textBoxNtpAddress2.Text != null);
-            _document.AdminSettings.Net.NTPServer1IpAddress = textBoxNtpAddress1.Text;
-            _document.AdminSettings.Net.NTPServer2IpAddress = textBoxNtpAddress2.Text;
-            _document.AdminSettings.Net.IsPingClientEnabled = checkBoxPingClient.Checked && (textBoxPingAddress1.Text != null || textBoxPingAddress2.Text != null);
-            _document.AdminSettings.Net.PingServer1IpAddress = textBoxPingAddress1.Text;
-            _document.AdminSettings.Net.PingServer2IpAddress = textBoxPingAddress2.Text;
-            _document.AdminSettings.Net.IsServerAuthEnabled = checkBoxServerAuth.Checked && (textBoxServerAuthUser.Text != null);
-            _document.AdminSettings.Net.ServerUser = textBoxServerAuthUser.Text;
-            _document.AdminSettings.Net.ServerPass = textBoxServerAuthPass.Text;
-
             // The same flag goes to both Cloud and Net, and it is forced false while Ethernet is
-            // off. The server name and port are stored unconditionally.
+            // off. The server name and port are stored only while Ethernet is on.
             _document.AdminSettings.Cloud.IsSYSLOGClientEnabled = (checkBoxEnableETH.Checked && checkBoxEnableSyslog.Checked);
             _document.AdminSettings.Net.IsSYSLOGClientEnabled = (checkBoxEnableETH.Checked && checkBoxEnableSyslog.Checked);
-            _document.AdminSettings.Cloud.SYSLOGClientRemoteServerName = textBoxSyslogServer.Text;
-            _document.AdminSettings.Cloud.SYSLOGClientRemoteServerPort = numericUpDownSyslogPort.Value;
+            if (checkBoxEnableETH.Checked)
+            {
+                _document.AdminSettings.Cloud.SYSLOGClientRemoteServerName = textBoxSyslogServer.Text;
+                _document.AdminSettings.Cloud.SYSLOGClientRemoteServerPort = numericUpDownSyslogPort.Value;
+            }
 
-            // Without this target option the stored window settings are left untouched, not reset.
-            if (_document.Target.OPTION_SOCKET_WIN_SIZE)
+            // Without this target option, or with Ethernet off, the stored window settings are
+            // left untouched, not reset.
+            if (checkBoxEnableETH.Checked && _document.Target.OPTION_SOCKET_WIN_SIZE)
             {
                 _document.AdminSettings.Net.IsCustomSocketWindowEnabled = checkBoxCustomSocketWindowSize.Checked;
                 _document.AdminSettings.Net.CustomSocketWindowSize = numericUpDownCustomSocketWindowSize.Value;
