@@ -76,9 +76,6 @@ namespace Seal.Windows.Edit
          numericUpDownInputs.Value = _data.Params.GetValueS32("IN.PADS");
          comboBoxInputLogic.SelectedIndex = _data.Params.GetValueS32("FUN");
 
-         // Opening the dialog clears RunGroup, even if the user then cancels.
-         _data.RunGroup = null;
-
          numericUpDownHoldoffTime.Value = (decimal)_data.Params.GetValueU32("EV.CTRL.TIME");
          uint filter = _data.Params.GetValueU32("FLT");
          comboBoxFilter.SelectedItem = _document.Target.GetEventFilterComboItem(filter);
@@ -158,6 +155,8 @@ namespace Seal.Windows.Edit
          if (logic < 0) logic = 0;
 
          _data.Params.SetValueBoolean("EV.CTRL.EASY", true);
+         // RunGroup is cleared only on Apply, so a cancelled dialog leaves it as it was.
+         _data.RunGroup = null;
 
          //viewer
          _data.SetViewerControl(2, inputs, 2, textBoxLabel.Text, textBoxLabelLine1.Text, textBoxLabelLine2.Text);
