@@ -36,8 +36,8 @@ namespace Seal.Windows.Edit
         bool _inputUndef = true;
         /// <summary>
         /// Starts true so that the first SelectedIndexChanged after construction is skipped. This
-        /// keeps _selectedDataType at F32 when readData sets index 0, instead of replacing it with
-        /// the first item in the list.
+        /// keeps _selectedDataType at the stored type, or F32 when none is stored, when readData
+        /// sets index 0, instead of replacing it with the first item in the list.
         /// </summary>
         bool _ignoreTypeChange = true;
         #endregion //variables
@@ -75,6 +75,7 @@ namespace Seal.Windows.Edit
             //Data source
             _document.Variables.PopulateProcessFunctionDataTypeCombo(comboBoxDataType, _data.Function);
             _selectedDataType = _document.Variables.GetDataType("F32");
+            if (_data.Params.ContainsValue("PROCESS.PRM.TYPE")) _selectedDataType = _document.Variables.GetDataType(_data.Params.GetValue("PROCESS.PRM.TYPE"));
             comboBoxDataType.SelectedIndex = 0;
 
             _variable1 = _data.Node.GetInputNodeVariable(0);
@@ -151,8 +152,8 @@ namespace Seal.Windows.Edit
                 comboBoxDataType.SelectedItem = _selectedDataType;
                 if (!comboBoxDataType.Items.Contains(_selectedDataType))
                 {
-                    // F32 is not offered for this function, so the flag is cleared and the user's
-                    // next pick is handled.
+                    // The type is not offered for this function, so the flag is cleared and the
+                    // user's next pick is handled.
                     _ignoreTypeChange = false;
                     _selectedDataType = null;
                     comboBoxDataType.SelectedIndex = -1;
