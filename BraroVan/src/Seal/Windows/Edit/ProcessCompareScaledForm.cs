@@ -71,6 +71,7 @@ namespace Seal.Windows.Edit
             // Initialize the DataType combobox
             _document.Variables.PopulateProcessFunctionDataTypeCombo(comboBoxDataType, _data.Function);
             _selectedDataType = _document.Variables.GetDataType("F32");
+            if (_data.Params.ContainsValue("PROCESS.PRM.TYPE")) _selectedDataType = _document.Variables.GetDataType(_data.Params.GetValue("PROCESS.PRM.TYPE"));
             // If this changes the index, the event is swallowed by _ignoreTypeChange and does not
             // replace _selectedDataType.
             comboBoxDataType.SelectedIndex = 0;
