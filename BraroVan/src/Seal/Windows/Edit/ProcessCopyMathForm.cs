@@ -56,9 +56,10 @@ namespace Seal.Windows.Edit
             Text = _data.ShortDescription;
 
             _document.Variables.PopulateProcessFunctionDataTypeCombo(comboBoxDataType, _data.Function);
-            // F32 is the default type. It is null when the document has no type with that label,
-            // and the else branch below then handles it.
+            // F32 is the default type, replaced by the stored one. It is null when the document
+            // has no type with that label, and the else branch below then handles it.
             _selectedDataType = _document.Variables.GetDataType("F32");
+            if (_data.Params.ContainsValue("PROCESS.PRM.TYPE")) _selectedDataType = _document.Variables.GetDataType(_data.Params.GetValue("PROCESS.PRM.TYPE"));
             comboBoxDataType.SelectedIndex = 0;
            
             _variable1 = _data.Node.GetInputNodeVariable(0);
