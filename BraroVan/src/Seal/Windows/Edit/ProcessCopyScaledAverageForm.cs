@@ -21,7 +21,7 @@ namespace Seal.Windows.Edit
 
         /// <summary>
         /// Starts true so the first SelectedIndexChanged, raised when readData sets SelectedIndex
-        /// to 0, is swallowed. Otherwise the handler would replace the seeded F32 type with
+        /// to 0, is swallowed. Otherwise the handler would replace the seeded type with
         /// whatever item 0 holds before the inputs are examined.
         /// </summary>
         bool _ignoreTypeChange = true;
@@ -69,6 +69,7 @@ namespace Seal.Windows.Edit
             _document.Variables.PopulateProcessFunctionDataTypeCombo(comboBoxDataType, _data.Function);
 
             _selectedDataType = _document.Variables.GetDataType("F32");
+            if (_data.Params.ContainsValue("PROCESS.PRM.TYPE")) _selectedDataType = _document.Variables.GetDataType(_data.Params.GetValue("PROCESS.PRM.TYPE"));
             // Setting index 0 throws ArgumentOutOfRangeException if the populate call left the
             // list empty.
             comboBoxDataType.SelectedIndex = 0;
