@@ -228,7 +228,6 @@ namespace Seal.Windows.Panel
 				{
 					if (file.IsSingleCertificate)
 					{
-						labelCAPath.Text = path;
 						// A single CA replacing a full package clears every slot. The client
 						// certificate and key must then be chosen again.
 						if (_packageMode == 1)
@@ -240,6 +239,7 @@ namespace Seal.Windows.Panel
 						{
 							if (_fileCA != null) { _fileCA.Remove(); updateRemovedPackages(); }
 						}
+						labelCAPath.Text = path;
 						_fileCA = file;
 						_packageCA = file.GetCertificate(0);
 
@@ -302,7 +302,6 @@ namespace Seal.Windows.Panel
 				{
 					if (file.IsSingleCertificate)
 					{
-						labelCCPath.Text = path;
 						// A single certificate replacing a client package also drops the key that
 						// came with it.
 						if (_packageMode == 2)
@@ -314,6 +313,7 @@ namespace Seal.Windows.Panel
 						{
 							if (_fileCC != null) { _fileCC.Remove(); updateRemovedPackages(); }
 						}
+						labelCCPath.Text = path;
 						_fileCC = file;
 						_packageCC = file.GetCertificate(0);
 
