@@ -147,6 +147,9 @@ namespace Seal.Windows.Panel
                     // Same bookkeeping as SaveContext, except that the snapshot was taken earlier,
                     // when the operation began.
                     _undoStack.Add(_temporaryContext);
+                    // The committed snapshot now belongs to the undo list, so the next
+                    // SetTemporaryContext must not remove it.
+                    _temporaryContext = null;
                     _lastContext = null;
 
                     // clear redo
