@@ -225,7 +225,6 @@ namespace Seal.Windows.Panel
             this.buttonCancel.Click += new EventHandler(this.buttonCancel_Click);
 
             this.buttonApply.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.buttonApply.DialogResult = DialogResult.OK;
             this.buttonApply.Location = new Point(178, 84);
             this.buttonApply.Name = "buttonApply";
             this.buttonApply.Size = new Size(100, 23);
