@@ -206,16 +206,16 @@ namespace IxvaBex
         }
 
         /// <summary>
-        /// Overlap test. Because it uses "&lt;" on addr + qty, a span that ends exactly at
-        /// RequestAddress also counts; with block 100 and quantity 4, addr 98 with qty 2 returns
-        /// true.
+        /// Overlap test of the half-open span addr..addr + qty. A span that ends exactly at
+        /// RequestAddress does not count; with block 100 and quantity 4, addr 98 with qty 2 returns
+        /// false.
         /// </summary>
         public bool OwnAddress(ModbusEntityTable table, int addr, int qty)
         {
             if (table == this.RequestEntity)
             {
                 if (addr >= this.RequestAddress + this.RequestQuantity ||
-                   (addr + qty) < this.RequestAddress)
+                   (addr + qty) <= this.RequestAddress)
                 {
                     return false;
                 }
@@ -259,7 +259,7 @@ namespace IxvaBex
         public bool OwnModiconEntityNumber(int modiconnum, int qty)
         {
             if (modiconnum >= this.ModiconEntityNumber + this.RequestQuantity ||
-                (modiconnum + qty) < this.ModiconEntityNumber)
+                (modiconnum + qty) <= this.ModiconEntityNumber)
             {
                 return false;
             }

@@ -36,6 +36,16 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void CombinedRequestDoesNotOwnTheTagJustBeforeIt()
+        {
+            var block = new ModbusTagCombineRequest(new ModbusTagRequest(false, "B", ModbusEntityTable.HoldingRegister, 100, 4));
+            var before = new ModbusTagRequest(false, "A", ModbusEntityTable.HoldingRegister, 98, 2);
+            Assert.False(block.OwnAddress(before.RequestEntity, before.RequestAddress, before.RequestQuantity));
+            Assert.False(block.OwnModiconEntityNumber(before.ModiconEntityNumber, before.RequestQuantity));
+            Assert.True(block.OwnAddress(ModbusEntityTable.HoldingRegister, 98, 3));
+        }
+
+        [Fact]
         public void TcpClientWritesAndReadsHoldingRegisters()
         {
             var regs = new ushort[100];
