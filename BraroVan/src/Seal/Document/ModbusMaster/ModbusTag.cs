@@ -848,9 +848,9 @@ namespace Seal.Document.ModbusMaster
       if (_isProcessOnly) return false;
 
       if (addr >= (_selectedAddress + _selectedOffset)) return false;
-      // An overlap test between [addr, addr+qty] and the tag's range, kept exactly as written. For
-      // example, addr 39999 with qty 2 reaches 40001 and counts as overlapping a tag at 40001.
-      if (addr + qty < _selectedAddress) return false;
+      // An overlap test between the half-open span [addr, addr+qty) and the tag's range. For
+      // example, addr 39999 with qty 2 ends before 40001 and does not overlap a tag at 40001.
+      if (addr + qty <= _selectedAddress) return false;
 
       return true;
     }
