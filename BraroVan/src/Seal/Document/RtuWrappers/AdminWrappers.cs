@@ -255,22 +255,18 @@ namespace Seal.Document.RtuWrappers
                         if (_option_DISABLEDAILYRESTART) build.DebugAnalytics.IsNetworkGSM_AlwaysON = mdata.Model.IsDailyRestartDisabled;
                         if (_option_SCANMODE) build.DebugAnalytics.IsNetworkGSM_FixG = mdata.Model.ScanModeId != 0;
 
-                        // DTMF, audio and jammer analytics are reported only with SECURITY,
-                        // matching the OPTIONS byte below, where these bits are only written under
-                        // SECURITY.
-                        if (_option_SECURITY)
+                        // DTMF, audio and jammer analytics follow their own options, matching the
+                        // OPTIONS byte below.
+                        if (_option_DTMF)
                         {
-                            if (_option_DTMF)
-                            {
-                                if (mdata.Model.IsDtmfEnabled) build.DebugAnalytics.IsControlDtmf = true;
-                                if (mdata.Model.IsDtmfAckEnabled) build.DebugAnalytics.IsControlDtmfAck = true;
-                            }
-                            if (_option_AUDIO && _version > 1)
-                            {
-                                if (mdata.Model.IsDtmfAudioEnabled) build.DebugAnalytics.IsMessageAudio = true;
-                            }
-                            if (_option_JD && mdata.Model.IsJamDetectEnabled) build.DebugAnalytics.IsControlJammer = true;
+                            if (mdata.Model.IsDtmfEnabled) build.DebugAnalytics.IsControlDtmf = true;
+                            if (mdata.Model.IsDtmfAckEnabled) build.DebugAnalytics.IsControlDtmfAck = true;
                         }
+                        if (_option_AUDIO && _version > 1)
+                        {
+                            if (mdata.Model.IsDtmfAudioEnabled) build.DebugAnalytics.IsMessageAudio = true;
+                        }
+                        if (_option_JD && mdata.Model.IsJamDetectEnabled) build.DebugAnalytics.IsControlJammer = true;
                     }
                 }
 
@@ -368,23 +364,22 @@ namespace Seal.Document.RtuWrappers
                 else
                 {
                     uint options = 0;
+                    if (_option_DTMF)
+                    {
+                        options = AddFlag(options, mdata.Model.IsDtmfEnabled, "GSM.OPT.DTMF");
+                        options = AddFlag(options, mdata.Model.IsDtmfAckEnabled, "GSM.OPT.DTMF.ACK");
+                    }
+                    if (_option_AUDIO && _version > 1)
+                    {
+                        options = AddFlag(options, mdata.Model.IsDtmfAudioEnabled, "GSM.OPT.AUDIO");
+                    }
+                    if (_option_JD)
+                    {
+                        options = AddFlag(options, mdata.Model.IsJamDetectEnabled, "GSM.OPT.JD");
+                    }
+                    // The SECURITY bit is set whenever the option exists.
                     if (_option_SECURITY)
                     {
-                        if (_option_DTMF)
-                        {
-                            options = AddFlag(options, mdata.Model.IsDtmfEnabled, "GSM.OPT.DTMF");
-                            options = AddFlag(options, mdata.Model.IsDtmfAckEnabled, "GSM.OPT.DTMF.ACK");
-                        }
-                        if (_option_AUDIO && _version > 1)
-                        {
-                            options = AddFlag(options, mdata.Model.IsDtmfAudioEnabled, "GSM.OPT.AUDIO");
-                        }
-                        if (_option_JD)
-                        {
-                            options = AddFlag(options, mdata.Model.IsJamDetectEnabled, "GSM.OPT.JD");
-                        }
-                        // SECURITY is always true inside this block, so the bit is set whenever
-                        // the option exists.
                         options = AddFlag(options, OPTION_SECURITY, "GSM.OPT.SECURITY");
                     }
 
