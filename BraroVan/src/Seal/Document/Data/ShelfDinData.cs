@@ -274,14 +274,17 @@ namespace Seal.Document.Data
 			if (_staticWrapper != null)
 			{
 				_buildError = false;
-				// Logged flags come from the point settings only when MQTT is off. With MQTT on,
-				// they stay as they were after Clean.
-				if (!_staticWrapper.OPTION_MQTT)
+				// Logged flags come from the point settings; with MQTT on, so do the publish flags.
+				build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("TOT"), _params, "DIN.FLG.LOG.TOT");
+				build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("CNT"), _params, "DIN.FLG.LOG.CNT");
+				build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("DELTA"), _params, "DIN.FLG.LOG.DELTA");
+				build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("WRK"), _params, "DIN.FLG.LOG.WORK");
+				if (_staticWrapper.OPTION_MQTT)
 				{
-					build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("TOT"), _params, "DIN.FLG.LOG.TOT");
-					build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("CNT"), _params, "DIN.FLG.LOG.CNT");
-					build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("DELTA"), _params, "DIN.FLG.LOG.DELTA");
-					build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("WRK"), _params, "DIN.FLG.LOG.WORK");
+					build.SetParamToPointIsPublishFlag(_staticWrapper.GetPoint("TOT"), _params, "DIN.FLG.PUB.TOT");
+					build.SetParamToPointIsPublishFlag(_staticWrapper.GetPoint("CNT"), _params, "DIN.FLG.PUB.CNT");
+					build.SetParamToPointIsPublishFlag(_staticWrapper.GetPoint("DELTA"), _params, "DIN.FLG.PUB.DELTA");
+					build.SetParamToPointIsPublishFlag(_staticWrapper.GetPoint("WRK"), _params, "DIN.FLG.PUB.WORK");
 				}
 			}
 			else
