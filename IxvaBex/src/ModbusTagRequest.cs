@@ -146,10 +146,9 @@ namespace IxvaBex
 		// Check if the item request own the addr to addr+qty in Tablename
 		public bool OwnAddress(ModbusEntityTable table, int addr, int qty)
 		{
-			// This is an overlap test for the range addr..addr+qty. Because it uses "<" on the
-			// start side, a range ending exactly at RequestAddress still counts as overlapping.
-			// For example, with RequestAddress 10 and qty 5 starting at addr 5, this returns true.
-			if( table != RequestEntity || addr >= RequestAddress+RequestQuantity || addr+qty < RequestAddress)
+			// This is an overlap test for the range addr..addr+qty-1. A range ending just before
+			// RequestAddress does not overlap: with RequestAddress 10, addr 5 and qty 5 it returns false.
+			if( table != RequestEntity || addr >= RequestAddress+RequestQuantity || addr+qty <= RequestAddress)
                return false;
             else
                return true;
@@ -181,9 +180,8 @@ namespace IxvaBex
 		}
 		public bool OwnModiconEntityNumber(int modiconnum, int qty)
 		{
-			// This overlap test is inclusive at the lower edge in the same way as
-			// OwnAddress(table, addr, qty).
-			if( modiconnum >= ModiconEntityNumber+RequestQuantity || modiconnum+qty < ModiconEntityNumber)
+			// This overlap test works in the same way as OwnAddress(table, addr, qty).
+			if( modiconnum >= ModiconEntityNumber+RequestQuantity || modiconnum+qty <= ModiconEntityNumber)
 				return false;
 			else
 				return true;

@@ -43,6 +43,9 @@ namespace Embedded.Tests
             Assert.False(block.OwnAddress(before.RequestEntity, before.RequestAddress, before.RequestQuantity));
             Assert.False(block.OwnModiconEntityNumber(before.ModiconEntityNumber, before.RequestQuantity));
             Assert.True(block.OwnAddress(ModbusEntityTable.HoldingRegister, 98, 3));
+            var tag = new ModbusTagRequest(false, "B", ModbusEntityTable.HoldingRegister, 100, 4);
+            Assert.False(tag.OwnAddress(before.RequestEntity, before.RequestAddress, before.RequestQuantity));
+            Assert.False(tag.OwnModiconEntityNumber(before.ModiconEntityNumber, before.RequestQuantity));
         }
 
         [Fact]
