@@ -57,7 +57,7 @@ namespace Seal.Document.Data
 			//build params ------------------------
 			_params.AddBuild("AIN.FLG.LOG.VAL", null);
 			// Log flags are filled in at Start from whether each point is logged; publish flags
-			// start empty.
+			// too when MQTT is on.
 			_params.AddBuild("AIN.FLG.LOG.AVG", null);
 			_params.AddBuild("AIN.FLG.LOG.MIN", null);
 			_params.AddBuild("AIN.FLG.LOG.MAX", null);
@@ -209,13 +209,17 @@ namespace Seal.Document.Data
 			{
 				_buildError = false;
 
-				// With MQTT enabled the log flags are left unset.
-				if (!_staticWrapper.OPTION_MQTT)
+				// Logged flags come from the point settings; with MQTT on, so do the publish flags.
+				build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("VAL"), _params, "AIN.FLG.LOG.VAL");
+				build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("AVG"), _params, "AIN.FLG.LOG.AVG");
+				build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("MIN"), _params, "AIN.FLG.LOG.MIN");
+				build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("MAX"), _params, "AIN.FLG.LOG.MAX");
+				if (_staticWrapper.OPTION_MQTT)
 				{
-					build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("VAL"), _params, "AIN.FLG.LOG.VAL");
-					build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("AVG"), _params, "AIN.FLG.LOG.AVG");
-					build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("MIN"), _params, "AIN.FLG.LOG.MIN");
-					build.SetParamToPointIsLoggedFlag(_staticWrapper.GetPoint("MAX"), _params, "AIN.FLG.LOG.MAX");
+					build.SetParamToPointIsPublishFlag(_staticWrapper.GetPoint("VAL"), _params, "AIN.FLG.PUB.VAL");
+					build.SetParamToPointIsPublishFlag(_staticWrapper.GetPoint("AVG"), _params, "AIN.FLG.PUB.AVG");
+					build.SetParamToPointIsPublishFlag(_staticWrapper.GetPoint("MIN"), _params, "AIN.FLG.PUB.MIN");
+					build.SetParamToPointIsPublishFlag(_staticWrapper.GetPoint("MAX"), _params, "AIN.FLG.PUB.MAX");
 				}
 			}
 			else
