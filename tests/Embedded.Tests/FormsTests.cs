@@ -204,6 +204,25 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void TriggerEditor_DailySlotCount_IsTheSlotsInADay()
+        {
+            ProjectManager pm = _project;
+            GraphNode trg = AddBlock(pm, "BLK.TRG.CTRL");
+            Link(pm, trg, AddBlock(pm, "BLK.ACT.7"), 0);
+
+            Edit<RtcTriggerDataForm>(trg.Data.ShowEditForm, f =>
+            {
+                Ctl<RadioButton>(f, "radioButtonTriggerDaily").Checked = true;
+                Ctl<NumericUpDown>(f, "numericUpDownSlotSeconds").Value = 600;
+                Ctl<Button>(f, "buttonApply").PerformClick();
+            });
+            string dir = SaveAndBuild(pm, "trg");
+
+            // 86400 / 600 = 144 slots of ten minutes; trigger 0 is the logger's
+            Assert.Matches(@"cfg\.rtctrl\.trg\.1\.slots=(144|0x0*90)\b", Read(dir, "trg.out"));
+        }
+
+        [Fact]
         public void BitTestEditor_MaskAndValue_AreSavedAndGenerated()
         {
             string dir = null;

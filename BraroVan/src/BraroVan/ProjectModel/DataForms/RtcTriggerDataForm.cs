@@ -380,7 +380,6 @@ namespace BraroVan.ProjectModel.DataForms {
                     slotTime = slotTime - (86400 % slotTime);
                     slots = 86400 / slotTime;
                 }
-                slots = slotTime;
                 // Seconds since the start of the day. The fields cap it at 23:59:59, which is
                 // 86399.
                 offset = (uint)numericUpDownDailyHours.Value * 3600 +
