@@ -258,6 +258,28 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void OutputActionsLoadedOrRestoredOverAnOtherActionAreKept()
+        {
+            Start("ZGPRS2-1");
+            actions act = Field<actions>(Field<dinpanel>(Tab("din"), "dinpanel1"), "actions");
+            WithAction(act);                                              // DOUT1 ON, other on entry 0
+            var xDoc = new System.Xml.XmlDocument();
+            System.Xml.XmlElement saved = xDoc.CreateElement("DIN");
+            act.SaveToXml(xDoc, saved);
+            Dictionary<string, object> state = act.getViewState();
+            ComboBox other = Field<ComboBox>(act, "other");
+            other.Items.Add(new EasyAction { Code = "R", Label = "Reset" });   // a second other action
+
+            other.SelectedIndex = 1;
+            act.LoadFromXML(saved);
+            Assert.Equal("ON", act.Action1?.Label);
+
+            other.SelectedIndex = 1;
+            act.setViewState(state);
+            Assert.Equal("ON", act.Action1?.Label);
+        }
+
+        [Fact]
         public void TheBuildPutsTheAddressBookUsersIntoTheProject()
         {
             Start("ZGPRS2-1");

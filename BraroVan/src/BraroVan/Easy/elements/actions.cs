@@ -343,22 +343,22 @@ namespace BraroVan.Easy.elements
         }
 
         /// <summary>
-        /// The checkboxes are set before the combos. Setting other after action1 and action2 fires
-        /// its handler when its index changes, and that handler clears the outputs, so the loaded
-        /// state keeps the exclusivity rule.
+        /// The checkboxes are set before the combos. Other is set before action1 and action2,
+        /// because its handler clears the outputs when its index changes and would otherwise wipe
+        /// the loaded ones.
         /// </summary>
         public void LoadFromXML(XmlNode Element)
         {
             enabled.Checked = XMLHelper.LoadBoolAttribute(Element, "ACTION-ON-ENABLED");
             enabledOff.Checked = XMLHelper.LoadBoolAttribute(Element, "ACTION-OFF-ENABLED");
 
+            SelectedAction(other, XMLHelper.LoadAttribute(Element,"ACTION-ON-OTHER"));
             SelectedAction(action1, XMLHelper.LoadAttribute(Element, "ACTION-ON-1"));
             SelectedAction(action2, XMLHelper.LoadAttribute(Element, "ACTION-ON-2"));
-            SelectedAction(other, XMLHelper.LoadAttribute(Element,"ACTION-ON-OTHER"));
 
+            SelectedAction(otherOff, XMLHelper.LoadAttribute(Element, "ACTION-OFF-OTHER"));
             SelectedAction(action1Off, XMLHelper.LoadAttribute(Element, "ACTION-OFF-1"));
             SelectedAction(action2Off, XMLHelper.LoadAttribute(Element, "ACTION-OFF-2"));
-            SelectedAction(otherOff, XMLHelper.LoadAttribute(Element, "ACTION-OFF-OTHER"));
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace BraroVan.Easy.elements
         /// <summary>
         /// A non-empty dictionary must contain every index key, or the lookup throws. The indices
         /// are assumed to fit the current combo lists. The same ordering rule as in LoadFromXML
-        /// applies, with other applied after the outputs.
+        /// applies, with other applied before the outputs.
         /// </summary>
         public void setViewState(Dictionary<string, object> config)
         {
@@ -453,12 +453,12 @@ namespace BraroVan.Easy.elements
                 enabled.Checked = Convert.ToBoolean(config["ON_ENABLED"]);
                 enabledOff.Checked = Convert.ToBoolean(config["OFF_ENABLED"]);
 
+                other.SelectedIndex = Convert.ToInt32(config["OTHER_ON"]);
                 action1.SelectedIndex = Convert.ToInt32(config["ACTION1_ON"]);
                 action2.SelectedIndex = Convert.ToInt32(config["ACTION2_ON"]);
-                other.SelectedIndex = Convert.ToInt32(config["OTHER_ON"]);
+                otherOff.SelectedIndex = Convert.ToInt32(config["OTHER_OFF"]);                
                 action1Off.SelectedIndex = Convert.ToInt32(config["ACTION1_OFF"]);
                 action2Off.SelectedIndex = Convert.ToInt32(config["ACTION2_OFF"]);
-                otherOff.SelectedIndex = Convert.ToInt32(config["OTHER_OFF"]);                
             }
             else
             {
