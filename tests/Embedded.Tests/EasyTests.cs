@@ -96,6 +96,22 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void AnalogThresholdsSavedUnderAnotherDecimalSeparatorComeBackOnLoad()
+        {
+            Start("ZGPRS2-1");
+            Field<NumericUpDown>(Field<analog>(Tab("analogs"), "analog1"), "numericUpDownHighThreshold").Value = 12.5m;
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fa-IR");                 // saved where "/" is the decimal separator
+            string file;
+            try { file = SaveAs("a.seasy"); }
+            finally { CultureInfo.CurrentCulture = culture; }
+
+            Start("ZGPRS2-1", file);
+
+            Assert.Equal(12.5m, Field<NumericUpDown>(Field<analog>(Tab("analogs"), "analog1"), "numericUpDownHighThreshold").Value);
+        }
+
+        [Fact]
         public void ANewProjectTakesAModbusSerialSlaveWithARegister()
         {
             Start("ZGPRS2-1");

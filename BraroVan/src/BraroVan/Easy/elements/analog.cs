@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -255,15 +256,14 @@ namespace BraroVan.Easy.elements {
 			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "ENABLE-LOW", lowEnabled.Checked.ToString()));
 			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "ENABLE-HIGH", highEnabled.Checked.ToString()));
 			
-			// Decimal ToString uses the current culture, so the saved text can differ between
-			// machines.
-			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THR-MIN", numericUpDownMinThreshold.Value.ToString()));
-			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THR-MAX", numericUpDownMaxThreshold.Value.ToString()));
-			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THR-LOW", numericUpDownLowThreshold.Value.ToString()));
-			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THR-HIGH", numericUpDownHighThreshold.Value.ToString()));
+			// Written with the invariant culture, the form LoadDecAttribute reads on any machine.
+			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THR-MIN", numericUpDownMinThreshold.Value.ToString(CultureInfo.InvariantCulture)));
+			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THR-MAX", numericUpDownMaxThreshold.Value.ToString(CultureInfo.InvariantCulture)));
+			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THR-LOW", numericUpDownLowThreshold.Value.ToString(CultureInfo.InvariantCulture)));
+			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THR-HIGH", numericUpDownHighThreshold.Value.ToString(CultureInfo.InvariantCulture)));
 			
-			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "Filter", numericUpDownAlarmDelay.Value.ToString()));
-			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "Hysteresis", numericUpDownDelta.Value.ToString()));
+			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "Filter", numericUpDownAlarmDelay.Value.ToString(CultureInfo.InvariantCulture)));
+			Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "Hysteresis", numericUpDownDelta.Value.ToString(CultureInfo.InvariantCulture)));
 
 			XmlElement eMin = xDoc.CreateElement("MIN"),
 				eMax = xDoc.CreateElement("MAX"),
