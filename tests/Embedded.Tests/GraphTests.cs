@@ -538,6 +538,23 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void TheModbusTcpServerFormOpensOnAUnitIdOfZeroAndKeepsIt()
+        {
+            Start();
+            int bus = _pm.BusMasterModel.AddTcpIpServer().BusID;
+            string file = SaveAs(Doc + ".seal");
+            File.WriteAllText(file, File.ReadAllText(file).Replace("Uid=\"-1\"", "Uid=\"0\""));   // unit id 0, which Modbus TCP allows
+            Stop();
+            Start(file);
+            var server = _pm.BusMasterModel.GetEthChannel(bus);
+
+            var opened = Answer(() => _pm.WindowManager.ShowBusETHServerForm(_pm, server), f => { Field<Button>(f, "buttonApply").PerformClick(); return f.Visible ? DialogResult.Cancel : (DialogResult?)null; });
+
+            Assert.Single(opened);
+            Assert.Equal(0, server.TcpIpServerReference.UID);
+        }
+
+        [Fact]
         public void ATriggerLinkedToAPointActionBuildsItsAction()
         {
             Start();

@@ -51,7 +51,7 @@ namespace BraroVan.Panels{
 					Text = Resources.NewConfiguration;
 					buttonCancel.Enabled = false;
 				}
-				// A negative UID keeps the default 255. Other values must lie in 1..255, or
+				// A negative UID keeps the default 255. Other values must lie in 0..255, or
 				// setting Value throws.
 				if(_channel.TcpIpServerReference.SelectedUID >= 0){
 					numericUpDownUID.Value = _channel.TcpIpServerReference.SelectedUID;
@@ -355,7 +355,7 @@ namespace BraroVan.Panels{
 			0,
 			0});
 			this.numericUpDownUID.Minimum = new decimal(new int[] {
-			1,
+			0,
 			0,
 			0,
 			0});
