@@ -138,6 +138,26 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void PhonebookConverterKeepsTheThousandNumbersItWrites()
+        {
+            string work = TempDir();
+            string csv = Path.Combine(work, "book.csv");
+            File.WriteAllText(csv, string.Concat(Enumerable.Repeat("+391234567890\n", 1001)));
+            List<string> shown = null;
+            Sta(() =>
+            {
+                using (var d = new Dialogs { Open = csv, Use = f => { Call(f, "buttonSelect_Click", null, EventArgs.Empty); Call(f, "buttonExport_Click", null, EventArgs.Empty); } })
+                {
+                    MainForm form = NewMainForm();
+                    Invoke(form, "convertPhonebookToolStripMenuItem_Click");
+                    shown = d.Shown;
+                    form.Dispose();
+                }
+            });
+            Assert.Contains("book.csv|" + string.Format(Resource("PhonebookCreationCompleted"), 1000) + "\n" + work + "\\data.bin", shown);
+        }
+
+        [Fact]
         public void UpdateCheckReportsNewerVersionAndUpToDate()
         {
             string work = TempDir();

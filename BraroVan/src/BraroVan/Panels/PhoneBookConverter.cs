@@ -60,6 +60,9 @@ namespace BraroVan.Panels
                                     break;
                                 }
                             }
+                            if (index == 1000) {
+                                break;
+                            }
                         }
                     }
                     stream.Close();
