@@ -146,7 +146,7 @@ namespace Embedded.Tests
             List<string> shown = null;
             Sta(() =>
             {
-                using (var d = new Dialogs { Open = csv, Use = f => { Call(f, "buttonSelect_Click", null, EventArgs.Empty); Call(f, "buttonExport_Click", null, EventArgs.Empty); } })
+                using (var d = new Dialogs { Open = csv, Use = f => { Call(f, "buttonSelect_Click", null, EventArgs.Empty); Call(f, "buttonAdd_Click", null, EventArgs.Empty); Call(f, "buttonExport_Click", null, EventArgs.Empty); } })
                 {
                     MainForm form = NewMainForm();
                     Invoke(form, "convertPhonebookToolStripMenuItem_Click");

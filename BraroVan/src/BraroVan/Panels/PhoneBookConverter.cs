@@ -226,6 +226,7 @@ namespace BraroVan.Panels
         }
         private void buttonAdd_Click(object sender, EventArgs e)
         {
+            if (dataGridNumbers.Rows.Count == 1000) return; // export writes 1000 records at most
             int addedrow = dataGridNumbers.Rows.Add();
             dataGridNumbers.Rows[addedrow].Cells[0].Value = 1 + addedrow;
             // The placeholder has 12 digits after '+', so it passes validation until edited.
