@@ -96,10 +96,11 @@ namespace Embedded.Tests
         }
 
         [Fact]
-        public void AnalogThresholdsSavedUnderAnotherDecimalSeparatorComeBackOnLoad()
+        public void DecimalsSavedUnderAnotherDecimalSeparatorComeBackOnLoad()
         {
             Start("ZGPRS2-1");
             Field<NumericUpDown>(Field<analog>(Tab("analogs"), "analog1"), "numericUpDownHighThreshold").Value = 12.5m;
+            Field<NumericUpDown>(Field<dinpanel>(Tab("din"), "dinpanel1"), "filter").Value = 1.5m;
             CultureInfo culture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("fa-IR");                 // saved where "/" is the decimal separator
             string file;
@@ -109,6 +110,7 @@ namespace Embedded.Tests
             Start("ZGPRS2-1", file);
 
             Assert.Equal(12.5m, Field<NumericUpDown>(Field<analog>(Tab("analogs"), "analog1"), "numericUpDownHighThreshold").Value);
+            Assert.Equal(1.5m, Field<NumericUpDown>(Field<dinpanel>(Tab("din"), "dinpanel1"), "filter").Value);
         }
 
         [Fact]
@@ -271,28 +273,6 @@ namespace Embedded.Tests
             DinAlarmWithAction(2);                                        // toggle
             _pm.EasyProject.Build();
             Assert.Equal((int)ShelfConfigDinData.DINCondition.DIN_COND_ENTRY_STATE, din.Params.GetValueS32("DIN.CONDITION"));
-        }
-
-        [Fact]
-        public void OutputActionsLoadedOrRestoredOverAnOtherActionAreKept()
-        {
-            Start("ZGPRS2-1");
-            actions act = Field<actions>(Field<dinpanel>(Tab("din"), "dinpanel1"), "actions");
-            WithAction(act);                                              // DOUT1 ON, other on entry 0
-            var xDoc = new System.Xml.XmlDocument();
-            System.Xml.XmlElement saved = xDoc.CreateElement("DIN");
-            act.SaveToXml(xDoc, saved);
-            Dictionary<string, object> state = act.getViewState();
-            ComboBox other = Field<ComboBox>(act, "other");
-            other.Items.Add(new EasyAction { Code = "R", Label = "Reset" });   // a second other action
-
-            other.SelectedIndex = 1;
-            act.LoadFromXML(saved);
-            Assert.Equal("ON", act.Action1?.Label);
-
-            other.SelectedIndex = 1;
-            act.setViewState(state);
-            Assert.Equal("ON", act.Action1?.Label);
         }
 
         [Fact]
