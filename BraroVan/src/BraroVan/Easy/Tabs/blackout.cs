@@ -1,6 +1,7 @@
 using BraroVan.Easy.Builder;
 using BraroVan.Easy.Project.Data;
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -102,10 +103,10 @@ namespace BraroVan.Easy.Tabs
             // The timeouts are stored only on the NETWORK node. The BATTERY node carries only its
             // enable flag and its alarm settings.
             xNetwork.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "ENABLED", EnabledNB.Checked.ToString()));
-            // Values are written with the culture-dependent decimal ToString, with one decimal
-            // place, for example "120.0".
-            xNetwork.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "LASTS-TIMEOUT", numericUpDownBlackoutTime.Value.ToString()));
-            xNetwork.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "BACK-TIMEOUT", numericUpDownPowerBack.Value.ToString()));
+            // Values are written with the invariant culture, with one decimal place, for example
+            // "120.0".
+            xNetwork.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "LASTS-TIMEOUT", numericUpDownBlackoutTime.Value.ToString(CultureInfo.InvariantCulture)));
+            xNetwork.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "BACK-TIMEOUT", numericUpDownPowerBack.Value.ToString(CultureInfo.InvariantCulture)));
 
             xBattery.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "ENABLED", EnabledBB.Checked.ToString()));
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Linq;
 using System.Xml;
@@ -224,12 +225,11 @@ namespace BraroVan.Easy.Tabs
             COUNTER3.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "ENABLED", EnabledCount3.Checked.ToString()));
             COUNTER4.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "ENABLED", EnabledCount4.Checked.ToString()));
 
-            // decimal.ToString uses the current culture, so the decimal separator depends on the
-            // machine that saves the file.
-            COUNTER1.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THRESHOLD", Threshold1.Value.ToString()));
-            COUNTER2.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THRESHOLD", Threshold2.Value.ToString()));
-            COUNTER3.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THRESHOLD", Threshold3.Value.ToString()));
-            COUNTER4.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THRESHOLD", Threshold4.Value.ToString()));
+            // Written with the invariant culture, the form LoadDecAttribute reads on any machine.
+            COUNTER1.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THRESHOLD", Threshold1.Value.ToString(CultureInfo.InvariantCulture)));
+            COUNTER2.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THRESHOLD", Threshold2.Value.ToString(CultureInfo.InvariantCulture)));
+            COUNTER3.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THRESHOLD", Threshold3.Value.ToString(CultureInfo.InvariantCulture)));
+            COUNTER4.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "THRESHOLD", Threshold4.Value.ToString(CultureInfo.InvariantCulture)));
 
 			alarmCount1.SaveToXml(xDoc, COUNTER1);
 			alarmCount2.SaveToXml(xDoc, COUNTER2);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 using BraroVan.Easy.Project;
@@ -172,7 +173,7 @@ namespace BraroVan.Easy.elements
         {
             Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "ENABLED", dinEnabled.Checked.ToString()));
             Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "EVENT", actionType.SelectedIndex.ToString()));
-            Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "FILTER", filter.Value.ToString()));
+            Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "FILTER", filter.Value.ToString(CultureInfo.InvariantCulture)));
             Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "FILTER-UNIT", comboUnit.SelectedIndex.ToString()));
             Element.Attributes.Append(XMLHelper.SaveAttribute(xDoc, "TO-SYSLOG", sendToSysLog.Checked.ToString()));
             notifications.SaveToXml(xDoc, Element);
