@@ -123,7 +123,7 @@ namespace BraroVan.ProjectModel.Blocks.Factory
                         capsOutPad);
                     }
 
-                // The element is registered under "BLK.CTRL", not ELEM_NAME.
+                // The element is added to the outliner's "BLK.CTRL" group.
                 _project.ElementOutlinerModel.AddElementType(_element, "BLK.CTRL");
                 }
             }

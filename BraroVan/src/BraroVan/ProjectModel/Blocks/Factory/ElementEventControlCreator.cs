@@ -84,7 +84,7 @@ namespace BraroVan.ProjectModel.Blocks.Factory
                     _element.AddOutputPad(OUT_PAD_NAME, OUT_PAD_LABEL, OUT_PAD_DESCRIPTION, outCaps);
                     _element.AddOutputPad(OUT_PAD_NAME, OUT_PAD_LABEL, OUT_PAD_DESCRIPTION, outCaps);
                 }
-                // Registered under the "BLK.CTRL" group, not under ELEM_NAME.
+                // The element is added to the outliner's "BLK.CTRL" group.
                 _project.ElementOutlinerModel.AddElementType(_element, "BLK.CTRL");
             }
 		}
