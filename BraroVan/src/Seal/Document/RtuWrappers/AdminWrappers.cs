@@ -255,18 +255,20 @@ namespace Seal.Document.RtuWrappers
                         if (_option_DISABLEDAILYRESTART) build.DebugAnalytics.IsNetworkGSM_AlwaysON = mdata.Model.IsDailyRestartDisabled;
                         if (_option_SCANMODE) build.DebugAnalytics.IsNetworkGSM_FixG = mdata.Model.ScanModeId != 0;
 
-                        // DTMF, audio and jammer analytics follow their own options, matching the
-                        // OPTIONS byte below.
-                        if (_option_DTMF)
+                        // DTMF, audio and jammer analytics are reported only with SECURITY.
+                        if (_option_SECURITY)
                         {
-                            if (mdata.Model.IsDtmfEnabled) build.DebugAnalytics.IsControlDtmf = true;
-                            if (mdata.Model.IsDtmfAckEnabled) build.DebugAnalytics.IsControlDtmfAck = true;
+                            if (_option_DTMF)
+                            {
+                                if (mdata.Model.IsDtmfEnabled) build.DebugAnalytics.IsControlDtmf = true;
+                                if (mdata.Model.IsDtmfAckEnabled) build.DebugAnalytics.IsControlDtmfAck = true;
+                            }
+                            if (_option_AUDIO && _version > 1)
+                            {
+                                if (mdata.Model.IsDtmfAudioEnabled) build.DebugAnalytics.IsMessageAudio = true;
+                            }
+                            if (_option_JD && mdata.Model.IsJamDetectEnabled) build.DebugAnalytics.IsControlJammer = true;
                         }
-                        if (_option_AUDIO && _version > 1)
-                        {
-                            if (mdata.Model.IsDtmfAudioEnabled) build.DebugAnalytics.IsMessageAudio = true;
-                        }
-                        if (_option_JD && mdata.Model.IsJamDetectEnabled) build.DebugAnalytics.IsControlJammer = true;
                     }
                 }
 
