@@ -702,12 +702,12 @@ namespace Seal.Windows.Panel
                         createDownloadFTPDirectory(false);
                         if (_document.Settings.PublishOption.Document == ProjectBuildDocumentType.All || _document.Settings.PublishOption.Document == ProjectBuildDocumentType.Config)
                         {
-                            uploadToDownloadFTP(archivedir, WorkspaceManager.SETUP_TAG_FILENAME);
+                            uploadToDownloadFTP(archivedir, WorkspaceManager.FWUPDT_TAG_FILENAME);
                         }
 
                         if (_document.Settings.PublishOption.Document == ProjectBuildDocumentType.All || _document.Settings.PublishOption.Document == ProjectBuildDocumentType.Program)
                         {
-                            uploadToDownloadFTP(archivedir, WorkspaceManager.FWUPDT_TAG_FILENAME);
+                            uploadToDownloadFTP(archivedir, WorkspaceManager.SETUP_TAG_FILENAME);
                         }
                     }
 
