@@ -83,11 +83,11 @@ namespace BraroVan.Panels
                 }
                 List<string[]> numbers = new List<string[]>();
                 foreach (DataGridViewRow row in dataGridNumbers.Rows) {
-                    string[] number = { (string)row.Cells[1].Value };
+                    string[] number = { row.Cells[1].Value as string };
                     // Export stops at the first invalid row, before the file is created, so no
                     // partial file is left.
-                    if (ValidateNumber((string)row.Cells[1].Value) == false) { // check number formatting
-                        MessageBox.Show(String.Format(Resources.SDPhoneBookConverterInvalidRow, row.Cells[0].Value, (string)row.Cells[1].Value, ColumnLabel.HeaderText));
+                    if (ValidateNumber(row.Cells[1].Value as string) == false) { // check number formatting
+                        MessageBox.Show(String.Format(Resources.SDPhoneBookConverterInvalidRow, row.Cells[0].Value, row.Cells[1].Value as string, ColumnLabel.HeaderText));
                         return;
                     }
                     numbers.Add(number);
@@ -201,7 +201,7 @@ namespace BraroVan.Panels
         // https://www.nexmo.com/blog/2017/07/04/validating-e-164-phone-numbers-in-csharp-dr/
         bool ValidateNumber(string Number)
         {
-            return Regex.IsMatch(Number, @"^\+([0-9]){10,20}$");
+            return Number != null && Regex.IsMatch(Number, @"^\+([0-9]){10,20}$");
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace BraroVan.Panels
         /// </summary>
         bool ValidateCell(DataGridViewCell cell)
         {
-            if (ValidateNumber((string)cell.Value) == false) {
+            if (ValidateNumber(cell.Value as string) == false) {
                 if (cell != null) {
                     cell.Style.ForeColor = Color.White;
                     cell.Style.BackColor = Color.Red;
