@@ -757,6 +757,7 @@ namespace IxvaBex
                 }
                 try
                 {
+                    _clientSocket.ReceiveTimeout = 1000;
                     qty = _clientSocket.Receive(rxbuf);
                 }
                 catch (Exception c)

@@ -109,6 +109,37 @@ namespace Embedded.Tests
             }
         }
 
+        [Fact]
+        public void TcpClientRequestFailsWhenTheServerStaysSilent()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Socket accepted = null;
+            var server = new Thread(() =>
+            {
+                try { accepted = listener.AcceptSocket(); }     // keeps the connection open, answers nothing
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }) { IsBackground = true };
+            server.Start();
+            var client = new IxvaBexTcpIpClient();
+            try
+            {
+                Assert.True(client.Open("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+                bool? result = null;
+                var request = new Thread(() => result = client.RequestReadHoldingRegisters(1, 10, 3)) { IsBackground = true };
+                request.Start();
+                Assert.True(request.Join(TimeSpan.FromSeconds(10)), "request still waiting");
+                Assert.False(result);
+            }
+            finally
+            {
+                client.Close();
+                if (accepted != null) accepted.Close();
+                listener.Stop();
+            }
+        }
+
         // Minimal Modbus TCP server: functions 3, 6 and 16 on one register table; echoes the unit id.
         private static void Serve(TcpListener listener, ushort[] regs)
         {
