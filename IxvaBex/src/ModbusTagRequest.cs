@@ -898,9 +898,8 @@ namespace IxvaBex
         //------------------------------------------------------------------------------------
         public Boolean TryGetRegU64(int idx, out UInt64 value, bool ismsb = false)
         {
-            // idx is doubled here even though four registers are read per value, so successive idx
-            // values overlap by two registers.
-            idx *= 2;
+            // idx counts 64-bit values, so idx 1 covers registers 4 to 7.
+            idx *= 4;
             if(ismsb)
             {
                 if(_bufferRead != null && idx >= 0 && idx < _bufferSize-3)

@@ -49,6 +49,17 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void TagReadsTheSecond64BitValueFromRegistersFourToSeven()
+        {
+            var tag = new ModbusTagRequest(false, "Q", ModbusEntityTable.HoldingRegister, 100, 8);
+            int[] regs = { 0, 0, 0, 0, 4, 0, 0, 0 };
+            tag.SetReadBuffer(ref regs);
+            UInt64 v;
+            Assert.True(tag.TryGetRegU64(1, out v));
+            Assert.Equal(4UL, v);
+        }
+
+        [Fact]
         public void TcpClientWritesAndReadsHoldingRegisters()
         {
             var regs = new ushort[100];
