@@ -309,6 +309,16 @@ namespace Embedded.Tests
         }
 
         [Fact]
+        public void ALeftClickOnTheCanvasBeforeAnyGraphIsBoundDoesNotThrow()
+        {
+            using (var viewer = new ViewerGraphControl())
+            {
+                typeof(ViewerGraphControl).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(viewer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+            }
+        }
+
+        [Fact]
         public void AnInputPadTakesOneLinkAndOnlyFromAMatchingOutput()
         {
             Start();

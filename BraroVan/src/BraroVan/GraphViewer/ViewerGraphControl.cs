@@ -923,7 +923,7 @@ namespace BraroVan.GraphViewer
         /// </summary>
         private void selectLinkAtCursor()
         {
-            if (_graph.LinkList.Count > 0)
+            if (_graph != null && _graph.LinkList.Count > 0)
             {
                 var pos = (PointF)PointToClient(Cursor.Position);
 
