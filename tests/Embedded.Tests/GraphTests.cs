@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -316,6 +317,24 @@ namespace Embedded.Tests
                 typeof(ViewerGraphControl).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(viewer, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
             }
+        }
+
+        [Fact]
+        public void FilterParametersSavedUnderAnotherDecimalSeparatorComeBackOnLoad()
+        {
+            Start();
+            var filter = Field<Dictionary<string, BraroVan.ProjectModel.BusMaster.BusMasterInputFilter>>(_pm.BusMasterModel, "_filters").Values.First();
+            filter.SelectedParam1 = 1.5m;
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fa-IR");                 // saved where "/" is the decimal separator
+            string file;
+            try { file = SaveAs(Doc + ".seal"); }
+            finally { CultureInfo.CurrentCulture = culture; }
+            filter.SelectedParam1 = 0;
+
+            using (var s = File.OpenRead(file)) Assert.True(_pm.LoadXML(s, file, false));
+
+            Assert.Equal(1.5m, _pm.BusMasterModel.GetFilter(filter.Name).SelectedParam1);
         }
 
         [Fact]

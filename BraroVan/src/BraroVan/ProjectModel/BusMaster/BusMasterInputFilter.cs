@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Collections.Generic;
 
@@ -264,7 +265,7 @@ namespace BraroVan.ProjectModel.BusMaster
                     decimal value = 0;
                     // A parameter that does not parse keeps its earlier value rather than turning
                     // into zero.
-                    if (decimal.TryParse(attrP1.Value, out value))
+                    if (decimal.TryParse(attrP1.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out value) || decimal.TryParse(attrP1.Value, out value))
                     {
                         _param1 = value;
                     }
@@ -273,7 +274,7 @@ namespace BraroVan.ProjectModel.BusMaster
                 if (attrP2 != null && attrP2.Value != null)
                 {
                     decimal value = 0;
-                    if (decimal.TryParse(attrP2.Value, out value))
+                    if (decimal.TryParse(attrP2.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out value) || decimal.TryParse(attrP2.Value, out value))
                     {
                         _param2 = value;
                     }
@@ -328,13 +329,13 @@ namespace BraroVan.ProjectModel.BusMaster
                 }
 
                 XmlAttribute attrP1 = xDoc.CreateAttribute("Param1");
-                // decimal.ToString uses the current culture, and ReadFromXml parses with the
-                // current culture too, so a file only round-trips under matching culture settings.
-                attrP1.Value = _param1.ToString();
+                // Written with the invariant culture; ReadFromXml also takes the current culture's
+                // form, which files saved before were written in.
+                attrP1.Value = _param1.ToString(CultureInfo.InvariantCulture);
                 element.Attributes.Append(attrP1);
 
                 XmlAttribute attrP2 = xDoc.CreateAttribute("Param2");
-                attrP2.Value = _param2.ToString();
+                attrP2.Value = _param2.ToString(CultureInfo.InvariantCulture);
                 element.Attributes.Append(attrP2);
 
 
