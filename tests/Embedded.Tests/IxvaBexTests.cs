@@ -91,44 +91,22 @@ namespace Embedded.Tests
             }
         }
 
-        [Fact]
-        public void TcpClientRequestFailsWhenTheServerClosesWithoutReply()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var server = new Thread(() =>
-            {
-                try
-                {
-                    using (var s = listener.AcceptSocket())
-                        ReadFull(s, new byte[12], 12);     // takes the request, answers nothing
-                }
-                catch (SocketException) { }
-                catch (ObjectDisposedException) { }
-            }) { IsBackground = true };
-            server.Start();
-            var client = new IxvaBexTcpIpClient();
-            try
-            {
-                Assert.True(client.Open("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
-                Assert.False(client.RequestReadHoldingRegisters(1, 10, 3));
-            }
-            finally
-            {
-                client.Close();
-                listener.Stop();
-            }
-        }
-
-        [Fact]
-        public void TcpClientRequestFailsWhenTheServerStaysSilent()
+        [Theory]
+        [InlineData(true)]      // the server closes the connection
+        [InlineData(false)]     // the server keeps it open and stays silent
+        public void TcpClientRequestFailsWhenTheServerGivesNoReply(bool closes)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Socket accepted = null;
             var server = new Thread(() =>
             {
-                try { accepted = listener.AcceptSocket(); }     // keeps the connection open, answers nothing
+                try
+                {
+                    accepted = listener.AcceptSocket();
+                    ReadFull(accepted, new byte[12], 12);     // takes the request, answers nothing
+                    if (closes) accepted.Close();
+                }
                 catch (SocketException) { }
                 catch (ObjectDisposedException) { }
             }) { IsBackground = true };
